@@ -21,8 +21,9 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilat
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.OtherElementsComponents;
 
 using ca.pelleria.gc.VELVARIX.ERS2020NBC.Resources;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 
-namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
+namespace ca.pelleria.gc.VELVARIX.ONrh
 {
     public partial class ErsTSV
     {

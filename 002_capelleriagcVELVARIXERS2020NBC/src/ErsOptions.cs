@@ -1,7 +1,7 @@
 using System;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
 using System.Xml.Serialization;
-using ca.pelleria.gc.VELVARIX.ERS2020NBC.Options;
+using ca.pelleria.gc.VELVARIX.ERS.Options;
 
 namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 {

@@ -13,4 +13,16 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
         SingleDwelling,
         MultipleDwelling
     }
+
+    public enum building_types
+    {
+    }
+
+    public enum eConversionType
+    {
+    }
+
+    public enum eUnitType
+    {
+    }
 }

@@ -5,6 +5,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponen
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using System;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 
 namespace ca.pelleria.gc.VELVARIX.AlraZo
 {

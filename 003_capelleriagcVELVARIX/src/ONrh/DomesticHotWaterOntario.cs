@@ -6,6 +6,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponents;
 using H2kResources = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using FoundationComponents = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using BaseLoadsComponents = ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponents;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 
 
 

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.ONrh.Options;
+using ca.pelleria.gc.VELVARIX.ERS.Options;
 using ca.pelleria.gc.VELVARIX.ONrh.Programs;
 using ca.pelleria.gc.VELVARIX.ONrh.Resources;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;

@@ -15,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {

@@ -1,6 +1,7 @@
 using System;
 using system = System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {
