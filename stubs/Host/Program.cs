@@ -29,6 +29,7 @@ namespace ca.pelleria.gc.VELVARIX.Host
                 return 2;
             }
             var settings = new RunSettings(args);
+            Thread.CurrentThread.CurrentUICulture = settings.Language.CultureInfo;
             var programs = LoadPrograms(args[0]);
             if (programs.Count == 0)
             {
@@ -94,7 +95,6 @@ namespace ca.pelleria.gc.VELVARIX.Host
 
         public bool Execute(string housePath)
         {
-            Thread.CurrentThread.CurrentUICulture = settings.Language.CultureInfo;
             program.CurrentLanguage = settings.Language;
             var house = HouseFile.Open(housePath);
             ReadProgramDocuments(house);

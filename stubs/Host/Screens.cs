@@ -38,7 +38,10 @@ namespace ca.pelleria.gc.VELVARIX.Host
             Show("results", program.EnglishName, settings, language =>
             {
                 program.CurrentLanguage = language;
-                screen.CurrentLanguage = language;
+                if (language != screen.CurrentLanguage)
+                {
+                    screen.ChangeLanguage(language);
+                }
                 return screen;
             }, null);
         }

@@ -186,5 +186,22 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
     public class EnergyUpgrades
     {
         public List<BaseComponent> Components { get; set; } = new List<BaseComponent>();
+
+        public GreenerHomesUpgrades GreenerHomes { get; set; } = new GreenerHomesUpgrades();
+    }
+
+    /// <summary>The resiliency measures the homeowner plans with the upgrades.</summary>
+    public class GreenerHomesUpgrades
+    {
+        public bool BasementSlabInsulated { get; set; }
+        public bool MoistureProofCrawlSpace { get; set; }
+        public bool Waterproofing { get; set; }
+        public bool RoofingMembrane { get; set; }
+        public bool MinR10ContinuousExposedFloors { get; set; }
+        public bool BackwaterValve { get; set; }
+        public bool SumpPump { get; set; }
+        public bool SmartThermostats { get; set; }
+        public bool EVCharger { get; set; }
+        public bool ElecPanelUpgraded { get; set; }
     }
 }

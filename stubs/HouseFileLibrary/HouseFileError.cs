@@ -23,6 +23,11 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
             ErrorLevel = errorLevel;
         }
 
+        public HouseFileError(string english, string french)
+            : this(english, french, ErrorLevels.Error)
+        {
+        }
+
         public static HouseFileError CreateErrorFromException(Exception exception)
         {
             return new HouseFileError(exception.ToString(), exception.ToString(), ErrorLevels.Error);

@@ -18,20 +18,18 @@ namespace ca.pelleria.gc.VELVARIX.ProgramSDK
         public string ClientRegion { get; set; }
         public SingleOrMulti BuildingType { get; set; }
 
-        /// <summary>Setting another language switches the UI culture and lets the screen refresh its texts.</summary>
         public LanguageOptions CurrentLanguage
         {
             get { return currentLanguage; }
-            set
-            {
-                var changed = value != currentLanguage;
-                currentLanguage = value;
-                Thread.CurrentThread.CurrentUICulture = value.CultureInfo;
-                if (changed)
-                {
-                    OnLanguageChange();
-                }
-            }
+            set { currentLanguage = value; }
+        }
+
+        /// <summary>Called by the host when the user switches language: the screen refreshes its texts.</summary>
+        public void ChangeLanguage(LanguageOptions language)
+        {
+            currentLanguage = language;
+            Thread.CurrentThread.CurrentUICulture = language.CultureInfo;
+            OnLanguageChange();
         }
 
         public virtual void DataBind(IProgram programInstance)

@@ -10,6 +10,7 @@ using ca.pelleria.gc.VELVARIX.ERS.Options;
 using ca.pelleria.gc.VELVARIX.ONrh.Programs;
 using ca.pelleria.gc.VELVARIX.ONrh.Resources;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
+using H2kResources = ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {

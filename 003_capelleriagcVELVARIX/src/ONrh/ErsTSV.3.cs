@@ -12,6 +12,7 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
+using ca.pelleria.gc.VELVARIX.AlraZo;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {

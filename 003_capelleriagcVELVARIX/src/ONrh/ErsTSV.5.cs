@@ -14,6 +14,8 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ErsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conventions.ResourceNameMap;
 using ca.pelleria.gc.VELVARIX.ONrh;
+using static ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conversions;
+using ca.pelleria.gc.VELVARIX.AlraZo;
 
 
 namespace ca.pelleria.gc.VELVARIX.ONrh

@@ -26,6 +26,14 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources
             French = french;
         }
 
+        /// <summary>Makes this entry another entry of its list, in place.</summary>
+        public void Set(string code, string english, string french)
+        {
+            Code = code;
+            English = english;
+            French = french;
+        }
+
         public CodeAndText ToCodeAndText()
         {
             return new CodeAndText(Code, English, French);
@@ -62,6 +70,9 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources
     public class ResourceValueList : ResourceList
     {
         public decimal Value { get; set; }
+
+        /// <summary>True for the entry whose value the user types in.</summary>
+        public bool IsUserSpecified { get; set; }
 
         public ResourceValueList()
         {

@@ -1,16 +1,78 @@
 // Stand-in for the host program's house model library (not available here): one set of simulation
 // results for a house (the base house, all upgrades, or one upgrade), filled by the host's engine.
+using System.Xml.Serialization;
+
 namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
 {
     public partial class Results
     {
-        public ResultsType Type { get; set; }
+        /// <summary>Code of the house variant the results belong to ("SOC", "HOC", "ROC", "Reference",
+        /// "UserHouse", "ON...", ...). Null while no simulation filled the set.</summary>
+        public string HouseCode { get; set; }
+
+        /// <summary>Name of the result set shown in the results lists.</summary>
+        public Labels Labels { get; set; } = new Labels();
+
+        [XmlIgnore]
+        public ResultsType Type { get; set; } = ResultsType.Base;
+
+        /// <summary>The name of Type ("Base", "AllUpgrades", "EachUpgrade"): the form saved in the house file.</summary>
+        [XmlElement("Type")]
+        public string TypeXml
+        {
+            get { return (string)Type; }
+            set { Type = new ResultsType(value); }
+        }
+
+        public AnnualResults Annual { get; set; } = new AnnualResults();
+
+        public MonthlyResults Monthly { get; set; } = new MonthlyResults();
+
+        public OtherResults Other { get; set; } = new OtherResults();
     }
 
-    public enum ResultsType
+    /// <summary>Which run a result set comes from. Compared by name; converts to its name.</summary>
+    public sealed class ResultsType
     {
-        Base,
-        AllUpgrades,
-        EachUpgrade
+        public static readonly ResultsType Base = new ResultsType("Base");
+        public static readonly ResultsType AllUpgrades = new ResultsType("AllUpgrades");
+        public static readonly ResultsType EachUpgrade = new ResultsType("EachUpgrade");
+
+        private readonly string name;
+
+        internal ResultsType(string name)
+        {
+            this.name = name;
+        }
+
+        public static explicit operator string(ResultsType type)
+        {
+            return ReferenceEquals(type, null) ? null : type.name;
+        }
+
+        public static bool operator ==(ResultsType left, ResultsType right)
+        {
+            return Equals(left, right);
+        }
+
+        public static bool operator !=(ResultsType left, ResultsType right)
+        {
+            return !Equals(left, right);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return obj is ResultsType other && other.name == name;
+        }
+
+        public override int GetHashCode()
+        {
+            return name == null ? 0 : name.GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
     }
 }

@@ -1,0 +1,102 @@
+// Stand-in for the host program's house model library (not available here): the annual part of a
+// result set (energy consumption by fuel and by end use, heat loss, loads, solar gains).
+namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
+{
+    public class AnnualResults
+    {
+        public AnnualConsumption Consumption { get; set; } = new AnnualConsumption();
+
+        public AnnualHeatLoss HeatLoss { get; set; } = new AnnualHeatLoss();
+
+        public AnnualLoad Load { get; set; } = new AnnualLoad();
+
+        /// <summary>Solar gains utilized by the house in the year, GJ.</summary>
+        public decimal? UtilizedSolarGains { get; set; } = 0m;
+    }
+
+    /// <summary>Annual energy consumption, GJ unless the name gives another unit.</summary>
+    public class AnnualConsumption
+    {
+        /// <summary>All fuels, all end uses.</summary>
+        public decimal Total { get; set; }
+
+        public ElectricalConsumption Electrical { get; set; } = new ElectricalConsumption();
+
+        public NaturalGasConsumption NaturalGas { get; set; } = new NaturalGasConsumption();
+
+        public LiquidFuelConsumption Propane { get; set; } = new LiquidFuelConsumption();
+
+        public LiquidFuelConsumption Oil { get; set; } = new LiquidFuelConsumption();
+
+        public WoodConsumption Wood { get; set; } = new WoodConsumption();
+
+        /// <summary>Space heating, all fuels.</summary>
+        public EndUseConsumption SpaceHeating { get; set; } = new EndUseConsumption();
+
+        /// <summary>Domestic hot water, all fuels.</summary>
+        public EndUseConsumption HotWater { get; set; } = new EndUseConsumption();
+    }
+
+    /// <summary>Electricity consumed in the year, by end use (GJ).</summary>
+    public class ElectricalConsumption
+    {
+        /// <summary>Lights, appliances and other electrical loads.</summary>
+        public decimal Baseload { get; set; }
+
+        public decimal SpaceHeating { get; set; }
+
+        public decimal SpaceCooling { get; set; }
+
+        public decimal Ventilation { get; set; }
+
+        public ElectricalHotWaterConsumption HotWater { get; set; } = new ElectricalHotWaterConsumption();
+
+        public decimal TotalInGigaJoules { get; set; }
+
+        public decimal TotalInKiloWattHours { get; set; }
+    }
+
+    public class ElectricalHotWaterConsumption
+    {
+        /// <summary>Electricity for domestic hot water, GJ.</summary>
+        public decimal Dhw { get; set; }
+    }
+
+    public class NaturalGasConsumption
+    {
+        public decimal TotalInGigaJoules { get; set; }
+
+        public decimal TotalInCubicMetres { get; set; }
+    }
+
+    /// <summary>Consumption of a fuel bought by the litre (oil, propane).</summary>
+    public class LiquidFuelConsumption
+    {
+        public decimal TotalInGigaJoules { get; set; }
+
+        public decimal TotalInLitres { get; set; }
+    }
+
+    public class WoodConsumption
+    {
+        public decimal TotalInGigaJoules { get; set; }
+    }
+
+    public class EndUseConsumption
+    {
+        /// <summary>GJ.</summary>
+        public decimal Total { get; set; }
+    }
+
+    public class AnnualHeatLoss
+    {
+        /// <summary>Heat lost through the envelope and by air leakage and ventilation in the year, GJ.</summary>
+        public decimal Total { get; set; }
+    }
+
+    public class AnnualLoad
+    {
+        /// <summary>Heat the space heating system must supply in the year, MJ.</summary>
+        public decimal AuxiliaryEnergy { get; set; }
+    }
+}
