@@ -3,22 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using ca.pelleria.gc.VELVARIX.ERS2020;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.RenewablesComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.RenewablesComponents.PhotoVoltaicGenerationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilationComponents.HeatingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilationComponents.HeatingComponents.HeatingSources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilationComponents.CoolingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingVentilationComponents.VentilationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.OtherElementsComponents;
 
 using ca.pelleria.gc.VELVARIX.ERS2020NBC.Resources;
 using ca.pelleria.gc.VELVARIX.ERS2020NBC;

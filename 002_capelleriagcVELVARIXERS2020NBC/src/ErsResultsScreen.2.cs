@@ -1,7 +1,6 @@
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.SystemComponents;
 using ca.pelleria.gc.VELVARIX.ONrh.Programs;
 namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 { public partial class ErsResultsScreen

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.ProgramSDK;
-using ERSData;
-using ERSTestOutput;
-using HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.ERS2020NBC.Code;
 
 namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 {

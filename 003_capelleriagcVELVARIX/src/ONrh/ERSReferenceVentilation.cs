@@ -1,7 +1,6 @@
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Models;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {

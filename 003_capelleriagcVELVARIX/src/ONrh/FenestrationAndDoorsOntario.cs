@@ -8,30 +8,12 @@ using ca.pelleria.gc.VELVARIX.ONrh;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CommonSpaceComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CommonSpaceComponents.Locations;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ConstructionComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DuctComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents.Locations;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GarageComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingSystemComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HRVComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.MirrorComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.PartyWallComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.RefComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.SharedComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentGeneralComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VolumeComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents.Locations;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WasteWaterHeatRecoveryUnitComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WaterHeatingSystemComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Options;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
@@ -39,7 +21,6 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.CodesComponent;
 
 using System.Xml.Serialization;
 
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.PvComponents;
 
 
 namespace ca.pelleria.gc.VELVARIX.ONrh

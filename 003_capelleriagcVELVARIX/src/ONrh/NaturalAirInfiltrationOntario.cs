@@ -1,11 +1,7 @@
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ClimateComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingSystemComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents.SpecificationsComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.MiscellaneousElectricalLoadComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.PartCComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 
 

@@ -11,8 +11,6 @@ using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.CodesComponent;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CathedralComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.OpeningComponents;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh
 {
