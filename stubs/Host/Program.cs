@@ -46,6 +46,13 @@ namespace ca.pelleria.gc.VELVARIX.Host
 
         public static List<IProgram> LoadPrograms(string assemblyPath)
         {
+            // The plug-in's own dependencies are found beside it.
+            var folder = Path.GetDirectoryName(Path.GetFullPath(assemblyPath));
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                var candidate = Path.Combine(folder, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(candidate) ? System.Reflection.Assembly.LoadFrom(candidate) : null;
+            };
             var catalog = new AssemblyCatalog(Path.GetFullPath(assemblyPath));
             var container = new CompositionContainer(catalog);
             return container.GetExportedValues<IProgram>().ToList();

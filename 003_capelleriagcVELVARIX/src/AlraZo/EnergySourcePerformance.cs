@@ -9,6 +9,9 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
     {
         public decimal EquivalentUnits { get; set; }
 
+        /// <summary>The same consumption (or production) as energy, MJ.</summary>
+        public decimal MegaJoules { get; set; }
+
         public EnergySourcePerformance()
         {
             EquivalentUnits = 0;

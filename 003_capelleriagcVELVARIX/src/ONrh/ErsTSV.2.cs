@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.ONrh.Outputs;
 using ca.pelleria.gc.VELVARIX.ONrh.Resources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ClimateZones;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type3;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingHotWaterComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents.WallComponents.FoundationWalls;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 
 

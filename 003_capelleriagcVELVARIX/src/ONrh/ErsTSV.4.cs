@@ -1,6 +1,3 @@
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DrawnWaterComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DrawnWaterComponents.Appliances;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DrawnWaterComponents.Appliances.AppliancesList;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;

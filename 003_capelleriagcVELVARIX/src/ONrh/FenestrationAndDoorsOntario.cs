@@ -68,7 +68,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         }
 
         /// <summary>
-        /// Returns a two-element array holding the same ratio twice: the outer window-plus-door
+        /// Returns a three-element array holding the same ratio in each slot: the outer window-plus-door
         /// area over the above-ground gross wall area. It reads houseToChange and changes nothing.
         /// Both elements stay 0 when there are no windows. An above-ground gross wall area of zero
         /// makes the division throw.
@@ -85,7 +85,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             decimal outerAreaRatio = 0;
             decimal totalWindowAndDoorArea = 0;
             decimal totalWindowAndDoorAreaWin = 0;
-            decimal[] WWRs = new decimal[2];
+            decimal[] WWRs = new decimal[3];
             List<MyWindows> myWindowList = getMyWindowList(houseToChange, false, Zone);
             sumWinAreasByParentType_List(myWindowList);
             List<MyWindows> consolidatedWindowListByParent = sumWinAreasByParentID_List(myWindowList);
@@ -120,6 +120,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 decimal fdwrBuilt = calculateFDWR(totalWindowAndDoorAreaWin, aboveGroundGrossWallArea);
                 WWRs[0] = totalWindowAndDoorAreaWin / aboveGroundGrossWallArea;
                 WWRs[1] = WWRs[0];
+                WWRs[2] = WWRs[0];
             }
 
 

@@ -728,6 +728,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             try
             {
                 var ersTsv = new ErsTSV();
+                ersTsv.ersProgram = this;
                 results = ersTsv.CalculateTSV(resultHouses, applyROCConstraint, applyEnergyStarConstraint);
                 results.RefHse = refHse;
 

@@ -31,6 +31,9 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponent
     public class OccupantGroup
     {
         public int Occupants { get; set; }
+
+        /// <summary>Share of the time these occupants are at home, in percent.</summary>
+        public decimal AtHome { get; set; }
     }
 
     public class WaterUsage
@@ -62,6 +65,9 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponent
 
         /// <summary>Other electrical loads, in kWh/day.</summary>
         public decimal OtherElectric { get; set; }
+
+        /// <summary>Exterior electrical loads (outside the heated volume), in kWh/day.</summary>
+        public decimal ExteriorUse { get; set; }
 
         /// <summary>Hot water drawn, in L/day.</summary>
         public decimal HotWaterLoad { get; set; }

@@ -18,6 +18,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents
     {
         /// <summary>Door type; for a user-specified door Value holds its RSI.</summary>
         public ResourceValueList Type { get; set; } = new ResourceValueList();
+
+        public bool EnergyStar { get; set; }
     }
 
     /// <summary>Height and Width in m.</summary>

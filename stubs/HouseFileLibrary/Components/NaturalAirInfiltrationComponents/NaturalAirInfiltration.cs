@@ -45,8 +45,8 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltra
         /// <summary>True when the user entered the test data.</summary>
         public bool AirLeakageTestData { get; set; }
 
-        /// <summary>Guarded test of one unit of a multi-unit building.</summary>
-        public bool Guarded { get; set; }
+        /// <summary>1 for a guarded test of one unit of a multi-unit building, else 0.</summary>
+        public decimal Guarded { get; set; }
     }
 
     public class CommonSurfaceArea

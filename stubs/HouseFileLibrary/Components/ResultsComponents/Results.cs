@@ -24,6 +24,10 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
             set { Type = new ResultsType(value); }
         }
 
+        /// <summary>For an EachUpgrade set: the category whose upgrades alone were applied to the house.
+        /// Null for the Base and AllUpgrades sets.</summary>
+        public UpgradeCategories? UpgradeCategory { get; set; }
+
         public AnnualResults Annual { get; set; } = new AnnualResults();
 
         public MonthlyResults Monthly { get; set; } = new MonthlyResults();
@@ -74,5 +78,34 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents
         {
             return name;
         }
+    }
+
+    /// <summary>
+    /// The upgrade categories an EachUpgrade run simulates one by one: each applies every upgrade
+    /// component of its kind.
+    /// </summary>
+    public enum UpgradeCategories
+    {
+        /// <summary>Attic ceilings (every ceiling that is neither cathedral nor flat).</summary>
+        Ceilings,
+        /// <summary>Cathedral and flat ceilings.</summary>
+        CeilingsCathedralFlat,
+        /// <summary>Main walls and their floor headers.</summary>
+        Walls,
+        /// <summary>Basements, walkouts, crawl spaces and slabs.</summary>
+        Foundation,
+        Windows,
+        Doors,
+        ExposedFloors,
+        /// <summary>Natural air infiltration (air tightness).</summary>
+        AirTightness,
+        /// <summary>Heating systems (main, heat pump heating, supplementary).</summary>
+        Heating,
+        /// <summary>Air conditioning and heat pump cooling.</summary>
+        Cooling,
+        HotWater,
+        Ventilation,
+        /// <summary>On-site generation (photovoltaic, wind).</summary>
+        Generation
     }
 }
