@@ -8,16 +8,40 @@ using System.Globalization;
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 
 namespace ca.pelleria.gc.VELVARIX.Host
 {
     public static class Engine
     {
+        // Energy prices (Ontario, dollars): per kWh, m³ of gas, litre of oil, litre of propane, GJ of wood.
+        private const decimal ElectricityPrice = 0.14m, NaturalGasPrice = 0.45m, OilPrice = 1.60m, PropanePrice = 0.90m, WoodPrice = 16m;
+
+        // The upgrade category of the components that always belong to one.
+        private static readonly Dictionary<Type, UpgradeCategories> CategoryOfKind = new Dictionary<Type, UpgradeCategories>
+        {
+            { typeof(Wall), UpgradeCategories.Walls }, { typeof(Window), UpgradeCategories.Windows }, { typeof(Door), UpgradeCategories.Doors },
+            { typeof(Floor), UpgradeCategories.ExposedFloors }, { typeof(NaturalAirInfiltration), UpgradeCategories.AirTightness },
+            { typeof(HotWater), UpgradeCategories.HotWater }, { typeof(Ventilation), UpgradeCategories.Ventilation }, { typeof(Generation), UpgradeCategories.Generation }
+        };
+
         /// <summary>
         /// Fills house.AllResults with one result set per case the house's simulation settings ask
         /// for: the base house, the house with all its upgrades, and the house with each upgrade
-        /// alone (an upgrade replaces the house component that has its Id).
+        /// category alone (an upgrade replaces the house component that has its Id).
         /// </summary>
         public static void Simulate(HouseFile house)
         {
@@ -30,16 +54,18 @@ namespace ca.pelleria.gc.VELVARIX.Host
             }
             if (settings.AllUpgrades && upgrades.Count > 0)
             {
-                results.Add(Calculate(WithUpgrades(house, Enumerable.Range(0, upgrades.Count)), ResultsType.AllUpgrades,
-                    " - all upgrades", " - toutes les améliorations"));
+                results.Add(Calculate(WithUpgrades(house, null), ResultsType.AllUpgrades, " - all upgrades", " - toutes les améliorations"));
             }
             if (settings.EachUpgrade)
             {
-                for (var i = 0; i < upgrades.Count; i++)
+                foreach (UpgradeCategories category in Enum.GetValues(typeof(UpgradeCategories)))
                 {
-                    var name = string.IsNullOrEmpty(upgrades[i].Label) ? upgrades[i].GetType().Name : upgrades[i].Label;
-                    results.Add(Calculate(WithUpgrades(house, new[] { i }), ResultsType.EachUpgrade,
-                        " - upgrade: " + name, " - amélioration : " + name));
+                    if (upgrades.Any(u => Categories(house, u).Contains(category)))
+                    {
+                        var set = Calculate(WithUpgrades(house, category), ResultsType.EachUpgrade, " - upgrade: " + category, " - amélioration : " + category);
+                        set.UpgradeCategory = category;
+                        results.Add(set);
+                    }
                 }
             }
             house.AllResults = results;
@@ -54,17 +80,40 @@ namespace ca.pelleria.gc.VELVARIX.Host
                 result.Monthly.Load.PhotoVoltaicAvailable.Annual, result.Other.DesignHeatLossRate, result.Labels.English);
         }
 
-        /// <summary>A deep copy of the house in which the upgrades at these indexes replace the components with their Ids.</summary>
-        private static HouseFile WithUpgrades(HouseFile house, IEnumerable<int> upgradeIndexes)
+        /// <summary>
+        /// A deep copy of the house in which the upgrades (all, or those of one category) replace
+        /// the components with their Ids. A heating and cooling upgrade gives the Heating category
+        /// its heating systems and the Cooling category its air conditioner and cooling season
+        /// (a heat pump goes with both).
+        /// </summary>
+        private static HouseFile WithUpgrades(HouseFile house, UpgradeCategories? category)
         {
             var copy = new HouseFile();
             copy.Load(house);
-            foreach (var index in upgradeIndexes)
+            foreach (var upgrade in copy.EnergyUpgrades.Components.Where(u => category == null || Categories(copy, u).Contains(category.Value)).ToList())
             {
-                BaseComponent upgrade = copy.EnergyUpgrades.Components[index];
                 BaseComponent original = copy.GetComponentById(upgrade.Id);
+                var systems = upgrade as HeatingCooling;
                 if (original == null)
                 {
+                    continue;
+                }
+                if (systems != null && category != null)
+                {
+                    var target = (HeatingCooling)original;
+                    target.Type2.AirHeatPump = systems.Type2.AirHeatPump;
+                    target.Type2.WaterHeatPump = systems.Type2.WaterHeatPump;
+                    target.Type2.GroundHeatPump = systems.Type2.GroundHeatPump;
+                    if (category == UpgradeCategories.Heating)
+                    {
+                        target.Type1 = systems.Type1;
+                        target.SupplementaryHeating = systems.SupplementaryHeating;
+                    }
+                    else
+                    {
+                        target.Type2.AirConditioning = systems.Type2.AirConditioning;
+                        target.CoolingSeason = systems.CoolingSeason;
+                    }
                     continue;
                 }
                 var siblings = original.Parent == null ? copy.House.Components : original.Parent.Components;
@@ -72,6 +121,29 @@ namespace ca.pelleria.gc.VELVARIX.Host
                 upgrade.Parent = original.Parent;
             }
             return copy;
+        }
+
+        /// <summary>The upgrade categories an upgrade component belongs to (none for base loads, temperatures, ...).</summary>
+        private static IEnumerable<UpgradeCategories> Categories(HouseFile house, BaseComponent upgrade)
+        {
+            var ceiling = upgrade as Ceiling;
+            if (ceiling != null)
+            {
+                var flat = ceiling.Construction.Type == CeilingTypes.Cathedral || ceiling.Construction.Type == CeilingTypes.Flat;
+                return new[] { flat ? UpgradeCategories.CeilingsCathedralFlat : UpgradeCategories.Ceilings };
+            }
+            if (upgrade is FloorHeader)
+            {
+                var original = house.GetComponentById(upgrade.Id);
+                return new[] { original != null && original.Parent is Foundation ? UpgradeCategories.Foundation : UpgradeCategories.Walls };
+            }
+            if (upgrade is HeatingCooling)
+            {
+                return new[] { UpgradeCategories.Heating, UpgradeCategories.Cooling };
+            }
+            UpgradeCategories kind;
+            return upgrade is Foundation ? new[] { UpgradeCategories.Foundation }
+                : CategoryOfKind.TryGetValue(upgrade.GetType(), out kind) ? new[] { kind } : new UpgradeCategories[0];
         }
 
         private static Results Calculate(HouseFile house, ResultsType type, string englishSuffix, string frenchSuffix)
@@ -94,6 +166,8 @@ namespace ca.pelleria.gc.VELVARIX.Host
             var consumption = result.Annual.Consumption;
             var electricity = consumption.Electrical;
             electricity.Baseload = energy.BaseloadGJ;
+            electricity.LightsAndAppliances = energy.LightsAndAppliancesGJ;
+            electricity.Other = energy.OtherElectricGJ;
             electricity.SpaceHeating = energy.Heating[(int)Fuel.Electricity];
             electricity.SpaceCooling = energy.CoolingGJ;
             electricity.Ventilation = energy.VentilationGJ;
@@ -108,12 +182,34 @@ namespace ca.pelleria.gc.VELVARIX.Host
             consumption.Propane.TotalInGigaJoules = energy.FuelGJ(Fuel.Propane);
             consumption.Propane.TotalInLitres = (decimal)Conversions.GigaJoulesToLitresOfPropane((double)consumption.Propane.TotalInGigaJoules);
             consumption.Wood.TotalInGigaJoules = energy.FuelGJ(Fuel.Wood);
+            consumption.NaturalGas.SpaceHeating = energy.Heating[(int)Fuel.NaturalGas];
+            consumption.Oil.SpaceHeating = energy.Heating[(int)Fuel.Oil];
+            consumption.Propane.SpaceHeating = energy.Heating[(int)Fuel.Propane];
+            consumption.Wood.SpaceHeating = energy.Heating[(int)Fuel.Wood];
             consumption.SpaceHeating.Total = energy.Heating.Sum();
             consumption.HotWater.Total = energy.HotWater.Sum();
             consumption.Total = electricity.TotalInGigaJoules + consumption.NaturalGas.TotalInGigaJoules + consumption.Oil.TotalInGigaJoules
                 + consumption.Propane.TotalInGigaJoules + consumption.Wood.TotalInGigaJoules;
 
-            result.Annual.HeatLoss.Total = model.MonthlyLossMJ.Sum() / 1000;
+            var cost = result.Annual.FuelCost;
+            cost.Electricity = electricity.TotalInKiloWattHours * ElectricityPrice;
+            cost.NaturalGas = consumption.NaturalGas.TotalInCubicMetres * NaturalGasPrice;
+            cost.Oil = consumption.Oil.TotalInLitres * OilPrice;
+            cost.Propane = consumption.Propane.TotalInLitres * PropanePrice;
+            cost.Wood = consumption.Wood.TotalInGigaJoules * WoodPrice;
+            cost.Total = cost.Electricity + cost.NaturalGas + cost.Oil + cost.Propane + cost.Wood;
+            result.Annual.PrimaryHeatingSystem.HeatSupplied = energy.PrimaryHeatSuppliedGJ;
+            result.Annual.PrimaryHeatingSystem.EnergyConsumption = energy.PrimaryConsumptionGJ;
+
+            var loss = result.Annual.HeatLoss;
+            loss.Total = model.MonthlyLossMJ.Sum() / 1000;
+            loss.Ceiling = model.AnnualLossGJ(model.CeilingUA);
+            loss.MainWalls = model.AnnualLossGJ(model.WallUA);
+            loss.Windows = model.AnnualLossGJ(model.WindowUA);
+            loss.Doors = model.AnnualLossGJ(model.DoorUA);
+            loss.ExposedFloors = model.AnnualLossGJ(model.FloorUA);
+            loss.Foundation = model.AnnualLossGJ(model.FoundationUA);
+            loss.AirLeakageAndNaturalVentilation = model.AnnualLossGJ(model.AirUA);
             result.Annual.Load.AuxiliaryEnergy = model.MonthlyLoadMJ.Sum();
             result.Annual.UtilizedSolarGains = model.UtilizedSolarMJ / 1000;
 
@@ -135,47 +231,6 @@ namespace ca.pelleria.gc.VELVARIX.Host
             gross.BuildingSurfaceArea = model.BuildingSurfaceArea;
             result.Other.DesignHeatLossRate = model.DesignHeatLossW;
             result.Other.DesignCoolLossRate = model.DesignHeatGainW;
-        }
-    }
-
-    internal enum Fuel
-    {
-        Electricity,
-        NaturalGas,
-        Oil,
-        Propane,
-        Wood,
-        None
-    }
-
-    /// <summary>Climate figures derived from the heating degree days (°C·day below 18 °C) of the weather station.</summary>
-    internal static class Climate
-    {
-        /// <summary>Share of the annual heating degree days in each month, January to December (an Ontario pattern).</summary>
-        public static readonly decimal[] HeatingShare = { 0.18m, 0.16m, 0.14m, 0.085m, 0.04m, 0.01m, 0m, 0.005m, 0.025m, 0.07m, 0.115m, 0.17m };
-
-        /// <summary>Share of the annual cooling degree days in each month.</summary>
-        public static readonly decimal[] CoolingShare = { 0m, 0m, 0m, 0m, 0.05m, 0.2m, 0.4m, 0.3m, 0.05m, 0m, 0m, 0m };
-
-        /// <summary>Share of the annual solar energy in each month (for PV and solar hot water).</summary>
-        public static readonly decimal[] SolarShare = { 0.04m, 0.06m, 0.09m, 0.1m, 0.12m, 0.12m, 0.13m, 0.11m, 0.09m, 0.07m, 0.04m, 0.03m };
-
-        /// <summary>Heating design temperature, °C: about -19 °C at 3500 and -28 °C at 5000 degree days.</summary>
-        public static decimal HeatingDesign(decimal hdd)
-        {
-            return 2 - 0.006m * hdd;
-        }
-
-        /// <summary>Cooling design temperature, °C: about 30.5 °C at 3500 and 28 °C at 6000 degree days.</summary>
-        public static decimal CoolingDesign(decimal hdd)
-        {
-            return 34 - 0.001m * hdd;
-        }
-
-        /// <summary>Cooling degree days above 18 °C: colder places have fewer (350 at 3500 HDD, 120 at 5800 HDD).</summary>
-        public static decimal CoolingDegreeDays(decimal hdd)
-        {
-            return Math.Max(0, 700 - 0.1m * hdd);
         }
     }
 }

@@ -103,16 +103,24 @@ namespace ca.pelleria.gc.VELVARIX.Host
             foreach (var page in pages)
             {
                 page.Item1.SelectedTab = page.Item2;
-                Application.DoEvents();
                 Save(form, prefix + "-" + page.Item2.Name + ".png");
             }
         }
 
         private static void Save(Form form, string path)
         {
-            using (var bitmap = new Bitmap(form.Width, form.Height))
+            // Lets the window paint itself, then copies it from the (virtual) screen.
+            for (var i = 0; i < 20; i++)
             {
-                form.DrawToBitmap(bitmap, new Rectangle(0, 0, form.Width, form.Height));
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            using (var bitmap = new Bitmap(form.ClientSize.Width, form.ClientSize.Height))
+            {
+                using (var graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.CopyFromScreen(form.PointToScreen(Point.Empty), Point.Empty, form.ClientSize);
+                }
                 bitmap.Save(path, ImageFormat.Png);
             }
             Console.WriteLine("Screenshot " + path);

@@ -132,11 +132,14 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
             return FromXml(File.ReadAllText(path));
         }
 
+        /// <summary>The house as UTF-8 XML text.</summary>
         public string ToXml()
         {
-            var writer = new StringWriter();
-            Serializer.Serialize(writer, this);
-            return writer.ToString();
+            using (var stream = new MemoryStream())
+            {
+                Serializer.Serialize(stream, this);
+                return System.Text.Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF');
+            }
         }
 
         public static HouseFile FromXml(string xml)

@@ -1024,6 +1024,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // The ERS reference house is built before the Ontario variants, because each Ontario
             // variant is loaded from ersRefHouse.
             results.RefHse = new ERSReferenceHouse().buildERSReferenceHouse(ersRefHouse, houseWithNoRules, socHouse, options);
+            houseToCalculate.Add(ersRefHouse);
 
             // The zone is chosen by heating degree days, with 5000 as the split: below it is
             // zone4, otherwise zone5. A nonzero user HDD in the options takes precedence over the
@@ -1353,7 +1354,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     socHouse.Save(saveFile);
                 }
             }
-            // The list order is HOC, HCV, ROC, the Ontario variants, then the unruled house.
+            // The list order is HOC, HCV, ROC, the ERS reference house, the Ontario variants, then
+            // the unruled house.
             // Omitted houses are skipped without leaving gaps.
             return houseToCalculate;
         }
