@@ -338,7 +338,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             ErsRes.Tsv.HOCERSRating.Value = HOCERSRating();
             ErsRes.Tsv.HOCUGRERSRating.Value = HOCUGRERSRating();
             ErsRes.Tsv.ERSRefHouseRating.Value = ERSRefHouseRating();
-            ErsRes.Tsv.RulesetVer.Value = Convert.ToDecimal(string.Format("{0}.{1}", ersProgram.Version.Major, ersProgram.Version.Minor), LanguageOptions.FromCurrentCulture().CultureInfo);
+            ErsRes.Tsv.RulesetVer.Value = Convert.ToDecimal(string.Format("{0}.{1}", ersProgram.Version.Major, ersProgram.Version.Minor), System.Globalization.CultureInfo.InvariantCulture);
             ErsRes.Tsv.RulesetType.Value = ersProgram.EnglishName;
             ErsRes.Tsv.HeatedFloorArea.Value = HeatedFloorArea();
             ErsRes.Tsv.ERSSpaceCoolEnergy.Value = ERSSpaceCoolEnergy();

@@ -157,7 +157,7 @@ namespace ca.pelleria.gc.VELVARIX.Host
             {
                 PrintResults(houses);
             }
-            if (!settings.Headless || settings.ScreenshotFolder != null)
+            if (processed && (!settings.Headless || settings.ScreenshotFolder != null))
             {
                 Screens.ShowResults(program, house, settings);
             }

@@ -84,6 +84,7 @@ namespace ca.pelleria.gc.VELVARIX.Host
                     Capture(form, screen, Path.Combine(settings.ScreenshotFolder, name + "-" + language));
                     switchButton.PerformClick();
                     Capture(form, screen, Path.Combine(settings.ScreenshotFolder, name + "-" + language));
+                    switchButton.PerformClick();
                     form.Close();
                 };
             }
