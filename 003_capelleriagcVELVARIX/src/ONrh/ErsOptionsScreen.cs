@@ -963,6 +963,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         private void tabsERS_ControlAdded(object sender, ControlEventArgs e)
         {
             OnProgram on2k = (OnProgram)programInstance;
+            ResetBindings(e.Control);
             if (e.Control == tabROC)
             {
                 ROCDataBinding(on2k);

@@ -795,9 +795,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         var heatingSystem2 = houseWithNoRules.House.HeatingCooling.MultipleSystems.EquipmentInformation.Where(info => info.Rank == 2).FirstOrDefault();
                         // "N/A" marks a missing rank, so each field always has two positions.
                         results.Tsv.MURBFURNACEFUEL.Value = (heatingSystem1 == null) ? "N/A;" : heatingSystem1.EnergySource.English + ";";
-                        results.Tsv.MURBFURNACEFUEL.Value += (heatingSystem2 == null) ? "N/A;" : heatingSystem2.EnergySource.English;
+                        results.Tsv.MURBFURNACEFUEL.Value += (heatingSystem2 == null) ? "N/A" : heatingSystem2.EnergySource.English;
                         results.Tsv.MURBFURNACETYPE.Value = (heatingSystem1 == null) ? "N/A;" : heatingSystem1.EquipmentType.English + ";";
-                        results.Tsv.MURBFURNACETYPE.Value += (heatingSystem2 == null) ? "N/A;" : heatingSystem2.EquipmentType.English;
+                        results.Tsv.MURBFURNACETYPE.Value += (heatingSystem2 == null) ? "N/A" : heatingSystem2.EquipmentType.English;
                         if (heatingSystem1 == null)
                         {
                             results.Tsv.MURBFURSSEFF.Value = "N/A;";
@@ -850,7 +850,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         }
 
                         results.Tsv.MURBFURDCMOTOR.Value = (heatingSystem1 == null) ? "N/A;" : heatingSystem1.EnergyEfficientMotor.ToString() + ";";
-                        results.Tsv.MURBFURDCMOTOR.Value += (heatingSystem2 == null) ? "N/A;" : heatingSystem2.EnergyEfficientMotor.ToString();
+                        results.Tsv.MURBFURDCMOTOR.Value += (heatingSystem2 == null) ? "N/A" : heatingSystem2.EnergyEfficientMotor.ToString();
                     }
                     results.Tsv.NumBuildingStoreys.Value = (int)houseWithNoRules.House.Specifications.NumberOf.StoreysInBuilding;
                     // The common space consumption is multiplied by 365, turning a daily figure

@@ -1,0 +1,60 @@
+// The reference-house rules: the ERS reference heating system chosen from the user's fuel and
+// capacity, and the SB-12 package table (A, B or C; zone; package) each Ontario house takes.
+using System.Linq;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
+using Xunit;
+
+namespace OntarioReferenceHouse.Tests
+{
+    public class ReferenceHouseTests
+    {
+        [Theory]
+        [InlineData("2", 17.6, "5", 95, false)]
+        [InlineData("2", 80, "2", 80, true)]
+        [InlineData("4", 120, "4", 82, true)]
+        [InlineData("3", 30, "4", 85, false)]
+        [InlineData("3", 70, "3", 82, true)]
+        public void ErsReferenceFurnaceFollowsFuelAndCapacity(string source, decimal capacity, string type, decimal efficiency, bool steadyState)
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            var furnace = house.House.HeatingCooling.Type1.Furnace;
+            furnace.Equipment.EnergySource = new ResourceList(source, "fuel " + source, "combustible " + source);
+            furnace.Specifications.OutputCapacity.Value = capacity;
+
+            var reference = Support.Run(program, house).Single(h => h.House.Code == "Reference").House.HeatingCooling.Type1.Furnace;
+
+            Assert.Equal(type, reference.Equipment.EquipmentType.Code);
+            Assert.Equal(efficiency, reference.Specifications.Efficiency);
+            Assert.Equal(steadyState, reference.Specifications.IsSteadyState);
+        }
+
+        // Rows of the tables: 5 above-grade walls (floor headers take it), 13 water heater energy
+        // factor, 14 HRV efficiency, 15 space heating efficiency.
+        [Theory]
+        [InlineData("furnace afue 95", 4500, "ONRH A1 Z1", 4.75, 0.80, 75, 96)]
+        [InlineData("furnace afue 95", 4500, "ONRH A2 Z1", 5.63, 0.80, 75, 96)]
+        [InlineData("furnace afue 95", 4500, "ONRH A6 Z1", 4.75, 0.67, 75, 96)]
+        [InlineData("furnace afue 95", 5650, "ONRH A1 Z2", 5.19, 0.80, 75, 96)]
+        [InlineData("furnace ss 94", 4500, "ONRH B2 Z1", 5.19, 0.80, 75, 85)]
+        [InlineData("furnace ss 94", 5650, "ONRH B5 Z2", 5.63, 0.80, 55, 85)]
+        public void OntarioHouseTakesItsPackageFromTheTable(string system, int hdd, string code, decimal wall, decimal energyFactor, decimal hrv, decimal heating)
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            CategoryTests.SetHeating(house, system);
+            house.ProgramInformation.Weather.HeatingDegreeDay = hdd;
+
+            var ontario = Support.Run(program, house).Single(h => h.House.Code == code);
+
+            Assert.All(ontario.GetComponentsByType<FloorHeader>(), h => Assert.Equal(wall, h.Construction.Type.RValue));
+            Assert.Equal(energyFactor, ontario.GetComponentsByType<HotWater>().Single().Primary.EnergyFactor.Value);
+            Assert.Equal(hrv, ontario.House.Ventilation.WholeHouseVentilatorList.OfType<Hrv>().Single().Efficiency1);
+            Assert.Equal(heating, ontario.House.HeatingCooling.Type1.Furnace.Specifications.Efficiency);
+        }
+    }
+}
