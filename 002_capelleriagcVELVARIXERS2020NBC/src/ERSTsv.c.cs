@@ -6,7 +6,6 @@ using System.Linq;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;

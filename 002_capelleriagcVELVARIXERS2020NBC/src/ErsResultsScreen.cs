@@ -1,6 +1,5 @@
 namespace ca.pelleria.gc.VELVARIX.ERS2020NBC {
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-    using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
     using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
     using ca.pelleria.gc.VELVARIX.ProgramSDK;
     using System;

@@ -1,6 +1,5 @@
 using System;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;

@@ -1,7 +1,6 @@
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using System;

@@ -4,12 +4,9 @@ using System.Linq;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.ONrh.Resources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type1;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 
 
 

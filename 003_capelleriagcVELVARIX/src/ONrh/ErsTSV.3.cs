@@ -4,14 +4,12 @@ using System.Collections.Generic;
 // User defined
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.AlraZo;
 
 namespace ca.pelleria.gc.VELVARIX.ONrh

@@ -1,12 +1,9 @@
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.SupplementaryHeat;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

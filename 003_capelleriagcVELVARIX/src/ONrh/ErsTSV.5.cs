@@ -1,11 +1,9 @@
 using System;
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
-using ca.pelleria.gc.VELVARIX.ONrh;
 using static ca.pelleria.gc.VELVARIX.HouseFileLibrary.Conversions;
 using ca.pelleria.gc.VELVARIX.AlraZo;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using ca.pelleria.gc.VELVARIX.AlraZo;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.GenerationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;

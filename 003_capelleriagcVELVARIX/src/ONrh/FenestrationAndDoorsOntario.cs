@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.ONrh.Constants;
-using ca.pelleria.gc.VELVARIX.ONrh;
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.DoorComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;

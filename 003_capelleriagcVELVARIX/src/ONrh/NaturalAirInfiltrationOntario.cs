@@ -1,8 +1,6 @@
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HouseComponents.SpecificationsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.NaturalAirInfiltrationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 
 
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;

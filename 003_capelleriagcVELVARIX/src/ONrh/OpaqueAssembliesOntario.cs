@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.ONrh.Constants;
 using ca.pelleria.gc.VELVARIX.ONrh.ConstantsOntario;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WallComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.CeilingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;

@@ -1,5 +1,4 @@
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.BaseLoadsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
