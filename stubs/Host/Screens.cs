@@ -49,6 +49,9 @@ namespace ca.pelleria.gc.VELVARIX.Host
         private static void Describe(BaseScreen screen, HouseFile house)
         {
             screen.Units = house.UiUnits == "Metric" ? unit_classes.Metric : unit_classes.Imperial;
+            screen.ClientRegion = house.ProgramInformation.Client.StreetAddress.ProvinceOrTerritory;
+            screen.BuildingType = house.House.Specifications.BuildingType == building_types.MURB ? SingleOrMulti.MultipleDwelling : SingleOrMulti.SingleDwelling;
+            BaseScreen.currentYearBuilt = (int)house.House.Specifications.YearBuilt.Value;
         }
 
         private static void Show(string name, string title, RunSettings settings, Func<LanguageOptions, BaseScreen> makeScreen, Action<BaseScreen> onClose)
