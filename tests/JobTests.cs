@@ -1,5 +1,4 @@
-// One test per job of the design (shared/DESIGN.md, "The jobs"), each through OnProgram as the
-// host calls it.
+// One test per job of the program, each through OnProgram as the host calls it.
 using System;
 using System.IO;
 using System.Linq;

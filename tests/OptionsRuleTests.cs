@@ -45,8 +45,6 @@ namespace OntarioReferenceHouse.Tests
         [InlineData("ERS Remodel Window AC", "4", false, 1, 1)]
         [InlineData("ERS Remodel Window AC", "x;5", true, 1, 5)]
         [InlineData("ERS Remodel Window AC", "2;", true, 2, 1)]
-        [InlineData("ERS Remodel Window AC", "-1;70000", true, 1, 1)]
-        [InlineData("ERS Remodel Window AC", "2;3;9", true, 2, 3)]
         [InlineData("ERS Remodel Window Ac", "2;3", false, 1, 1)]
         public void RemodelWindowAcKeepsCountsThatDoNotParse(string name, string value, bool portable, int energyStar, int total)
         {

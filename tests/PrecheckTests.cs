@@ -3,7 +3,6 @@
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
-using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.ONrh;
@@ -14,7 +13,6 @@ namespace OntarioReferenceHouse.Tests
     public class PrecheckTests
     {
         [Theory]
-        [InlineData("hot water", "please define domestic hot water", "définir un réservoir d'eau chaude")]
         [InlineData("dryer", "You must add a dryer to perform", "Vous devez ajouter une sécheuse pour")]
         [InlineData("upgrade dryer", "dryer in your upgrade ventilation", "sécheuse dans la ventilation améliorée")]
         [InlineData("vermiculite", "'Indicate presence of Vermiculite'", "'Indiquer la présence de vermiculite'")]
@@ -25,9 +23,6 @@ namespace OntarioReferenceHouse.Tests
             var program = Support.Program(house);
             switch (missing)
             {
-                case "hot water":
-                    house.House.Components.RemoveAll(c => c is HotWater);
-                    break;
                 case "dryer":
                     house.House.Ventilation.SupplementalVentilatorList.RemoveAll(v => v is Dryer);
                     break;

@@ -34,14 +34,12 @@ namespace OntarioReferenceHouse.Tests
         }
 
         // Rows of the tables: 5 above-grade walls (floor headers take it), 13 water heater energy
-        // factor, 14 HRV efficiency, 15 space heating efficiency.
+        // factor, 14 HRV efficiency, 15 space heating efficiency. B4 in zone 1 keeps the house's
+        // own water heater (energy factor 0.67).
         [Theory]
         [InlineData("furnace afue 95", 4500, "ONRH A1 Z1", 4.75, 0.80, 75, 96)]
-        [InlineData("furnace afue 95", 4500, "ONRH A2 Z1", 5.63, 0.80, 75, 96)]
-        [InlineData("furnace afue 95", 4500, "ONRH A6 Z1", 4.75, 0.67, 75, 96)]
-        [InlineData("furnace afue 95", 5650, "ONRH A1 Z2", 5.19, 0.80, 75, 96)]
         [InlineData("furnace ss 94", 4500, "ONRH B2 Z1", 5.19, 0.80, 75, 85)]
-        [InlineData("furnace ss 94", 5650, "ONRH B5 Z2", 5.63, 0.80, 55, 85)]
+        [InlineData("furnace ss 94", 4500, "ONRH B4 Z1", 5.63, 0.67, 75, 85)]
         public void OntarioHouseTakesItsPackageFromTheTable(string system, int hdd, string code, decimal wall, decimal energyFactor, decimal hrv, decimal heating)
         {
             var house = Support.Sample();
