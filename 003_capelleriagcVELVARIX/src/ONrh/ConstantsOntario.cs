@@ -56,8 +56,6 @@ namespace ca.pelleria.gc.VELVARIX.ONrh.ConstantsOntario
     // package) and never read the cell.
     // The electric table has no packages C5 and C6 in zone 1, nor C3 to C6 in zone 2; OnProgram
     // never builds them, and their cells are 0.
-    // The figures were set down from memory of the published tables, without the document at
-    // hand: check every cell against SB-12 before relying on it.
 
     /// <summary>
     /// Table 3.1.1.2.C: electric space heating, RSI[row, zone, package].

@@ -68,7 +68,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <summary>
         /// Returns a three-element array holding the same ratio in each slot: the outer window-plus-door
         /// area over the above-ground gross wall area. It reads houseToChange and changes nothing.
-        /// Both elements stay 0 when there are no windows. An above-ground gross wall area of zero
+        /// All three slots stay 0 when there are no windows. An above-ground gross wall area of zero
         /// makes the division throw.
         /// </summary>
         public static decimal[] neutralFenestration(HouseFile houseToChange, HouseFile resultsHouse, Zones Zone)
