@@ -5,6 +5,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.CodesComponent;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FoundationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.ResultsComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
@@ -169,6 +172,91 @@ namespace OntarioReferenceHouse.Tests
             var expected = new List<string> { "SOC", "Reference", "UserHouse" }.Concat(shown.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                 .Concat(Support.Codes(houses).Where(c => c.StartsWith("ONRH")));
             Assert.Equal(expected.Select(c => houses.First(h => h.House.Code == c).House.Labels.English).OrderBy(l => l), labels.OrderBy(l => l));
+        }
+
+        // The foundation wall RSI is the foundations' area over their conductance (U·A). A part
+        // without resistance brings its area and no conductance, wherever it stands in the list;
+        // with no conductance at all the RSI is 0.
+        [Theory]
+        [InlineData("uninsulated basement")]
+        [InlineData("basement all below grade")]
+        [InlineData("uninsulated crawlspace")]
+        [InlineData("uninsulated floor header")]
+        [InlineData("nothing insulated")]
+        public void FoundationWallRsiTakesEachPartOnce(string change)
+        {
+            var last = FoundationWallRsi(change, false);
+
+            Assert.Equal(change == "nothing insulated", last == 0);
+            Assert.Equal(last, FoundationWallRsi(change, true));
+        }
+
+        private static decimal FoundationWallRsi(string change, bool first)
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            var basement = house.GetComponentsByType<Basement>().Single();
+            Foundation added = Support.Sample().GetComponentsByType<Basement>().Single();
+            added.Components.Clear();
+            switch (change)
+            {
+                case "uninsulated basement":
+                case "nothing insulated":
+                    ((Basement)added).Wall.HasPonyWall = false;
+                    ((Basement)added).Wall.Construction.InteriorAddedInsulation.Composite.Clear();
+                    ((Basement)added).InteriorWallCoreRsiValue = 0;
+                    break;
+                case "basement all below grade":
+                    ((Basement)added).Wall.HasPonyWall = false;
+                    ((Basement)added).Wall.Measurements.Depth = ((Basement)added).Wall.Measurements.Height;
+                    break;
+                case "uninsulated crawlspace":
+                    added = new Crawlspace { Label = "Crawlspace", ExposedSurfacePerimeter = 20, VentilationType = new ResourceList("2", "Vented", "Ventilé") };
+                    added.Floor.Measurements.Perimeter = 20;
+                    added.Floor.Measurements.Area = 25;
+                    ((Crawlspace)added).Wall.Measurements.Height = 1;
+                    ((Crawlspace)added).Wall.Measurements.Depth = 0.5M;
+                    break;
+                case "uninsulated floor header":
+                    basement.Components.OfType<FloorHeader>().Single().Construction.Type.RValue = 0;
+                    added = null;
+                    break;
+            }
+            var index = house.House.Components.IndexOf(basement);
+            if (change == "nothing insulated")
+            {
+                house.RemoveComponent(basement);
+                first = true;
+            }
+            if (added != null)
+            {
+                added.Id = house.NextId;
+                house.House.Components.Insert(first ? index : index + 1, added);
+            }
+
+            Support.Run(program, house);
+            return program.ErsResults.Tsv.FndWallIns.Value;
+        }
+
+        // In upgrade mode a walkout is rated with the pony wall of its upgrade.
+        [Fact]
+        public void WalkoutUpgradeOfItsPonyWallChangesTheUpgradeRsi()
+        {
+            var house = Support.Sample("Murb");
+            var program = Support.Program(house);
+            var walkout = house.GetComponentsByType<Walkout>().Single();
+            walkout.Wall.HasPonyWall = true;
+            walkout.Wall.Construction.PonyWallType.Composite.Add(new RsiSection { Rank = 1, Percentage = 100, Rsi = 2.8M });
+            var upgrade = new HouseFile();
+            upgrade.Load(house);
+            var upgraded = upgrade.GetComponentsByType<Walkout>().Single();
+            upgraded.Components.Clear();
+            upgraded.Wall.Construction.PonyWallType.Composite.Single().Rsi = 0.5M;
+            house.EnergyUpgrades.Components.Add(upgraded);
+
+            Support.Run(program, house);
+
+            Assert.True(program.ErsResults.Tsv.UGRFndIns.Value < program.ErsResults.Tsv.FndWallIns.Value);
         }
     }
 }

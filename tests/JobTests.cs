@@ -157,6 +157,7 @@ namespace OntarioReferenceHouse.Tests
             Assert.Equal(program.ErsOptions.ReducedOperatingConditions.Lighting.Value, byCode["ROC"].House.BaseLoads.Summary.Lighting);
             Assert.Equal("Ontario Reference House 3", byCode["ONRH A3 Z1"].House.Labels.English);
             Assert.Equal(96M, byCode["ONRH A3 Z1"].House.HeatingCooling.Type1.Furnace.Specifications.Efficiency);
+            Assert.Equal(3.0M, byCode["ONRH A3 Z1"].House.NaturalAirInfiltration.Specifications.BlowerTest.AirChangeRate);
             Assert.All(houses.Where(h => h.House.Code.StartsWith("ONRH") || h.House.Code == "Reference"), h => Assert.False(h.Application.SimulationSettings.AllUpgrades));
 
             Support.InFolder(folder =>
@@ -271,6 +272,24 @@ namespace OntarioReferenceHouse.Tests
                     var communities = Support.Find<ComboBox>(screen, "cbxCommunity").Items.Cast<string>().ToList();
                     Assert.Equal(new[] { "N/A" }.Concat(RemoteCommunity.CERRCByProvinceOrTerritory(ProvinceOrTerritory.GetByName("Quebec"))), communities);
                     Assert.Equal("Main", Support.Find<TabPage>(screen, "tabMain").Text);
+                }
+
+                // In imperial units the thermostat boxes hold °F, and a room temperature is in range.
+                using (var form = new Form())
+                using (var boxes = new BoxGuard())
+                {
+                    var imperial = program.OptionsScreen;
+                    imperial.Units = unit_classes.Imperial;
+                    imperial.DataBind(program);
+                    form.Controls.Add(imperial);
+                    form.Show();
+                    Support.Find<TabControl>(imperial, "tabsERS").SelectedTab = Support.Find<TabPage>(imperial, "tabHOC");
+                    var daytime = Support.Find<TextBox>(imperial, "txtDaytime");
+                    daytime.Text = "70";
+                    imperial.ValidateChildren();
+                    Assert.Equal("70", daytime.Text);
+                    Assert.Equal(21.1M, Math.Round(options.HouseholdOperatingConditions.Thermostat.HeatingDaytime, 1));
+                    Assert.Empty(boxes.Texts);
                 }
 
                 // The host makes a new screen after switching the UI culture.

@@ -3,6 +3,7 @@
 using System.Linq;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
@@ -53,6 +54,53 @@ namespace OntarioReferenceHouse.Tests
             Assert.Equal(energyFactor, ontario.GetComponentsByType<HotWater>().Single().Primary.EnergyFactor.Value);
             Assert.Equal(hrv, ontario.House.Ventilation.WholeHouseVentilatorList.OfType<Hrv>().Single().Efficiency1);
             Assert.Equal(heating, ontario.House.HeatingCooling.Type1.Furnace.Specifications.Efficiency);
+        }
+
+        // Meeting a water or ground heat pump's load with the Type 1 system sizes the Type 1 system
+        // of the house being built, never the comparison house's.
+        [Theory]
+        [InlineData("water")]
+        [InlineData("ground")]
+        public void HeatPumpLoadMovesToTheBuiltHousesType1System(string source)
+        {
+            var house = Support.Sample();
+            var heatPump = new HeatPump();
+            heatPump.Specifications.OutputCapacity.Value = 30;
+            var type2 = house.House.HeatingCooling.Type2;
+            var built = new HouseFile();
+            if (source == "water")
+            {
+                type2.WaterHeatPump = heatPump;
+                built.Load(house);
+                ca.pelleria.gc.VELVARIX.AlraZo.HeatingSystems.setTypeTwoWaterHeatPump_heatLoadMetWithTypeOne(built, house);
+            }
+            else
+            {
+                type2.GroundHeatPump = heatPump;
+                built.Load(house);
+                ca.pelleria.gc.VELVARIX.AlraZo.HeatingSystems.setTypeTwoGroundHeatPump_heatLoadMetWithTypeOne(built, house);
+            }
+
+            Assert.Equal(30M, built.House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Value);
+            Assert.Equal(17.6M, house.House.HeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Value);
+        }
+
+        // Without a whole-house ventilator the Ontario house drops the HRV among the supplemental
+        // fans; each fan after it still takes its own flows and fan power.
+        [Fact]
+        public void OntarioSupplementalFansKeepTheirOwnFlowsAfterTheHrvIsDropped()
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            var ventilation = house.House.Ventilation;
+            ventilation.SupplementalVentilatorList.Insert(0, ventilation.WholeHouseVentilatorList.Single());
+            ventilation.WholeHouseVentilatorList.Clear();
+
+            var fans = Support.Run(program, house).Single(h => h.House.Code == "ONRH A1 Z1").House.Ventilation.SupplementalVentilatorList;
+
+            var bathroom = fans.Single(f => f.VentilatorType == VentilatorTypes.Bathroom);
+            var rangeHood = fans.Single(f => f.VentilatorType == VentilatorTypes.RangeHood);
+            Assert.Equal(new[] { 25M, 20M, 50M, 45M }, new[] { bathroom.ExhaustFlowrate, bathroom.FanPower1, rangeHood.ExhaustFlowrate, rangeHood.FanPower1 });
         }
     }
 }

@@ -125,6 +125,7 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
             switch (conversion)
             {
                 case eConversionType.TemperatureCelsiusVariation:
+                case eConversionType.TemperatureCelsius:
                     return unit == eUnitType.Imperial ? 1.8 : 1.0;
                 case eConversionType.ENERGY_FROM_KILO_WATT_HOUR:
                     return (double)(unit == eUnitType.Imperial ? GigaJoulesPerKiloWattHour / GigaJoulesPerMillionBtu : GigaJoulesPerKiloWattHour);
@@ -146,12 +147,12 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
 
         /// <summary>
         /// value, a quantity of the conversion type in its unit, expressed in unit. Temperatures in
-        /// °C become °F in imperial (× 1.8 + 32).
+        /// °C become °F in imperial (× 1.8 + 32); temperature differences take the slope alone.
         /// </summary>
         public static decimal ConvertUnits(eConversionType conversion, eUnitType unit, decimal value)
         {
             decimal converted = value * (decimal)GetFactor(conversion, unit);
-            if (conversion == eConversionType.TemperatureCelsiusVariation && unit == eUnitType.Imperial)
+            if (conversion == eConversionType.TemperatureCelsius && unit == eUnitType.Imperial)
             {
                 converted += 32;
             }

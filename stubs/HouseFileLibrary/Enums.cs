@@ -53,8 +53,11 @@ namespace ca.pelleria.gc.VELVARIX.HouseFileLibrary
     /// </summary>
     public enum eConversionType
     {
-        /// <summary>A temperature in °C (a setpoint the user varies).</summary>
+        /// <summary>A temperature difference in °C.</summary>
         TemperatureCelsiusVariation,
+
+        /// <summary>A temperature in °C, such as a setpoint.</summary>
+        TemperatureCelsius,
 
         /// <summary>An energy in kWh.</summary>
         ENERGY_FROM_KILO_WATT_HOUR,

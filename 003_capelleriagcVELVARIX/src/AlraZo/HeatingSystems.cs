@@ -571,7 +571,7 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
             var hcComp = comparisonHouse.House.HeatingCooling;
             var hpChange = houseToChange.House.HeatingCooling.Type2.WaterHeatPump;
             var hpComp = comparisonHouse.House.HeatingCooling.Type2.WaterHeatPump;
-            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(hcComp, hcHouse);
+            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(hcHouse, hcComp);
 
             // The water heat pump is dropped. Cooling, when called for, moves to a new central
             // split air conditioner.
@@ -610,7 +610,7 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
             var hcComp = comparisonHouse.House.HeatingCooling;
             var hpChange = houseToChange.House.HeatingCooling.Type2.GroundHeatPump;
             var hpComp = comparisonHouse.House.HeatingCooling.Type2.GroundHeatPump;
-            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(hcComp, hcHouse);
+            HelperFunctions.SetType1OutputCapacity_For_Type2Systems(hcHouse, hcComp);
             // The ground heat pump is dropped. Cooling, when called for, moves to a new central
             // split air conditioner.
             hcHouse.Type2.GroundHeatPump = null;

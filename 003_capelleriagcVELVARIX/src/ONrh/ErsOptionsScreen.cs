@@ -579,17 +579,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
         private void txtDaytime_Validating(object sender, CancelEventArgs e)
         {
-            e.Cancel = !DoRangeCheck(txtDaytime, 10, 30, 18, 23, eConversionType.TemperatureCelsiusVariation);
+            e.Cancel = !DoRangeCheck(txtDaytime, 10, 30, 18, 23, eConversionType.TemperatureCelsius);
         }
 
         private void txtNighttime_Validating(object sender, CancelEventArgs e)
         {
-            e.Cancel = !DoRangeCheck(txtNighttime, 10, 30, 16, 21, eConversionType.TemperatureCelsiusVariation);
+            e.Cancel = !DoRangeCheck(txtNighttime, 10, 30, 16, 21, eConversionType.TemperatureCelsius);
         }
 
         private void txtCooling_Validating(object sender, CancelEventArgs e)
         {
-            e.Cancel = !DoRangeCheck(txtCooling, 15, 30, 20, 30, eConversionType.TemperatureCelsiusVariation);
+            e.Cancel = !DoRangeCheck(txtCooling, 15, 30, 20, 30, eConversionType.TemperatureCelsius);
         }
 
         private void txtCoolingMonths_Validating(object sender, CancelEventArgs e)
@@ -946,6 +946,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             {
                 comments[row - 1].Text = box.Comments;
             }
+            box.Dispose();
         }
 
         #endregion Event Handlers

@@ -96,6 +96,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                 // Upgrade pony wall data is preferred only when the matching upgrade itself has a
                 // pony wall; otherwise the existing basement's pony wall, if any, is used.
+                pony_rsi = 0;
                 if (modeUpgrade && (itemNumUpg = UpgradeBasement.FindIndex(x => x.Id == basement.Id)) >= 0 && UpgradeBasement[itemNumUpg].Wall.HasPonyWall) //#233
                 {
                     PonyWallLst.Add(new PonyWall(GetBasementPonyWallArea(UpgradeBasement[itemNumUpg]), UpgradeBasement[itemNumUpg].Wall.Construction.PonyWallType.EffectiveRsiValue(decimal.Zero)));
@@ -114,12 +115,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 totalExteriorAreaAboveGrade = totalExteriorAreaAboveGrade - GetWindowsArea(windowLst) - GetDoorsArea(doorLst);
                 totalWallAreaIncludingWindowsAndDoors += totalExteriorAreaAboveGrade;
 
+                foundationEffectiveRsiValue = 0;
                 if (foundationRsiAboveGrade != 0)
                 {
                     pony_area = GetBasementPonyWallArea(basement);
 
-                    // pony_rsi is not reset per basement, so a value from an earlier foundation
-                    // with a pony wall still applies here.
                     if (pony_rsi > 0)
                     {
                         // Series (parallel-path) RSI of a wall with a pony section: total area
@@ -138,8 +138,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     foundationEffectiveRsiValue = totalExteriorAreaAboveGrade / foundationEffectiveRsiValue_weighted;
                 }
 
-                // If foundationRsiAboveGrade is zero, the conductance from the previous foundation
-                // is added again, because foundationEffectiveRsiValue is not reset per iteration.
+                // A zero foundationRsiAboveGrade adds no conductance.
                 foundationEffectiveRsiValue_weighted_above_grade += foundationEffectiveRsiValue;
             }
 
@@ -173,11 +172,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 doorLst = GetComponentList<Door>(walkout.Components);
                 FloorHdrLst.AddRange(GetComponentList<FloorHeader>(walkout.Components));
 
-                // This lookup searches the basement upgrade list using a walkout Id.
-                if (modeUpgrade && (itemNumUpg = UpgradeBasement.FindIndex(x => x.Id == walkout.Id)) >= 0 && UpgradeBasement[itemNumUpg].Wall.HasPonyWall) //#233
+                pony_rsi = 0;
+                if (modeUpgrade && (itemNumUpg = UpgradeWalkout.FindIndex(x => x.Id == walkout.Id)) >= 0 && UpgradeWalkout[itemNumUpg].Wall.HasPonyWall) //#233
                 {
-                    PonyWallLst.Add(new PonyWall(GetBasementPonyWallArea(UpgradeBasement[itemNumUpg]), UpgradeBasement[itemNumUpg].Wall.Construction.PonyWallType.EffectiveRsiValue(decimal.Zero)));
-                    pony_rsi = UpgradeBasement[itemNumUpg].Wall.Construction.PonyWallType.EffectiveRsiValue(decimal.Zero);
+                    PonyWallLst.Add(new PonyWall(GetWalkoutPonyWallArea(UpgradeWalkout[itemNumUpg]), UpgradeWalkout[itemNumUpg].Wall.Construction.PonyWallType.EffectiveRsiValue(decimal.Zero)));
+                    pony_rsi = UpgradeWalkout[itemNumUpg].Wall.Construction.PonyWallType.EffectiveRsiValue(decimal.Zero);
                 }
                 else if (walkout.Wall.HasPonyWall)
                 {
@@ -189,6 +188,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 totalExteriorAreaAboveGrade = totalExteriorAreaAboveGrade - GetWindowsArea(windowLst) - GetDoorsArea(doorLst);
                 totalWallAreaIncludingWindowsAndDoors += totalExteriorAreaAboveGrade;
 
+                foundationEffectiveRsiValue = 0;
                 if (foundationRsiAboveGrade != 0)
                 {
                     pony_area = GetWalkoutPonyWallArea(walkout);
@@ -233,14 +233,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // are considered to have no impact on the energy performance of the dwelling.
                 foundationRsiBelowGrade += basement.InteriorWallCoreRsiValue;  
                 totalExteriorAreaBelowGrade = basement.UpdateSummary().ExteriorBelowGroundArea + basement.UpdateSummary().InteriorBelowGroundArea;
+                foundationEffectiveRsiValue = 0;
                 if (foundationRsiBelowGrade != 0)
                 {                    
                     // Below-grade area divided by RSI gives the conductance; no windows, doors or
                     // pony walls are subtracted here.
                     foundationEffectiveRsiValue = totalExteriorAreaBelowGrade / foundationRsiBelowGrade;
                 }
-                // As above grade, a zero RSI reuses whatever foundationEffectiveRsiValue held from
-                // the previous step.
+                // As above grade, a zero RSI adds no conductance.
                 foundationEffectiveRsiValue_weighted_below_grade += foundationEffectiveRsiValue;
                 totalGroupedAreaRSIExterior += totalExteriorAreaBelowGrade;
             }
@@ -271,6 +271,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // are considered to have no impact on the energy performance of the dwelling.
                 foundationRsiBelowGrade += walkout.InteriorWallCoreRsiValue;
                 totalExteriorAreaBelowGrade = walkout.UpdateSummary().ExteriorBelowGroundArea + walkout.UpdateSummary().InteriorBelowGroundArea;
+                foundationEffectiveRsiValue = 0;
                 if (foundationRsiBelowGrade != 0)
                 {                   
                     foundationEffectiveRsiValue = totalExteriorAreaBelowGrade / foundationRsiBelowGrade;
@@ -331,9 +332,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 if (Ventilation == 1)
                 {
                     totalWindowsAndDoorsArea = totalWindowsAndDoorsArea + totalExteriorAreaAboveGrade;
-                    // Division by foundationRsiAboveGrade has no zero guard here, so a zero wall
-                    // RSI throws DivideByZeroException.
-                    totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationRsiAboveGrade);                    
+                    // As for basements, a zero wall RSI adds no conductance.
+                    if (foundationRsiAboveGrade != 0)
+                    {
+                        totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationRsiAboveGrade);
+                    }
                 }
             }
 
@@ -361,9 +364,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                 totalExteriorAreaAboveGrade = fh.Measurements.Area;
                 totalWindowsAndDoorsArea = totalWindowsAndDoorsArea + totalExteriorAreaAboveGrade;
-                // A floor header with a zero RValue throws DivideByZeroException, because no check
-                // is made before dividing.
-                totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationEffectiveRsiValue);
+                // A floor header with a zero RValue adds no conductance.
+                if (foundationEffectiveRsiValue != 0)
+                {
+                    totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationEffectiveRsiValue);
+                }
             }
 
             // Despite its name, totalWindowsAndDoorsArea holds the total area: ventilated
@@ -373,11 +378,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // denominator cover the same surfaces.
             totalGroupedArea = totalGroupedArea + foundationEffectiveRsiValue_weighted_above_grade + foundationEffectiveRsiValue_weighted_below_grade;
 
-            if (totalWindowsAndDoorsArea != 0)
+            if (totalGroupedArea != 0)
             {
                 // Final result is total area divided by total conductance, giving an area-weighted
                 // RSI. Example: 10 m² at RSI 2 and 10 m² at RSI 4 gives 20 / (5 + 2.5) = 2.67. If
-                // no area was collected, it returns 0.
+                // no conductance was collected, it returns 0.
                 foundationRsiValue = totalWindowsAndDoorsArea / totalGroupedArea;
             }
 

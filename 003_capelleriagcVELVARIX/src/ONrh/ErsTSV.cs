@@ -370,11 +370,10 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             ErsRes.Tsv.HOCERSRating.Value = HOCERSRating();
             ErsRes.Tsv.HOCUGRERSRating.Value = HOCUGRERSRating();
             ErsRes.Tsv.ERSRefHouseRating.Value = ERSRefHouseRating();
-            // The ruleset version is built as "Major.Minor" and parsed with the current UI
-            // culture. Example: version 2.3 gives the text "2.3" and the value 2.3m. The format
-            // string always uses '.', so under a culture whose decimal separator is ',' the parse
-            // result depends on that culture's rules.
-            ErsRes.Tsv.RulesetVer.Value = Convert.ToDecimal(string.Format("{0}.{1}", ersProgram.Version.Major, ersProgram.Version.Minor), LanguageOptions.FromCurrentCulture().CultureInfo);
+            // The ruleset version is built as "Major.Minor" and parsed with the invariant culture,
+            // whose decimal separator is the '.' the format string uses. Example: version 2.3
+            // gives the text "2.3" and the value 2.3m.
+            ErsRes.Tsv.RulesetVer.Value = Convert.ToDecimal(string.Format("{0}.{1}", ersProgram.Version.Major, ersProgram.Version.Minor), System.Globalization.CultureInfo.InvariantCulture);
             ErsRes.Tsv.RulesetType.Value = ersProgram.EnglishName;
             ErsRes.Tsv.HeatedFloorArea.Value = HeatedFloorArea();
             ErsRes.Tsv.ERSSpaceCoolEnergy.Value = ERSSpaceCoolEnergy();

@@ -458,9 +458,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 
 
-                            // newWindowArea here still holds the value from the last window
-                            // handled in the window loop, not this door window's area.
-                            if (newWindowArea < 1.0M)
+                            // The frame height follows this door window's own area.
+                            if (myWindowList[winIndex].area < 1.0M)
                             {
                                 frameHeight = 19;
 

@@ -23,18 +23,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // keeps whatever air change rate it already had.
                 if (comparisonHouse.House.NaturalAirInfiltration.Components != null)
                 {
-                    // Only these six types take the 3.5/3.0 split below; any type in neither list
+                    // Only these six types take the 3.0/3.5 split below; any type in neither list
                     // leaves the rate unchanged.
                     if (comparisonHouseSpecs.HouseType == HouseTypes.SingleDetached || comparisonHouseSpecs.HouseType == HouseTypes.MobileHome || comparisonHouseSpecs.HouseType == HouseTypes.ApartmentNonMurb || comparisonHouseSpecs.HouseType == HouseTypesMurb.DetachedDuplex || comparisonHouseSpecs.HouseType == HouseTypesMurb.DetachedTriplex || comparisonHouseSpecs.HouseType == HouseTypesMurb.Apartment)
                     {
 
                         // The split uses the comparison house's BuildingType, not its HouseType,
-                        // so a listed type still gets 3.0 unless its building type is Detached.
+                        // so a listed type gets the attached rate 3.5 unless its building type is
+                        // Detached.
                         if (comparisonHouse.House.Specifications.BuildingType == building_types.Detached)
                         {
-                            houseToChangeAirInfiltration.Specifications.BlowerTest.AirChangeRate = 3.5M;}
+                            houseToChangeAirInfiltration.Specifications.BlowerTest.AirChangeRate = 3.0M;}
                         else
-                        {houseToChangeAirInfiltration.Specifications.BlowerTest.AirChangeRate = 3.0M;}
+                        {houseToChangeAirInfiltration.Specifications.BlowerTest.AirChangeRate = 3.5M;}
 
                 }
 

@@ -1274,7 +1274,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 
             // counter indexes the entries added in this call, while i carries the variant number
-            // used in the codes and labels. They differ when StartLoop is above 0.
+            // used in the codes and labels. They differ when StartLoop is above 0. Each call
+            // starts a new list, so houses handed out by an earlier call are not changed.
+            OntRefHouse.Clear();
             var counter = 0;
             for (short i = StartLoop; i < EndLoop; i++)
             {

@@ -120,9 +120,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
                 catch (Exception exc)
                 {
-                    // Unlike the other steps, a fenestration failure is only shown in a message
-                    // box and is not added to HouseFile.Errors; the result still returns with
-                    // whatever FDWR values were set before the throw.
+                    ca.pelleria.gc.VELVARIX.HouseFileLibrary.HouseFile.Errors.Add(ca.pelleria.gc.VELVARIX.HouseFileLibrary.HouseFileError.CreateErrorFromException(exc));
                     system.MessageBox.Show("Ontario ReferenceHouse-Fenestration: " + exc.Message);
                 }
             }

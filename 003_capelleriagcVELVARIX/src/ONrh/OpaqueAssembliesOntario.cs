@@ -683,11 +683,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     FoundationWallConstruction wallConstruction;
 
-                    // A new construction is used when the wall has none, so the steps below never
-                    // run on a null construction.
+                    // A new construction is given to the wall when it has none, so the steps below
+                    // never run on a null construction.
                     if (Object.ReferenceEquals(panonyarray[i].Wall.Construction, null))
                     {
                         wallConstruction = new FoundationWallConstruction();
+                        panonyarray[i].Wall.Construction = wallConstruction;
                     }
                     else
                     {

@@ -85,15 +85,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 					bool HRVPresent = false;
 					decimal HRVVal = 0;
+					int HRVIndex = -1;
 
 					// Only the first HRV/ERV is removed, and the loop stops right after RemoveAt,
-					// so indices are not skipped. Removing it shifts later entries, so the index
-					// pairing with the comparison list below changes.
+					// so indices are not skipped. Removing it shifts later entries, so below they
+					// are paired with the comparison entry one index further on.
 					for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 					{
 						if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
 						{
 							HRVPresent = true;
+							HRVIndex = i;
 							HRVVal = houseToChange_Ventilation.SupplementalVentilatorList[i].ExhaustFlowrate;
 							houseToChange_Ventilation.SupplementalVentilatorList.RemoveAt(i);
 							break;
@@ -111,14 +113,15 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 					for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 					{
+						int j = HRVIndex >= 0 && i >= HRVIndex ? i + 1 : i;
 						if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.RangeHood || (ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.Bathroom)
 						{
-							houseToChange_Ventilation.SupplementalVentilatorList[i].ExhaustFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[i].ExhaustFlowrate;
-							houseToChange_Ventilation.SupplementalVentilatorList[i].IsDefaultFanpower = comparisonHouse_Ventilation.SupplementalVentilatorList[i].IsDefaultFanpower;
-							houseToChange_Ventilation.SupplementalVentilatorList[i].SupplyFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[i].SupplyFlowrate;
-							houseToChange_Ventilation.SupplementalVentilatorList[i].FanPower1 = comparisonHouse_Ventilation.SupplementalVentilatorList[i].FanPower1;
+							houseToChange_Ventilation.SupplementalVentilatorList[i].ExhaustFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[j].ExhaustFlowrate;
+							houseToChange_Ventilation.SupplementalVentilatorList[i].IsDefaultFanpower = comparisonHouse_Ventilation.SupplementalVentilatorList[j].IsDefaultFanpower;
+							houseToChange_Ventilation.SupplementalVentilatorList[i].SupplyFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[j].SupplyFlowrate;
+							houseToChange_Ventilation.SupplementalVentilatorList[i].FanPower1 = comparisonHouse_Ventilation.SupplementalVentilatorList[j].FanPower1;
 						}
-						if ((ResourceList)comparisonHouse_Ventilation.SupplementalVentilatorList[i].VentilatorType != VentilatorTypes.Dryer)
+						if ((ResourceList)comparisonHouse_Ventilation.SupplementalVentilatorList[j].VentilatorType != VentilatorTypes.Dryer)
 						{
 							houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule = OperationSchedules.UserSpecified;
 							((ResourceValueList)houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule).Value = 72.0m;
