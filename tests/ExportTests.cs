@@ -174,6 +174,27 @@ namespace OntarioReferenceHouse.Tests
             Assert.Equal(expected.Select(c => houses.First(h => h.House.Code == c).House.Labels.English).OrderBy(l => l), labels.OrderBy(l => l));
         }
 
+        // The code compliance tab shows the tier of the smaller of the energy improvement and
+        // heat loss reduction scores: 9 % and 6 % give tier 1 over 300 m³, and 10 % and 8 % give
+        // tier 3 in the bands for 300 m³ or less.
+        [Theory]
+        [InlineData(0, "9 6 1")]
+        [InlineData(250, "10 8 3")]
+        public void CodeComplianceTabShowsTheEnergyPerformanceTier(decimal volume, string shown)
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            if (volume > 0)
+            {
+                house.House.NaturalAirInfiltration.Specifications.House.Volume = volume;
+            }
+
+            Support.Run(program, house);
+
+            var screen = program.ResultsScreen;
+            Assert.Equal(shown, string.Join(" ", new[] { "txtOEPI", "txtEPI", "txtEPT" }.Select(name => Support.Find<TextBox>(screen, name).Text)));
+        }
+
         // The foundation wall RSI is the foundations' area over their conductance (U·A). A part
         // without resistance brings its area and no conductance, wherever it stands in the list;
         // with no conductance at all the RSI is 0.

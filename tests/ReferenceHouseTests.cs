@@ -1,11 +1,13 @@
 // The reference-house rules: the ERS reference heating system chosen from the user's fuel and
 // capacity, and the SB-12 package table (A, B or C; zone; package) each Ontario house takes.
 using System.Linq;
+using ca.pelleria.gc.VELVARIX.ERS2020NBC;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.FloorHeaderComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HeatingCoolingComponents.Type2;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.HotWaterComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.VentilationComponents;
+using ca.pelleria.gc.VELVARIX.HouseFileLibrary.Components.WindowComponents;
 using ca.pelleria.gc.VELVARIX.HouseFileLibrary.H2kResources;
 using Xunit;
 
@@ -54,6 +56,42 @@ namespace OntarioReferenceHouse.Tests
             Assert.Equal(energyFactor, ontario.GetComponentsByType<HotWater>().Single().Primary.EnergyFactor.Value);
             Assert.Equal(hrv, ontario.House.Ventilation.WholeHouseVentilatorList.OfType<Hrv>().Single().Efficiency1);
             Assert.Equal(heating, ontario.House.HeatingCooling.Type1.Furnace.Specifications.Efficiency);
+        }
+
+        // The hot water rules read the comparison house and change only the house they build: a
+        // solar primary takes a copy of its backup heater, and a missing primary is passed over.
+        [Fact]
+        public void ErsHotWaterRulesChangeOnlyTheHouseTheyBuild()
+        {
+            var house = Support.Sample();
+            var hotWater = house.GetComponentsByType<HotWater>().Single();
+            hotWater.Secondary = Support.Sample().GetComponentsByType<HotWater>().Single().Primary;
+            hotWater.Primary.EnergySource = DhwEnergySources.Solar;
+            var reference = new HouseFile();
+            reference.Load(house);
+
+            DomesticHotWater.setDomesticHotWaterSystems(reference, house);
+
+            var primary = reference.GetComponentsByType<HotWater>().Single().Primary;
+            Assert.Equal(DhwEnergySources.NaturalGas, primary.EnergySource);
+            Assert.NotEqual(0.67M, primary.EnergyFactor.Value);
+            Assert.Equal(0.67M, hotWater.Secondary.EnergyFactor.Value);
+
+            hotWater.Primary = null;
+            DomesticHotWater.setDomesticHotWaterSystems(reference, house);
+        }
+
+        [Fact]
+        public void NeutralFenestrationOfAHouseWithDoorsOnly()
+        {
+            var house = Support.Sample();
+            var program = Support.Program(house);
+            program.ErsOptions.ReferenceHouse.NeutraliseFenestration = true;
+            house.GetComponentsByType<Window>().ForEach(house.RemoveComponent);
+
+            var reference = Support.Run(program, house).Single(h => h.House.Code == "Reference");
+
+            Assert.Empty(reference.GetComponentsByType<Window>());
         }
 
         // Meeting a water or ground heat pump's load with the Type 1 system sizes the Type 1 system

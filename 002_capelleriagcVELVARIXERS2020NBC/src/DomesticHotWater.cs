@@ -47,9 +47,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             }
             else
             {
-                // Primary is read here before the null check on the next branch, so a comparison
-                // house with a null Primary throws at this point rather than falling through.
-                if (comparisonHouse.GetComponentsByType<HouseFileLibrary.Components.HotWaterComponents.HotWater>()[0].Primary.EnergySource 
+                // A comparison house with a null Primary matches neither branch and is left as it
+                // is.
+                if (comparisonHouse.GetComponentsByType<HouseFileLibrary.Components.HotWaterComponents.HotWater>()[0].Primary?.EnergySource 
                     == DhwEnergySources.NotApplicable)
                 {
                     // NotApplicable means there is no hot water system, so nothing is changed at
@@ -618,10 +618,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 } while ((Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005)) && kWheating < 12000); //12000 is the max value
             }
 
-            // When the loop ends at 12000 without a match, that capacity is still returned unless
-            // this check fails. The check rejects an EF of 1 or more and a capacity smaller than
-            // the standby loss.
-            if (calcEF >= 1 || kWheating < StandbyLossWatts)
+            // The check rejects a search that ended at 12000 without a match, an EF of 1 or more
+            // and a capacity smaller than the standby loss.
+            if (Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005) || calcEF >= 1 || kWheating < StandbyLossWatts)
             {
                 kWheating = 0; //Abberant answer, so will want to use defaults set in the main function.
             }
@@ -635,10 +634,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         public static void replaceSolarDHWWithSecondaryDHW(HouseFileLibrary.Components.HotWaterComponents.HotWaterComponent houseToChangePrimary_DHW, HouseFileLibrary.Components.HotWaterComponents.HotWaterComponent comparisonHouseSecondary_DHW)
         {
             houseToChangePrimary_DHW.EnergySource = comparisonHouseSecondary_DHW.EnergySource;
-            // This assigns the reference without copying, so later edits to
-            // houseToChangePrimary_DHW.EnergyFactor also change the comparison house's secondary
-            // system.
-            houseToChangePrimary_DHW.EnergyFactor = comparisonHouseSecondary_DHW.EnergyFactor;
+            // The primary gets its own copy, so the reference rules that later edit
+            // houseToChangePrimary_DHW.EnergyFactor leave the comparison house's secondary system
+            // as it is.
+            houseToChangePrimary_DHW.EnergyFactor = new HouseFileLibrary.Components.HotWaterComponents.DhwEnergyFactor { Code = comparisonHouseSecondary_DHW.EnergyFactor.Code, Value = comparisonHouseSecondary_DHW.EnergyFactor.Value, ThermalEfficiency = comparisonHouseSecondary_DHW.EnergyFactor.ThermalEfficiency, StandbyHeatLossMode = comparisonHouseSecondary_DHW.EnergyFactor.StandbyHeatLossMode, StandbyHeatLoss = comparisonHouseSecondary_DHW.EnergyFactor.StandbyHeatLoss, InputCapacity = comparisonHouseSecondary_DHW.EnergyFactor.InputCapacity };
             houseToChangePrimary_DHW.CombinedFlue = comparisonHouseSecondary_DHW.CombinedFlue;
             houseToChangePrimary_DHW.HasDrainWaterHeatRecovery = false;
             // The draw pattern is copied only for uniform ratings, because other ratings do not

@@ -272,7 +272,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 txtFDWRUG.Text = System.Math.Round(ersResults.RefHse.theHouseFDWR.Value * 100, 1).ToString();
             }
 
-            if (ersResults.Tsv.EGHDesHtLoss != null)
+            if (ersResults.Tsv.UGRDesHtLoss != null)
             {
                 txtDesignHeatLossUG.Text = System.Math.Round(ersResults.Tsv.UGRDesHtLoss.Value / 1000, 1).ToString();
             }

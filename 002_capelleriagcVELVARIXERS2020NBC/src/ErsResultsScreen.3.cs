@@ -192,14 +192,15 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     // language wrote strComplianceSCOPE.
                     if ((strComplianceSCOPE == "Pass") || (strComplianceSCOPE == "réussi"))
                     {
-                        if (!((opiPercent >= 70) || (opiPercent >= 40) || (opiPercent >= 20) || (opiPercent >= 10) || (opiPercent >= 0)))
+                        if ((opiPercent >= 70) || (opiPercent >= 40) || (opiPercent >= 20) || (opiPercent >= 10) || (opiPercent >= 0))
                         {
 
                            
 
 
                             // For volumes over 300 the steps are 40, 20, 10 and 5. Each lower
-                            // bound is inclusive, so exactly 20 scores 4.
+                            // bound is inclusive, so exactly 20 scores 4. The tier shown is the
+                            // smaller of this score and the energy improvement's.
                             decimal aeptscore = 0.0M;
                             if (ephrPercent >= 40)
                             {
@@ -228,7 +229,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                                
                             }
 
-                            decimal aeptscorefinal = Math.Min(0, aeptscore);
+                            decimal aeptscorefinal = Math.Min(opiPercent >= 70 ? 5 : opiPercent >= 40 ? 4 : opiPercent >= 20 ? 3 : opiPercent >= 10 ? 2 : 1, aeptscore);
 
                             txtEPT.Text = aeptscorefinal.ToString();
 
@@ -259,12 +260,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     if ((strComplianceSCOPE == "Pass") || (strComplianceSCOPE == "réussi"))
                     {
-                        if (!((opiPercent >= 60) || (opiPercent >= 30) || (opiPercent >= 10) || (opiPercent >= 0) || (opiPercent >= 0)))
+                        if ((opiPercent >= 60) || (opiPercent >= 30) || (opiPercent >= 10) || (opiPercent >= 0) || (opiPercent >= 0))
                         {
                             
 
                             // For volumes of 300 or less the steps are 25, 15, 5 and 0. A negative
-                            // percentage scores 1.
+                            // percentage scores 1. The tier shown is the smaller of this score and
+                            // the energy improvement's.
                             decimal aeptscore = 0.0M;
                             if (ephrPercent >= 25)
                             {
@@ -287,7 +289,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                                 aeptscore = 1;
                             }
 
-                            decimal aeptscorefinal = Math.Min(0, aeptscore);
+                            decimal aeptscorefinal = Math.Min(opiPercent >= 60 ? 5 : opiPercent >= 30 ? 4 : opiPercent >= 10 ? 3 : 2, aeptscore);
 
                             txtEPT.Text = aeptscorefinal.ToString();
 

@@ -446,13 +446,11 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC {
             // it is the inverse energy conversion to metric.
             conversionFactor = houses[0].UiUnits == "Metric" ? 1 : (decimal)Conversions.GetFactor(eConversionType.EnergyInverse, eUnitType.Metric);
             buildingType = houses[0].House.Specifications.BuildingType;
-            // This is evaluated before filtering, so it counts HOC or ROC cases that FilterResults
-            // may remove below.
-            UpgradeTab.Enabled = upgradeResults.Count > 0;
             this.ersResults = ersResults;
             // Filtering mutates baseResults and upgradeResults in place.
             FilterResults(baseResults, programOptions);
             FilterResults(upgradeResults, programOptions);
+            UpgradeTab.Enabled = upgradeResults.Count > 0;
             // These flags must hold their new values before the lists are drawn, because
             // UpdateListView reads them when it records SOC and upgradeSOC.
             energyStarChk = programOptions.ReducedOperatingConditions.IsEnergyStar;

@@ -69,9 +69,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
                 decimal totalWindowAndDoorArea = windowTotalArea + doorTotalArea;
                 decimal totalWindowAndDoorAreaWin = windowAreaOuter + doorAreaOuter;
-                decimal windowGlazeFraction = (decimal)(totalWindowAndDoorAreaWin / totalWindowAndDoorArea);
-                decimal windowFramingFraction = (decimal)(windowAreaFrame / windowTotalArea);
-                decimal doorFraction = (decimal)(doorTotalArea / totalWindowAndDoorArea);
+                decimal windowGlazeFraction = totalWindowAndDoorArea == 0 ? 0 : (decimal)(totalWindowAndDoorAreaWin / totalWindowAndDoorArea);
+                decimal windowFramingFraction = windowTotalArea == 0 ? 0 : (decimal)(windowAreaFrame / windowTotalArea);
+                decimal doorFraction = totalWindowAndDoorArea == 0 ? 0 : (decimal)(doorTotalArea / totalWindowAndDoorArea);
                 decimal aboveGroundGrossWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse);
                 decimal neutralFDWR = calculateFDWR(totalWindowAndDoorAreaWin, aboveGroundGrossWallArea);
                 result[0] = (totalWindowAndDoorAreaWin / aboveGroundGrossWallArea);
@@ -403,6 +403,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             {
                 System.IO.StreamReader file = new System.IO.StreamReader(System.IO.File.OpenRead(@".\Wilbur.dat"));
                 string line = file.ReadLine();
+                file.Close();
                 try
                 {
                     result = System.Convert.ToDecimal(line);

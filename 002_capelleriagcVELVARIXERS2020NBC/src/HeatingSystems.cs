@@ -358,7 +358,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     // Energy factor for oil is 0.68 minus 0.0005 per unit of volume. With 184:
                     // 0.68 - 0.092 = 0.588, stored as 0.59.
                     houseOne.Type1.ComboHeatDhw.ComboTankAndPump.EnergyFactor.Value = Math.Round(0.68m - 0.0005m * houseOne.Type1.ComboHeatDhw.ComboTankAndPump.TankCapacity.Value, 2);
-                    houseOne.Type1.ComboHeatDhw.Specifications.OutputCapacity.Set("2", "Calculated", "Calculated", 1, "kW");
+                    houseOne.Type1.ComboHeatDhw.Specifications.OutputCapacity.Set("2", "Calculated", "Calculated", houseTwo.Type1.ComboHeatDhw.Specifications.OutputCapacity.Value, "kW");
 
                     // Update flags
                     houseOne.Type1.ComboHeatDhw.ComboTankAndPump.EnergyFactor.UseDefaults = false;
@@ -1082,9 +1082,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                             }
                             else
                             {
-                                // The first furnace band reads the capacity from houseToChange,
-                                // while the other two read it from comparisonHouse.
-                                if (houseOne.SupplementaryHeating[supplementaryIndex].Specifications.OutputCapacity.Value <= 65.9m)
+                                // The furnace bands read the capacity from comparisonHouse.
+                                if (houseTwo.SupplementaryHeating[supplementaryIndex].Specifications.OutputCapacity.Value <= 65.9m)
                                 {
                                     houseOne.SupplementaryHeating[supplementaryIndex].Specifications.Efficiency = 97.01m;
                                     resetFlueDimensions(houseOne, supplementaryIndex);
