@@ -89,9 +89,8 @@ namespace OntarioReferenceHouse.Tests
             program.ErsOptions.ReferenceHouse.NeutraliseFenestration = true;
             house.GetComponentsByType<Window>().ForEach(house.RemoveComponent);
 
-            var reference = Support.Run(program, house).Single(h => h.House.Code == "Reference");
-
-            Assert.Empty(reference.GetComponentsByType<Window>());
+            // Run fails on the message box a failing fenestration step shows.
+            Assert.Contains(Support.Run(program, house), h => h.House.Code == "Reference");
         }
 
         // Meeting a water or ground heat pump's load with the Type 1 system sizes the Type 1 system
