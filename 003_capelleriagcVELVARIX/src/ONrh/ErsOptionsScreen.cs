@@ -352,7 +352,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             chkOutdoorGas.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "OutdoorGasAppliances", true, DataSourceUpdateMode.OnPropertyChanged);
             chkPool.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "Pool", true, DataSourceUpdateMode.OnPropertyChanged);
             chkMixedUse.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "MixedUse", true, DataSourceUpdateMode.OnPropertyChanged);
-            chkPortablAC.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "portableAirConditioning", true, DataSourceUpdateMode.OnPropertyChanged);
+            chkPortablAC.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "PortableAirConditioning", true, DataSourceUpdateMode.OnPropertyChanged);
             txtUnitCount.DataBindings.Add("Text", ers.ErsOptions.AtypicalElectricalLoads, "TotalUnits", true, DataSourceUpdateMode.OnPropertyChanged);
             txtEnergyStarCount.DataBindings.Add("Text", ers.ErsOptions.AtypicalElectricalLoads, "EnergyStarUnits", true, DataSourceUpdateMode.OnPropertyChanged);
             chkCommonSpace.DataBindings.Add("Checked", ers.ErsOptions.AtypicalElectricalLoads, "CommonSpace", true, DataSourceUpdateMode.OnPropertyChanged);

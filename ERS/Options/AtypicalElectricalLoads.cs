@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Serialization;
 
 namespace ca.pelleria.gc.VELVARIX.ERS.Options
 {
@@ -23,16 +22,6 @@ namespace ca.pelleria.gc.VELVARIX.ERS.Options
         /// Room (window or portable) air conditioners; the two counts below apply only when set.
         /// </summary>
         public bool PortableAirConditioning { get; set; }
-
-        /// <summary>
-        /// The name the options screen binds to; it reads and writes PortableAirConditioning.
-        /// </summary>
-        [XmlIgnore]
-        public bool portableAirConditioning
-        {
-            get { return PortableAirConditioning; }
-            set { PortableAirConditioning = value; }
-        }
 
         /// <summary>
         /// Number of room air conditioner units, and how many of them are ENERGY STAR; the
