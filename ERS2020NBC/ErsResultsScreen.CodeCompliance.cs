@@ -38,7 +38,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             decimal opiPercent = 0.0M;
             decimal ephrPercent = 0.0M;
 
-            string strComplianceSCOPE = "";
+            string strPeakCoolingCheck = "";
 
             // Resets every compliance text box and tier label first, so highlights from an earlier
             // run never carry over. Each branch below only sets the labels it matches.
@@ -46,7 +46,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 
             // Decimal division throws DivideByZeroException if HeatedFloorArea is zero, so this
             // line needs a non-zero heated floor area even before the building-type check.
-            decimal total_htd_area = ersResults.Tsv.CommonHeatedFloorArea.Value / ersResults.Tsv.HeatedFloorArea.Value;
+            decimal commonHeatedAreaFraction = ersResults.Tsv.CommonHeatedFloorArea.Value / ersResults.Tsv.HeatedFloorArea.Value;
 
             decimal total_nres_hfa = ersResults.Tsv.NonResHeatedFloorArea.Value;
 
@@ -139,12 +139,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     if (base.CurrentLanguage.CultureInfo.TwoLetterISOLanguageName == "en")
                     {
-                        strComplianceSCOPE = "Pass";
+                        strPeakCoolingCheck = "Pass";
                         txtPCV.Text = "Pass";
                     }
                     else
                     {
-                        strComplianceSCOPE = "réussi";
+                        strPeakCoolingCheck = "réussi";
                         txtPCV.Text = "réussi";
                     }
                 }
@@ -152,13 +152,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     if (base.CurrentLanguage.CultureInfo.TwoLetterISOLanguageName == "en")
                     {
-                        strComplianceSCOPE = "Fail";
+                        strPeakCoolingCheck = "Fail";
                         txtPCV.Text = "Fail";
 
                     }
                     else
                     {
-                        strComplianceSCOPE = "échoué";
+                        strPeakCoolingCheck = "échoué";
                         txtPCV.Text = "échoué";
                     }
                 }
@@ -189,8 +189,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 if (ersResults.Tsv.HSEVOL.Value > 300)
                 {
                     // Both language forms are checked, so the result does not depend on which
-                    // language wrote strComplianceSCOPE.
-                    if ((strComplianceSCOPE == "Pass") || (strComplianceSCOPE == "réussi"))
+                    // language wrote strPeakCoolingCheck.
+                    if ((strPeakCoolingCheck == "Pass") || (strPeakCoolingCheck == "réussi"))
                     {
                         if ((opiPercent >= 70) || (opiPercent >= 40) || (opiPercent >= 20) || (opiPercent >= 10) || (opiPercent >= 0))
                         {
@@ -258,7 +258,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
                 if (ersResults.Tsv.HSEVOL.Value <= 300)
                 {
-                    if ((strComplianceSCOPE == "Pass") || (strComplianceSCOPE == "réussi"))
+                    if ((strPeakCoolingCheck == "Pass") || (strPeakCoolingCheck == "réussi"))
                     {
                         if ((opiPercent >= 60) || (opiPercent >= 30) || (opiPercent >= 10) || (opiPercent >= 0) || (opiPercent >= 0))
                         {
@@ -571,19 +571,19 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         {
             // Resources are bound to this class's type, so only entries stored for
             // ErsResultsScreen are applied.
-            System.ComponentModel.ComponentResourceManager componentResourceManger = new System.ComponentModel.ComponentResourceManager(typeof(ErsResultsScreen));
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ErsResultsScreen));
 
-            RefreshUI(componentResourceManger, this);
+            RefreshUI(componentResourceManager, this);
 
 
             //Lisview Cannot be refreshed using recursive function
 
-            componentResourceManger.ApplyResources(BaseHouseNameColumn, "BaseHouseNameColumn");
-            componentResourceManger.ApplyResources(BaseAecColumn, "BaseAecColumn");
-            componentResourceManger.ApplyResources(BaseAepColumn, "BaseAepColumn");
-            componentResourceManger.ApplyResources(UpgradeHouseNameColumn, "UpgradeHouseNameColumn");
-            componentResourceManger.ApplyResources(UpgradeAecColumn, "UpgradeAecColumn");
-            componentResourceManger.ApplyResources(UpgradeAepColumn, "UpgradeAepColumn");
+            componentResourceManager.ApplyResources(BaseHouseNameColumn, "BaseHouseNameColumn");
+            componentResourceManager.ApplyResources(BaseAecColumn, "BaseAecColumn");
+            componentResourceManager.ApplyResources(BaseAepColumn, "BaseAepColumn");
+            componentResourceManager.ApplyResources(UpgradeHouseNameColumn, "UpgradeHouseNameColumn");
+            componentResourceManager.ApplyResources(UpgradeAecColumn, "UpgradeAecColumn");
+            componentResourceManager.ApplyResources(UpgradeAepColumn, "UpgradeAepColumn");
 
             // List views are rebuilt so their text matches the new language. The populate calls
             // that follow rewrite each text box in that language too.

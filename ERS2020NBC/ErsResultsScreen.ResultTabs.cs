@@ -14,8 +14,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             // Takes the first base result whose HouseCode equals the data set code. With no match,
             // an empty Results is used, and the net section runs only when its Annual.Consumption
             // is non-null.
-            Results sxrResults = baseResults.Where(r => r.HouseCode == ersResults.Tsv.DataSet.Value).FirstOrDefault();
-            if (sxrResults == null) { sxrResults = new Results(); }        
+            Results baseDataSetResults = baseResults.Where(r => r.HouseCode == ersResults.Tsv.DataSet.Value).FirstOrDefault();
+            if (baseDataSetResults == null) { baseDataSetResults = new Results(); }        
             lblRocApplied.Visible = ersResults.Tsv.DataSet.Value == "ROC";
             // Any non-zero building type counts as a MURB and shows the MURB labels and the unit
             // count.
@@ -116,48 +116,48 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 
             // These factors convert to GJ per kWh, m³ and L. Example: 1000 m³ × 0.037259 gives
             // 37.259, shown as 37.3. Wood GJ comes from its own field instead of a factor.
-            txtElectricityGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconElec.Value * (decimal)0.0036, 1).ToString();
-            txtNaturalGasGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconNGas.Value * (decimal)0.037259, 1).ToString();
-            txtOilGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconOil.Value * (decimal)0.038524, 1).ToString();
+            txtElectricityGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconElec.Value * 0.0036M, 1).ToString();
+            txtNaturalGasGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconNGas.Value * 0.037259M, 1).ToString();
+            txtOilGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconOil.Value * 0.038524M, 1).ToString();
             txtWoodGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconWoodGJ.Value, 1).ToString();
-            txtPropaneGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconProp.Value * (decimal)0.0256, 1).ToString();
+            txtPropaneGJ.Text = System.Math.Round(ersResults.Tsv.EGHFconProp.Value * 0.0256M, 1).ToString();
 
             // House Net            
-            if (sxrResults.Annual.Consumption != null)
+            if (baseDataSetResults.Annual.Consumption != null)
             {
-                txtNaturalGasM3Net.Text = System.Math.Round(sxrResults.Annual.Consumption.NaturalGas.TotalInCubicMetres, 0).ToString();
-                txtOilLNet.Text = System.Math.Round(sxrResults.Annual.Consumption.Oil.TotalInLitres, 0).ToString();
-                txtPropaneLNet.Text = System.Math.Round(sxrResults.Annual.Consumption.Propane.TotalInLitres, 0).ToString();
+                txtNaturalGasM3Net.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.NaturalGas.TotalInCubicMetres, 0).ToString();
+                txtOilLNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.Oil.TotalInLitres, 0).ToString();
+                txtPropaneLNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.Propane.TotalInLitres, 0).ToString();
                 // Net electricity starts from the simulated GJ total. When there is a wind credit,
                 // the credit (in kWh) is converted to GJ, subtracted, and floored at 0. Example:
                 // 20 GJ minus 2000 kWh (7.2 GJ) gives 12.8, and a credit of 10000 kWh (36 GJ)
                 // gives 0.
-                decimal electricKwhProduct_baseHouse_Gia_fix = sxrResults.Annual.Consumption.Electrical.TotalInGigaJoules;
+                decimal baseNetElectricityGJ = baseDataSetResults.Annual.Consumption.Electrical.TotalInGigaJoules;
                 if (ersResults.Tsv.Credit_Wind.Value > 0) // Fix for Bug 34961. If this is a wind-generator house compute an adjusted base-house electricity consumption figure.
                 {
-                    electricKwhProduct_baseHouse_Gia_fix = System.Math.Max(0, sxrResults.Annual.Consumption.Electrical.TotalInGigaJoules - Conversions.KiloWattHoursToGigaJoules(ersResults.Tsv.Credit_Wind.Value));
+                    baseNetElectricityGJ = System.Math.Max(0, baseDataSetResults.Annual.Consumption.Electrical.TotalInGigaJoules - Conversions.KiloWattHoursToGigaJoules(ersResults.Tsv.Credit_Wind.Value));
                 }
 
-                txtElectricityGJNet.Text = System.Math.Round(electricKwhProduct_baseHouse_Gia_fix, 1).ToString();
+                txtElectricityGJNet.Text = System.Math.Round(baseNetElectricityGJ, 1).ToString();
                 // The kWh box is derived from the adjusted GJ value, so both net electricity boxes
                 // reflect the wind credit.
-                txtElectricityKwhNet.Text = System.Math.Round(Conversions.GigaJoulesToKiloWattHours(electricKwhProduct_baseHouse_Gia_fix), 0).ToString();
-                txtNaturalGasGJNet.Text = System.Math.Round(sxrResults.Annual.Consumption.NaturalGas.TotalInGigaJoules, 1).ToString();
-                txtOilGJNet.Text = System.Math.Round(sxrResults.Annual.Consumption.Oil.TotalInGigaJoules, 1).ToString();
-                txtWoodGJNet.Text = System.Math.Round(sxrResults.Annual.Consumption.Wood.TotalInGigaJoules, 1).ToString();
+                txtElectricityKwhNet.Text = System.Math.Round(Conversions.GigaJoulesToKiloWattHours(baseNetElectricityGJ), 0).ToString();
+                txtNaturalGasGJNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.NaturalGas.TotalInGigaJoules, 1).ToString();
+                txtOilGJNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.Oil.TotalInGigaJoules, 1).ToString();
+                txtWoodGJNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.Wood.TotalInGigaJoules, 1).ToString();
      
                 // Bug 30312: Wood measured in kg should not have decimal points
-                decimal baseHouse_Euse_ers2020_WoodKg_fix_Bug_30312 = ersResults.Tsv.EGHFconWood.Value * 1000;                
+                decimal woodConsumptionBaseKg = ersResults.Tsv.EGHFconWood.Value * 1000;                
                 // The solar hot water contribution comes off the net wood mass only when there is
                 // solar renewable energy and the secondary hot water fuel is wood. The net wood GJ
                 // above is left unadjusted.
                 if (ersResults.Tsv.ERSRenewableSolar.Value > 0 && DomesticHotWater.IsHotWaterSourceWood(ersResults.Tsv.baseHotWaterSecondaryFuelCode))
                 {
-                    baseHouse_Euse_ers2020_WoodKg_fix_Bug_30312 -= (decimal) Conversions.GigaJoulesToTonneOfWood((double) sxrResults.Monthly.SolarHotWaterEnergyContribution.Annual, ersResults.Tsv.baseHotWaterSecondaryFuelCode) * 1000;
+                    woodConsumptionBaseKg -= (decimal) Conversions.GigaJoulesToTonneOfWood((double) baseDataSetResults.Monthly.SolarHotWaterEnergyContribution.Annual, ersResults.Tsv.baseHotWaterSecondaryFuelCode) * 1000;
                 }
 
-                txtWoodKgNet.Text = System.Math.Round(baseHouse_Euse_ers2020_WoodKg_fix_Bug_30312, 0).ToString();
-                txtPropaneGJNet.Text = System.Math.Round(sxrResults.Annual.Consumption.Propane.TotalInGigaJoules, 1).ToString();
+                txtWoodKgNet.Text = System.Math.Round(woodConsumptionBaseKg, 0).ToString();
+                txtPropaneGJNet.Text = System.Math.Round(baseDataSetResults.Annual.Consumption.Propane.TotalInGigaJoules, 1).ToString();
             }
         }
         #endregion
@@ -242,8 +242,8 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             if (ersResults.Tsv.ERSRating.Value != 0)
             {
                 // Example: a base rating of 100 with an upgrade of 75 gives 25, shown as "Lower
-                // than base house". The cast keeps the division in decimal.
-                percentToBaseHouse = 100 * ((decimal)ersResults.Tsv.ERSRating.Value - ersResults.Tsv.UGRERSRating.Value) / ersResults.Tsv.ERSRating.Value;
+                // than base house".
+                percentToBaseHouse = 100 * (ersResults.Tsv.ERSRating.Value - ersResults.Tsv.UGRERSRating.Value) / ersResults.Tsv.ERSRating.Value;
             }
 
             lblPercentToBaseHseUG.Text = string.Format(Resources.Labels.PercentThan, (percentToBaseHouse >= 0) ? Resources.Labels.Lower : Resources.Labels.Higher, Resources.Labels.BaseHse);
@@ -287,10 +287,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             txtPropaneLUG.Text = System.Math.Round(ersResults.Tsv.UGRFconProp.Value, 0).ToString();
             // The same conversion factors as the base house. There is no wood GJ line here because
             // that box is filled in the net section.
-            txtElectricityGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconElec.Value * (decimal)0.0036, 1).ToString();
-            txtNaturalGasGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconNGas.Value * (decimal)0.037259, 1).ToString();
-            txtOilGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconOil.Value * (decimal)0.038524, 1).ToString();
-            txtPropaneGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconProp.Value * (decimal)0.0256, 1).ToString();
+            txtElectricityGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconElec.Value * 0.0036M, 1).ToString();
+            txtNaturalGasGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconNGas.Value * 0.037259M, 1).ToString();
+            txtOilGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconOil.Value * 0.038524M, 1).ToString();
+            txtPropaneGJUG.Text = System.Math.Round(ersResults.Tsv.UGRFconProp.Value * 0.0256M, 1).ToString();
 
             // House Net
             if (upgradeResultTarget.Annual.Consumption != null)
@@ -391,15 +391,15 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             // Starts at -1 so that the first "ON" row still wins the strict > test below, even
             // when its total is clamped to 0. If no row qualifies, -1.0 and a baseload of 0 are
             // what get shown.
-            decimal refHouseRefStackEnergy = -1.0m;
+            decimal refHouseTotalEnergy = -1.0m;
 
             lblSocRocHouseADV.Text = ersResults.Tsv.DataSet.Value == "ROC" ? Resources.Labels.RocHouse : Resources.Labels.SocHouse;
             decimal siteNetEnergyKwh = ersResults.Tsv.EGHFconTotal.Value - ersResults.Tsv.ERSRenewableProd.Value;
             txtNetADV.Text = System.Math.Round(siteNetEnergyKwh / 1000, 1).ToString();
-            decimal ratedBaseLoadElectricityBase = ersResults.Tsv.ERSLightApplianceEnergy.Value + ersResults.Tsv.ERSOtherElecEnergy.Value;
-            txtRatedBaseloadsADV.Text = System.Math.Round(ratedBaseLoadElectricityBase / 1000, 1).ToString();
+            decimal ratedBaseLoadElectricityKwhYr = ersResults.Tsv.ERSLightApplianceEnergy.Value + ersResults.Tsv.ERSOtherElecEnergy.Value;
+            txtRatedBaseloadsADV.Text = System.Math.Round(ratedBaseLoadElectricityKwhYr / 1000, 1).ToString();
             // should be siteNetEnergyKwh - ratedBaseLoadElectricityKwhYr
-            txtRatedSpaceDhwADV.Text = System.Math.Round((ersResults.Tsv.EGHFconTotal.Value - ersResults.Tsv.ERSRenewableProd.Value - ratedBaseLoadElectricityBase) / 1000, 1).ToString();
+            txtRatedSpaceDhwADV.Text = System.Math.Round((ersResults.Tsv.EGHFconTotal.Value - ersResults.Tsv.ERSRenewableProd.Value - ratedBaseLoadElectricityKwhYr) / 1000, 1).ToString();
 
             for (int i = 0; i < baseResults.Count; i++)
             {
@@ -410,7 +410,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     refHouseLightingAppliance = baseResults[i].Annual.Consumption.Electrical.Baseload;
                     // Negative totals are clamped to 0 before rounding to two places.
-                    refHouseRefStackEnergy = decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2);
+                    refHouseTotalEnergy = decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2);
                     break;
                 }
                 else
@@ -418,26 +418,26 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 
                     // Case-32943: top-scoring HOT 2000 reference case
                     if(baseResults[i].HouseCode.Substring(0, 2) == "ON")
-                    if (decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2) > refHouseRefStackEnergy)
+                    if (decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2) > refHouseTotalEnergy)
                     {
                         refHouseLightingAppliance = baseResults[i].Annual.Consumption.Electrical.Baseload;
-                        refHouseRefStackEnergy = decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2);
+                        refHouseTotalEnergy = decimal.Round(System.Math.Max(0, baseResults[i].Annual.Consumption.Total), 2);
                     }
                 }
             }
 
-            txtRefHseADV.Text = System.Math.Round(refHouseRefStackEnergy, 1).ToString();
+            txtRefHseADV.Text = System.Math.Round(refHouseTotalEnergy, 1).ToString();
             txtRefHseBaseloadsADV.Text = System.Math.Round(refHouseLightingAppliance, 1).ToString();
 
             // Shows reference energy without baseloads. This is the same difference used as the
             // divisor below.
-            txtRefHseSpaceDhwADV.Text = System.Math.Round(refHouseRefStackEnergy - refHouseLightingAppliance, 1).ToString();
+            txtRefHseSpaceDhwADV.Text = System.Math.Round(refHouseTotalEnergy - refHouseLightingAppliance, 1).ToString();
 
             // Compares the reference space and hot water figure with the rated one, which is site
             // net minus baseloads, divided by 1000. Example: ref 120 minus baseload 30 gives 90,
             // and (100000 - 25000) / 1000 gives 75, so (90 - 75) / 90 is about 16.7, shown as
             // "Lower". The divisor must not be zero, because decimal division by zero throws.
-            percentToRefHouse = 100 * (refHouseRefStackEnergy - refHouseLightingAppliance - ((siteNetEnergyKwh - ratedBaseLoadElectricityBase) / 1000)) / (refHouseRefStackEnergy - refHouseLightingAppliance);
+            percentToRefHouse = 100 * (refHouseTotalEnergy - refHouseLightingAppliance - ((siteNetEnergyKwh - ratedBaseLoadElectricityKwhYr) / 1000)) / (refHouseTotalEnergy - refHouseLightingAppliance);
 
             lblPercentBetterRefHseNoBaseloadsADV.Text = string.Format(Resources.Labels.PercentThan, (percentToRefHouse >= 0) ? Resources.Labels.Lower : Resources.Labels.Higher, Resources.Labels.RefHse);
 

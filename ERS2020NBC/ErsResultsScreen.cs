@@ -436,10 +436,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC {
             foreach (HouseFile item in houses) {
                 // Each house's results are split by type: Base cases go to the base list and every
                 // other type goes to the upgrade list.
-                var case1 = item.AllResults.Where(r => r.Type == ResultsType.Base)?.ToList();
-                if (case1 != null && case1.Count > 0) { baseResults.AddRange(case1); }
-                var case2 = item.AllResults.Where(r => r.Type != ResultsType.Base)?.ToList();
-                if (case2 != null && case2.Count > 0) { upgradeResults.AddRange(case2); }
+                var baseCases = item.AllResults.Where(r => r.Type == ResultsType.Base)?.ToList();
+                if (baseCases != null && baseCases.Count > 0) { baseResults.AddRange(baseCases); }
+                var upgradeCases = item.AllResults.Where(r => r.Type != ResultsType.Base)?.ToList();
+                if (upgradeCases != null && upgradeCases.Count > 0) { upgradeResults.AddRange(upgradeCases); }
             }
 
             // Only the first house's UiUnits decides the factor. For "Metric" it is 1; otherwise
@@ -502,7 +502,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC {
                 // sub-item index 3.
                 item.SubItems.Add("");
                 item.SubItems.Add("");
-                decimal solarDHW = 0.0M;
+                decimal photoVoltaicSurplus = 0.0M;
 
                 // UserHouse and Reference are tested first, so Substring is only reached for other
                 // codes. Those codes must be at least two characters long, or Substring throws
@@ -513,14 +513,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC {
                     // The surplus is the annual PV available minus the PV utilized, and it is
                     // deducted from consumption. For example, 10 available and 4 utilized give 6,
                     // so a total of 120.50 becomes 114.50.
-                    solarDHW = result.Monthly.Load.PhotoVoltaicAvailable.Annual - result.Monthly.Load.PhotoVoltaicUtilized.Annual;
+                    photoVoltaicSurplus = result.Monthly.Load.PhotoVoltaicAvailable.Annual - result.Monthly.Load.PhotoVoltaicUtilized.Annual;
                 }
 
                 // The value is clamped at 0 so a surplus larger than consumption never shows as
                 // negative. Decimal.Round uses banker's rounding, so with 2 places 2.345 becomes
                 // 2.34 and 2.355 becomes 2.36. ToString and the Convert.ToDecimal calls below both
                 // use the current culture, so the text parses back to the same value.
-                string temp = Decimal.Round(Math.Max(0, result.Annual.Consumption.Total - solarDHW), decimalPlaces).ToString();
+                string temp = Decimal.Round(Math.Max(0, result.Annual.Consumption.Total - photoVoltaicSurplus), decimalPlaces).ToString();
                 item.SubItems.Add(temp);
 
                 // This applies to both lists. If more than one Reference case is listed, the last
