@@ -25,7 +25,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // The table family comes from the comparison house's heating system. Any other value
             // hits the default branches below, which leave the existing values on each component
             // in place.
-            short whichFilePosition = HeatingSystemsOntario.getWhichTable(comparisonHouse);
+            short whichTable = HeatingSystemsOntario.getWhichTable(comparisonHouse);
             String CeilingCode = null;
             // This starts at 3 and is not reset per ceiling. A ceiling handled by the default
             // branch keeps the previous ceiling's category, or 3 for the first, so it gets the
@@ -53,30 +53,30 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             //---------------------------------AttiCeilings-------------------------------------//
             if (houseToChange.GetComponentsByType<Ceiling>().Count > 0) //Attic Ceiling
             {
-                List<Ceiling> belowAtticsComparison = houseToChange.GetComponentsByType<Ceiling>().FindAll(belowAttics => belowAttics.Construction.Type == CeilingTypes.AtticGable || belowAttics.Construction.Type == CeilingTypes.AtticHip);
-                if (belowAtticsComparison.Count > 0)
+                List<Ceiling> atticCeilings = houseToChange.GetComponentsByType<Ceiling>().FindAll(belowAttics => belowAttics.Construction.Type == CeilingTypes.AtticGable || belowAttics.Construction.Type == CeilingTypes.AtticHip);
+                if (atticCeilings.Count > 0)
                 {
-                    for (int i = 0; i < belowAtticsComparison.Count; i++)
+                    for (int i = 0; i < atticCeilings.Count; i++)
                     {
 
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             // Heel height comes from the same table, zone and package as the
                             // ceiling category.
                             case (short)Ontario_FileType.Electric:
                                 insulationCategoryVariable = 
-                                    (short)Ontario_Electric_RSI.RSI[(byte)RSI_Type.Ceiling_Below,(byte)Zone,(short)package];
-                                belowAtticsComparison[i].Measurements.HeelHeight = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, (short)package];
+                                    (short)Ontario_Electric_RSI.RSI[(byte)RSI_Type.Ceiling_Below,(byte)Zone,package];
+                                atticCeilings[i].Measurements.HeelHeight = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 insulationCategoryVariable =
-                                    (short)Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Ceiling_Below, (byte)Zone, (short)package];
-                                belowAtticsComparison[i].Measurements.HeelHeight = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, (short)package];
+                                    (short)Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Ceiling_Below, (byte)Zone, package];
+                                atticCeilings[i].Measurements.HeelHeight = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 insulationCategoryVariable =
-                                    (short)Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Ceiling_Below, (byte)Zone, (short)package];
-                                belowAtticsComparison[i].Measurements.HeelHeight = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, (short)package];
+                                    (short)Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Ceiling_Below, (byte)Zone, package];
+                                atticCeilings[i].Measurements.HeelHeight = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Heel, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -98,30 +98,30 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // would have chosen.
                         if (logWall == true)
                         {
-                            belowAtticsComparison[i].Construction.CeilingType.Code = "1";
-                            belowAtticsComparison[i].Construction.CeilingType.Text = "User specified";
+                            atticCeilings[i].Construction.CeilingType.Code = "1";
+                            atticCeilings[i].Construction.CeilingType.Text = "User specified";
                             if (CeilingCode == "2403d01000")
                             {
-                                belowAtticsComparison[i].Construction.CeilingType.RValue = 10.36M;
+                                atticCeilings[i].Construction.CeilingType.RValue = 10.36M;
                             }
                             else
                             {
-                                belowAtticsComparison[i].Construction.CeilingType.RValue = 8.35M;
+                                atticCeilings[i].Construction.CeilingType.RValue = 8.35M;
                             }
                         }
                         else
                         {
                             // Leftover user-defined layers are cleared so the library code set
                             // below is what defines the ceiling.
-                            if (belowAtticsComparison[i].Construction.CeilingType.UserDefinedCodeLayers != null)
+                            if (atticCeilings[i].Construction.CeilingType.UserDefinedCodeLayers != null)
                             {
-                                belowAtticsComparison[i].Construction.CeilingType.UserDefinedCodeLayers.Clear();
+                                atticCeilings[i].Construction.CeilingType.UserDefinedCodeLayers.Clear();
                             }
-                            belowAtticsComparison[i].Construction.CeilingType.Code = CeilingCode;
-                            belowAtticsComparison[i].Construction.CeilingType.Text = CeilingCode;
+                            atticCeilings[i].Construction.CeilingType.Code = CeilingCode;
+                            atticCeilings[i].Construction.CeilingType.Text = CeilingCode;
                             // RValue is zeroed because the library code now carries the ceiling's
                             // resistance.
-                            belowAtticsComparison[i].Construction.CeilingType.RValue = 0;
+                            atticCeilings[i].Construction.CeilingType.RValue = 0;
                         }
                     }
                 }
@@ -130,29 +130,29 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
             if (houseToChange.GetComponentsByType<Ceiling>().Count > 0)
             {
-                List<Ceiling> flatRoofsComparison = houseToChange.GetComponentsByType<Ceiling>().FindAll(flatRoofs => flatRoofs.Construction.Type == CeilingTypes.Cathedral || flatRoofs.Construction.Type == CeilingTypes.Flat || flatRoofs.Construction.Type == CeilingTypes.Scissor);
-                if (flatRoofsComparison.Count > 0)
+                List<Ceiling> flatCeilings = houseToChange.GetComponentsByType<Ceiling>().FindAll(flatRoofs => flatRoofs.Construction.Type == CeilingTypes.Cathedral || flatRoofs.Construction.Type == CeilingTypes.Flat || flatRoofs.Construction.Type == CeilingTypes.Scissor);
+                if (flatCeilings.Count > 0)
                 {
-                    for (int i = 0; i < flatRoofsComparison.Count; i++)
+                    for (int i = 0; i < flatCeilings.Count; i++)
                     {
                         // Flat, cathedral and scissor ceilings always become user specified, with
                         // the RSI written directly.
-                        flatRoofsComparison[i].Construction.CeilingType.Code = "1";
-                        flatRoofsComparison[i].Construction.CeilingType.Text = "User specified";
+                        flatCeilings[i].Construction.CeilingType.Code = "1";
+                        flatCeilings[i].Construction.CeilingType.Text = "User specified";
 
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
-                                flatRoofsComparison[i].Construction.CeilingType.RValue =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, (short)package];
+                                flatCeilings[i].Construction.CeilingType.RValue =
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
-                                flatRoofsComparison[i].Construction.CeilingType.RValue =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, (short)package];
+                                flatCeilings[i].Construction.CeilingType.RValue =
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
-                                flatRoofsComparison[i].Construction.CeilingType.RValue =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, (short)package];
+                                flatCeilings[i].Construction.CeilingType.RValue =
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Ceiling_Flat_Cathedral, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -163,7 +163,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                             // Log-wall houses add 0.49 on top of the table value. For example, a
                             // table value of 8.67 becomes 9.16. The addition runs even when the
                             // switch left the value unchanged.
-                            flatRoofsComparison[i].Construction.CeilingType.RValue += 0.49M;
+                            flatCeilings[i].Construction.CeilingType.RValue += 0.49M;
                         }
                     }
                 }
@@ -181,19 +181,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // header-specific value.
                         listHeaders[i].Construction.Type.Code = "1";
                         listHeaders[i].Construction.Type.Text = "User specified";
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 listHeaders[i].Construction.Type.RValue =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 listHeaders[i].Construction.Type.RValue =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 listHeaders[i].Construction.Type.RValue =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -214,19 +214,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         listOfFloors[i].Construction.Type.Code = "1";
                         listOfFloors[i].Construction.Type.Text = "User specified";
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 listOfFloors[i].Construction.Type.RValue =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 listOfFloors[i].Construction.Type.RValue =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 listOfFloors[i].Construction.Type.RValue =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -254,19 +254,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     temp_floor_construction.AddedToSlab = new CodeReference();
                     temp_floor_construction.AddedToSlab.Code = "0";
                     temp_floor_construction.AddedToSlab.Text = "User specified";
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         default:
                             break;
@@ -278,7 +278,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         // Only a positive value is reduced by 0.0578. For example, 1.76 becomes
                         // 1.7022, while 0 stays 0.
-                        temp_floor_construction.AddedToSlab.RValue -= ((decimal)(0.0578));
+                        temp_floor_construction.AddedToSlab.RValue -= 0.0578M;
                     }
 
                     //3-b
@@ -301,19 +301,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // 0.6, so the Wall row applies.
                 if (((crawlspace.Wall.Measurements.Height - crawlspace.Wall.Measurements.Depth) > (0.5M * (crawlspace.Wall.Measurements.Height))))
                 {
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                             break;
                         default:
                             break;
@@ -321,19 +321,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
                 else
                 {
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             crawlspace.Wall.Construction.Type.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                             break;
                         default:
                             break;
@@ -365,25 +365,25 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     if (crawlspace.Floor.Construction.HeatedFloor == true
                         || (crawlspace.Wall.Measurements.Depth <= 0.6M))
                     {
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -392,25 +392,25 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     else
                     {
 
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 temp_floor_construction.AddedToSlab.RValue =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 crawlspace.Wall.RValues.Skirt =
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                                 break;
                             default:
                                 break;
@@ -435,24 +435,24 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 if (((basement.Wall.Measurements.Height - basement.Wall.Measurements.Depth) > (0.5M * (basement.Wall.Measurements.Height))))
                 {
 
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             // 0.116 is taken off the table value before it is stored. Unlike the
                             // walkout, this happens even when the value is zero, so 3.08 becomes
                             // 2.964 and 0 becomes -0.116.
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package] -
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package] -
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package] -
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         default:
@@ -467,19 +467,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         basement.Wall.Construction.PonyWallType = new CodeDescriptionAndComposite();
                         basement.Wall.Construction.PonyWallType.Description = "User specified";
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package], 0));
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package], 0));
                                 break;
                             default:
                                 break;
@@ -489,21 +489,21 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 else
                 {
 
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package] -
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package] -
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             basement.Wall.Construction.InteriorAddedInsulation.Composite.Add(new RsiSection(1, 100,
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package] -
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package] -
                                 0.116M, 0));
                             break;
                         default:
@@ -514,19 +514,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         basement.Wall.Construction.PonyWallType = new CodeDescriptionAndComposite();
                         basement.Wall.Construction.PonyWallType.Description = "User specified";
-                        switch (whichFilePosition)
+                        switch (whichTable)
                         {
                             case (short)Ontario_FileType.Electric:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                    Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                                 break;
                             case (short)Ontario_FileType.FuelGreater92:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                    Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                                 break;
                             case (short)Ontario_FileType.FuelSmaller92:
                                 basement.Wall.Construction.PonyWallType.Composite.Add(new RsiSection(1, 100,
-                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package], 0));
+                                    Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package], 0));
                                 break;
                             default:
                                 break;
@@ -554,19 +554,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                                         || (basement.Wall.Measurements.Depth <= 0.6M))
                 {
 
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         default:
                             break;
@@ -575,19 +575,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
                 else
                 {
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, (short)package];
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Skirt, (byte)Zone, package];
                             break;
                         default:
                             break;
@@ -599,7 +599,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 if (temp_floor_construction.AddedToSlab.RValue > 0)
                 {
                     // This is the same positive-only 0.0578 reduction used for slabs.
-                    temp_floor_construction.AddedToSlab.RValue -= ((decimal)(0.0578));
+                    temp_floor_construction.AddedToSlab.RValue -= 0.0578M;
                 }
 
 
@@ -614,33 +614,33 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             }
 
             //----------------------------Walkout--------------------------------
-            List<Walkout> panonyarray = houseToChange.GetComponentsByType<Walkout>();
+            List<Walkout> listOfWalkouts = houseToChange.GetComponentsByType<Walkout>();
 
             // Walkout floors always take the Floor_Slab row, whatever their depth or heating.
-            if (panonyarray.Count > 0)
+            if (listOfWalkouts.Count > 0)
             {
-                for (int i = 0; i < panonyarray.Count; i++)
+                for (int i = 0; i < listOfWalkouts.Count; i++)
                 {
-                    Configuration temp_config = panonyarray[i].Configuration;
+                    Configuration temp_config = listOfWalkouts[i].Configuration;
                     temp_config.Type = "BCCB";
                     temp_config.Subtype = 4u;
-                    FoundationFloorConstruction temp_floor_construction = panonyarray[i].Floor.Construction;
+                    FoundationFloorConstruction temp_floor_construction = listOfWalkouts[i].Floor.Construction;
                     temp_floor_construction.AddedToSlab = new CodeReference();
                     temp_floor_construction.AddedToSlab.Code = "0";
                     temp_floor_construction.AddedToSlab.Text = "User specified";
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Electric_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
                             temp_floor_construction.AddedToSlab.RValue =
-                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, (short)package];
+                                Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Floor_Slab, (byte)Zone, package];
                             break;
                         default:
                             break;
@@ -648,7 +648,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     //3-a-vi
                     if (temp_floor_construction.AddedToSlab.RValue > 0)
                     {
-                        temp_floor_construction.AddedToSlab.RValue -= ((decimal)(0.0578));
+                        temp_floor_construction.AddedToSlab.RValue -= 0.0578M;
                     }
 
                     //--------Wall Construction -----------
@@ -656,28 +656,26 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     //vii here height of pony wall is based on the height of below grade wall.
                     //so press the button
-                    panonyarray[i].Wall.HasPonyWall = true;
+                    listOfWalkouts[i].Wall.HasPonyWall = true;
                     // The pony wall is switched on and D4 is copied from D1, so the pony wall
                     // height follows the below-grade wall height.
-                    panonyarray[i].Measurements.D4 = panonyarray[i].Measurements.D1;
+                    listOfWalkouts[i].Measurements.D4 = listOfWalkouts[i].Measurements.D1;
 
 
                     // Any D5 of 0.1 or less is raised to 0.11.
-                    if (panonyarray[i].Measurements.D5 <= 0.1M)
+                    if (listOfWalkouts[i].Measurements.D5 <= 0.1M)
                     {
-                        panonyarray[i].Measurements.D5 = 0.11M;
+                        listOfWalkouts[i].Measurements.D5 = 0.11M;
                     }
 
                     // The remaining height is Height - D5 - D1, with a floor of 0.1 that is taken
                     // back out of D1. For example, Height 2.4, D5 0.11 and D1 2.25 give 0.04, so
                     // the height becomes 0.1 and D1 becomes 2.19.
-                    heightWholeWalkout = panonyarray[i].Measurements.Height - panonyarray[i].Measurements.D5 - panonyarray[i].Measurements.D1;
+                    heightWholeWalkout = listOfWalkouts[i].Measurements.Height - listOfWalkouts[i].Measurements.D5 - listOfWalkouts[i].Measurements.D1;
                     if (heightWholeWalkout < 0.1M)
                     {
                         heightWholeWalkout = 0.1M;
-                        decimal tempConcreteHeight;
-                        tempConcreteHeight = panonyarray[i].Measurements.Height - panonyarray[i].Measurements.D5 - heightWholeWalkout;
-                        panonyarray[i].Measurements.D1 = tempConcreteHeight;
+                        listOfWalkouts[i].Measurements.D1 = listOfWalkouts[i].Measurements.Height - listOfWalkouts[i].Measurements.D5 - heightWholeWalkout;
                     }
                     //viii
 
@@ -685,30 +683,30 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     // A new construction is given to the wall when it has none, so the steps below
                     // never run on a null construction.
-                    if (Object.ReferenceEquals(panonyarray[i].Wall.Construction, null))
+                    if (Object.ReferenceEquals(listOfWalkouts[i].Wall.Construction, null))
                     {
                         wallConstruction = new FoundationWallConstruction();
-                        panonyarray[i].Wall.Construction = wallConstruction;
+                        listOfWalkouts[i].Wall.Construction = wallConstruction;
                     }
                     else
                     {
-                        wallConstruction = panonyarray[i].Wall.Construction;
+                        wallConstruction = listOfWalkouts[i].Wall.Construction;
                     }
 
                     //Parition For First
                     RsiSection tempRsiSection1 = new RsiSection();
                     tempRsiSection1.Rank = 1;
                     tempRsiSection1.Percentage = 100;
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
-                            tempRsiSection1.Rsi = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                            tempRsiSection1.Rsi = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
-                            tempRsiSection1.Rsi = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                            tempRsiSection1.Rsi = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
-                            tempRsiSection1.Rsi = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, (short)package];
+                            tempRsiSection1.Rsi = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall, (byte)Zone, package];
                             break;
                         default:
                             break;
@@ -746,16 +744,16 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     RsiSection tempRsiSection2 = new RsiSection();
                     tempRsiSection2.Rank = 1;
                     tempRsiSection2.Percentage = 100;
-                    switch (whichFilePosition)
+                    switch (whichTable)
                     {
                         case (short)Ontario_FileType.Electric:
-                            tempRsiSection2.Rsi = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package];
+                            tempRsiSection2.Rsi = Ontario_Electric_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelGreater92:
-                            tempRsiSection2.Rsi = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package];
+                            tempRsiSection2.Rsi = Ontario_Fuel_Greater_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package];
                             break;
                         case (short)Ontario_FileType.FuelSmaller92:
-                            tempRsiSection2.Rsi = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, (short)package];
+                            tempRsiSection2.Rsi = Ontario_Fuel_Smaller_92_RSI.RSI[(byte)RSI_Type.Wall_Exposed, (byte)Zone, package];
                             break;
                         default:
                             break;
