@@ -33,7 +33,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
             // A solar primary in the comparison house is never copied; the target primary is
             // instead set up from the comparison secondary, and the target secondary is removed.
-            if ((H2kResources.ResourceList)comparisonHouse_DHW1.EnergySource == H2kResources.DhwEnergySources.Solar)
+            if (comparisonHouse_DHW1.EnergySource == H2kResources.DhwEnergySources.Solar)
             {
                 setNonSolarDHWSystemsOntario(houseToChange_DHW1, comparisonHouse_DHW2, comparisonHouse, Zone, package, TwoLetterISOLanguageName); 
                 houseToChange.GetComponentsByType<HotWater>()[0].Secondary = null;
@@ -99,10 +99,10 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             // The table number depends on the comparison house, so both primary and secondary
             // receive the same table decision.
-            short t1 = HeatingSystemsOntario.getWhichTable(comparisonHouse);
-            switch (t1)
+            short whichTable = HeatingSystemsOntario.getWhichTable(comparisonHouse);
+            switch (whichTable)
             {
-                case 0:
+                case (short)ConstantsOntario.Ontario_FileType.Electric:
                     // The tank volume object is shared with the comparison house here, so the next
                     // line assigns its value to itself; later edits to either house's tank volume
                     // object affect both.
@@ -117,7 +117,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     houseToChange_DHW.EnergyFactor.Value = comparisonHouse_DHW.EnergyFactor.Value;
                     houseToChange_DHW.HeatPumpCoefficient = comparisonHouse_DHW.HeatPumpCoefficient; 
                     break;
-                case 1:
+                case (short)ConstantsOntario.Ontario_FileType.FuelGreater92:
                     houseToChange_DHW.EnergyFactor.Code = "2";
                     // Table 1 applies when the comparison house meets the higher fuel threshold;
                     // the energy factor comes from row 13 of that RSI table, indexed by zone and
@@ -126,7 +126,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     break;
                 // Table 2 keeps the comparison house's own water heater for package 5 and for
                 // package 3 in the first zone, otherwise it uses the lower-threshold table.
-                case 2:
+                case (short)ConstantsOntario.Ontario_FileType.FuelSmaller92:
                     if ((package == 5) || (package == 3 && (byte)Zone == 0))
                     {
                         {
@@ -194,38 +194,38 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     houseToChange_DHW.ConnectedUnitsDwhr = 1;
                     // Total units include non-residential units as well as dwelling units.
                     short totalUnits = (short)((short)comparisonHouse.House.Specifications.NumberOf.DwellingUnits + (short)comparisonHouse.House.Specifications.NumberOf.NonResUnits);
-                    // TwoSTHs holds the storey count for the stack; 1.5 is the default when the
+                    // storeyCount holds the storey count for the stack; 1.5 is the default when the
                     // storey code matches no case.
-                    decimal TwoSTHs = new decimal(15, 0, 0, false, 1);
+                    decimal storeyCount = new decimal(15, 0, 0, false, 1);
                     switch (((H2kResources.ResourceList)comparisonHouse.House.Specifications.Storeys).Code)
                     {
                         case "1":
-                            TwoSTHs = new decimal(10, 0, 0, false, 1);
+                            storeyCount = new decimal(10, 0, 0, false, 1);
                             break;
                         case "2":
-                            TwoSTHs = new decimal(20, 0, 0, false, 1);
+                            storeyCount = new decimal(20, 0, 0, false, 1);
                             break;
                         case "3":
-                            TwoSTHs = new decimal(20, 0, 0, false, 1);
+                            storeyCount = new decimal(20, 0, 0, false, 1);
                             break;
                         case "4":
-                            TwoSTHs = new decimal(30, 0, 0, false, 1);
+                            storeyCount = new decimal(30, 0, 0, false, 1);
                             break;
                         case "5":
-                            TwoSTHs = new decimal(30, 0, 0, false, 1);
+                            storeyCount = new decimal(30, 0, 0, false, 1);
                             break;
                         case "6":
-                            TwoSTHs = new decimal(10, 0, 0, false, 1);
+                            storeyCount = new decimal(10, 0, 0, false, 1);
                             break;
                         case "7":
-                            TwoSTHs = new decimal(10, 0, 0, false, 1);
+                            storeyCount = new decimal(10, 0, 0, false, 1);
                             break;
                     }
 
                     if (pureSlabs(comparisonHouse)) 
                     {
                         // all slabs DHWR connected to only upper storeys
-                        houseToChange_DHW.ConnectedUnitsDwhr = (byte)((decimal)totalUnits / TwoSTHs * (TwoSTHs - 1));
+                        houseToChange_DHW.ConnectedUnitsDwhr = (byte)((decimal)totalUnits / storeyCount * (storeyCount - 1));
                     
                     }
                     else
@@ -242,9 +242,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         {
                             if (comparisonHouse.House.Temperatures.Basement.BasementUnit)   // not connected to basement storey, only upper storeys
                             {
-                                // The basement adds one storey beyond TwoSTHs; for 12 units with
-                                // TwoSTHs 2 this gives 12 / 3 * 2 = 8.
-                                houseToChange_DHW.ConnectedUnitsDwhr = (byte)((decimal)totalUnits / (TwoSTHs + 1) * TwoSTHs);
+                                // The basement adds one storey beyond storeyCount; for 12 units with
+                                // storeyCount 2 this gives 12 / 3 * 2 = 8.
+                                houseToChange_DHW.ConnectedUnitsDwhr = (byte)((decimal)totalUnits / (storeyCount + 1) * storeyCount);
                             }
                             else   // Not basement unit, connected to all storeys
                             {
@@ -264,7 +264,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // element or indexing throws.
                 if (baseLoads_Comparison[0] != null)
                 {
-                    var bl_Comparison = baseLoads_Comparison[0] as HouseFileLibrary.Components.BaseLoadsComponents.BaseLoads;
+                    var bl_Comparison = baseLoads_Comparison[0];
                     // Weekly showers per occupant times adults plus children, divided by 7; for
                     // example 7 showers for 3 people gives 3 a day.
                     houseToChange_DHW.DrainWaterHeatRecovery.DailyShowers = bl_Comparison.WaterUsage.Shower.NumberPerOccupantPerWeek // weekly showers per person
