@@ -389,11 +389,11 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         houseToChange_DHW.TankVolume.Value = 454;
                         houseToChange_DHW.EnergyFactor.Code = "3";
                         houseToChange_DHW.EnergyFactor.StandbyHeatLossMode = 0;
-                        // heatingCapacity actually holds √454 ≈ 21.31, which is the square root of
+                        // sqrt_TankVolume actually holds √454 ≈ 21.31, which is the square root of
                         // the tank volume.
-                        double heatingCapacity = Math.Sqrt(Convert.ToDouble(houseToChange_DHW.TankVolume.Value));
+                        double sqrt_TankVolume = Math.Sqrt(Convert.ToDouble(houseToChange_DHW.TankVolume.Value));
                         houseToChange_DHW.EnergyFactor.ThermalEfficiency = 90;
-                        houseToChange_DHW.EnergyFactor.StandbyHeatLoss = Convert.ToDecimal(0.84) * (Convert.ToDecimal(1.25) * comparisonHouse_DHW.EnergyFactor.InputCapacity / 1000 + Convert.ToDecimal(16.57) * Convert.ToDecimal(heatingCapacity));
+                        houseToChange_DHW.EnergyFactor.StandbyHeatLoss = Convert.ToDecimal(0.84) * (Convert.ToDecimal(1.25) * comparisonHouse_DHW.EnergyFactor.InputCapacity / 1000 + Convert.ToDecimal(16.57) * Convert.ToDecimal(sqrt_TankVolume));
                     }
 
                 }
@@ -596,7 +596,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         /// </summary>
         private static decimal calcInputCapacity(decimal EF, decimal thermalEfficiencyRatio, decimal StandbyLossWatts)//Similar to 3.6.6.3 (c)
         {
-            int kWheating = 450;
+            int inputCapacityWatts = 450;
             decimal calcEF = 0;
 
             //Check for Inputs that can never work.
@@ -610,21 +610,21 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             {
                 do
                 {
-                    kWheating = kWheating + 50;
+                    inputCapacityWatts = inputCapacityWatts + 50;
                     // This is the same energy factor formula as getEnergyFactor, evaluated with
                     // the candidate capacity. The first try is 500 W, because the step happens
                     // before the evaluation.
-                    calcEF = Convert.ToDecimal(43.3) / (Convert.ToDecimal(43.3) / thermalEfficiencyRatio + StandbyLossWatts * (Convert.ToDecimal(0.0864) - Convert.ToDecimal(43.3) / (thermalEfficiencyRatio * kWheating)));
-                } while ((Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005)) && kWheating < 12000); //12000 is the max value
+                    calcEF = Convert.ToDecimal(43.3) / (Convert.ToDecimal(43.3) / thermalEfficiencyRatio + StandbyLossWatts * (Convert.ToDecimal(0.0864) - Convert.ToDecimal(43.3) / (thermalEfficiencyRatio * inputCapacityWatts)));
+                } while ((Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005)) && inputCapacityWatts < 12000); //12000 is the max value
             }
 
             // The check rejects a search that ended at 12000 without a match, an EF of 1 or more
             // and a capacity smaller than the standby loss.
-            if (Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005) || calcEF >= 1 || kWheating < StandbyLossWatts)
+            if (Math.Abs(EF - calcEF) > Convert.ToDecimal(0.005) || calcEF >= 1 || inputCapacityWatts < StandbyLossWatts)
             {
-                kWheating = 0; //Abberant answer, so will want to use defaults set in the main function.
+                inputCapacityWatts = 0; //Abberant answer, so will want to use defaults set in the main function.
             }
-            return kWheating;
+            return inputCapacityWatts;
         }
 
         /// <summary>
@@ -728,20 +728,20 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             
 
             //Baseload data
-            decimal showersPerSqMetersOfOccupant = Convert.ToDecimal(2.23);
+            decimal dailyShowers = Convert.ToDecimal(2.23);
 
             if (currentHouse.GetComponentsByType<HouseFileLibrary.Components.BaseLoadsComponents.BaseLoads>()[0] !=null)
             {
                 HouseFileLibrary.Components.BaseLoadsComponents.BaseLoads currentHouse_BaseLoads = currentHouse.GetComponentsByType<HouseFileLibrary.Components.BaseLoadsComponents.BaseLoads>()[0];
                 // For example, 7 showers per week with 2 adults and 1 child gives 7 × 3 / 7 = 3
                 // showers per day.
-                showersPerSqMetersOfOccupant = currentHouse_BaseLoads.WaterUsage.Shower.NumberPerOccupantPerWeek * (currentHouse_BaseLoads.Occupancy.Adults.Occupants + currentHouse_BaseLoads.Occupancy.Children.Occupants) / 7;              
+                dailyShowers = currentHouse_BaseLoads.WaterUsage.Shower.NumberPerOccupantPerWeek * (currentHouse_BaseLoads.Occupancy.Adults.Occupants + currentHouse_BaseLoads.Occupancy.Children.Occupants) / 7;              
             }
 
             int nbrTank = GetNumberHotWaterTank(currentHouse);
             // The primary system takes all showers unless there is a secondary and
             // Primary.Fraction is positive.
-            decimal percentageDhwSolar= Convert.ToDecimal(1.0);
+            decimal primaryFraction= Convert.ToDecimal(1.0);
 
             var currentHouse_HotWater = currentHouse.GetComponentsByType<HouseFileLibrary.Components.HotWaterComponents.HotWater>()[0];
             if (currentHouse_HotWater.Primary != null)
@@ -750,14 +750,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     // With a fraction of 0.75, the primary gets 75% of the daily showers and the
                     // secondary gets the other 25%.
-                    percentageDhwSolar = currentHouse_HotWater.Primary.Fraction;
+                    primaryFraction = currentHouse_HotWater.Primary.Fraction;
                 }
                 if (currentHouse_HotWater.Primary.HasDrainWaterHeatRecovery)
                 {
-                    currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers=showersPerSqMetersOfOccupant;
+                    currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers=dailyShowers;
                     if (nbrTank == 2)
                     {
-                        currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers = currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers * percentageDhwSolar;
+                        currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers = currentHouse_HotWater.Primary.DrainWaterHeatRecovery.DailyShowers * primaryFraction;
                     }
 
                     if (currentHouse.House.Specifications.BuildingType == building_types.Multi)
@@ -783,14 +783,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             {
                 if (currentHouse_HotWater.Secondary.HasDrainWaterHeatRecovery)
                 {
-                    currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers = showersPerSqMetersOfOccupant;
+                    currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers = dailyShowers;
                     if (nbrTank == 2)
                     {
                         // When the primary is solar, the secondary keeps the full shower count
                         // instead of the remainder.
                         if(currentHouse_HotWater.Primary.EnergySource != DhwEnergySources.Solar)
                         {
-                            currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers = currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers * (Convert.ToDecimal(1.0) - percentageDhwSolar);
+                            currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers = currentHouse_HotWater.Secondary.DrainWaterHeatRecovery.DailyShowers * (Convert.ToDecimal(1.0) - primaryFraction);
                         }                        
                     }
 
