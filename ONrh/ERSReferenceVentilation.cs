@@ -149,7 +149,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
             for (uint i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
             {
-                if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[(int)i].VentilatorType == VentilatorTypes.RangeHood)
+                if (houseToChange_Ventilation.SupplementalVentilatorList[(int)i].VentilatorType == VentilatorTypes.RangeHood)
                 {
                     // The product is computed in uint before the cast to decimal.
                     if (houseToChange_Ventilation.SupplementalVentilatorList[(int)i].ExhaustFlowrate < (decimal)(50 * NBCMultiplier))
@@ -166,7 +166,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     ((ResourceValueList)houseToChange_Ventilation.SupplementalVentilatorList[(int)i].OperationSchedule).Value = 72.0m;
                 }
 
-                if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[(int)i].VentilatorType == VentilatorTypes.Bathroom)
+                if (houseToChange_Ventilation.SupplementalVentilatorList[(int)i].VentilatorType == VentilatorTypes.Bathroom)
                 {
                     if (houseToChange_Ventilation.SupplementalVentilatorList[(int)i].ExhaustFlowrate < (decimal)(25 * NBCMultiplier))
                     {

@@ -61,7 +61,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 					buildWholeHouseFanForMixedSystem_Ontario(totalExhaustFlow, houseToChange_Ventilation, comparisonHouse_Ventilation, comparisonHouse);
 					for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 					{
-						if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.RangeHood || (ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.Bathroom)
+						if (houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.RangeHood || houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.Bathroom)
 						{
 							// Copies by index from the comparison house. Both supplemental lists
 							// must be at least as long as this one and in the same order.
@@ -72,7 +72,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 						}
 						// The dryer test reads the comparison house entry at the same index, not
 						// this house's.
-						if ((ResourceList)comparisonHouse_Ventilation.SupplementalVentilatorList[i].VentilatorType != VentilatorTypes.Dryer)
+						if (comparisonHouse_Ventilation.SupplementalVentilatorList[i].VentilatorType != VentilatorTypes.Dryer)
 						{
 							houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule = OperationSchedules.UserSpecified;
 							((ResourceValueList)houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule).Value = 72.0m;
@@ -92,7 +92,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 					// are paired with the comparison entry one index further on.
 					for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 					{
-						if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
+						if (houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
 						{
 							HRVPresent = true;
 							HRVIndex = i;
@@ -114,14 +114,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 					for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 					{
 						int j = HRVIndex >= 0 && i >= HRVIndex ? i + 1 : i;
-						if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.RangeHood || (ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.Bathroom)
+						if (houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.RangeHood || houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.Bathroom)
 						{
 							houseToChange_Ventilation.SupplementalVentilatorList[i].ExhaustFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[j].ExhaustFlowrate;
 							houseToChange_Ventilation.SupplementalVentilatorList[i].IsDefaultFanpower = comparisonHouse_Ventilation.SupplementalVentilatorList[j].IsDefaultFanpower;
 							houseToChange_Ventilation.SupplementalVentilatorList[i].SupplyFlowrate = comparisonHouse_Ventilation.SupplementalVentilatorList[j].SupplyFlowrate;
 							houseToChange_Ventilation.SupplementalVentilatorList[i].FanPower1 = comparisonHouse_Ventilation.SupplementalVentilatorList[j].FanPower1;
 						}
-						if ((ResourceList)comparisonHouse_Ventilation.SupplementalVentilatorList[j].VentilatorType != VentilatorTypes.Dryer)
+						if (comparisonHouse_Ventilation.SupplementalVentilatorList[j].VentilatorType != VentilatorTypes.Dryer)
 						{
 							houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule = OperationSchedules.UserSpecified;
 							((ResourceValueList)houseToChange_Ventilation.SupplementalVentilatorList[i].OperationSchedule).Value = 72.0m;
@@ -140,7 +140,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 				for (int i = 0; i < houseToChange_Ventilation.SupplementalVentilatorList.Count; i++)
 				{
-					if ((ResourceList)houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
+					if (houseToChange_Ventilation.SupplementalVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
 					{
 						Hrv hvac_sys = (Hrv)(houseToChange_Ventilation.SupplementalVentilatorList[i]);
 
@@ -164,7 +164,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 				}
 				for (int i = 0; i < houseToChange_Ventilation.WholeHouseVentilatorList.Count; i++)
 				{
-					if ((ResourceList)houseToChange_Ventilation.WholeHouseVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
+					if (houseToChange_Ventilation.WholeHouseVentilatorList[i].VentilatorType == VentilatorTypes.HrvErv)
 					{
 						Hrv hvac_sys = (Hrv)(houseToChange_Ventilation.WholeHouseVentilatorList[i]);
 
