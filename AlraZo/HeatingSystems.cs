@@ -339,7 +339,7 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
             //Get P9 element from both house files
             var p9Change = houseToChange.House.HeatingCooling.Type1.P9;
             var p9Compare = comparisonHouse.House.HeatingCooling.Type1.P9;
-            var originalSpaceHeatingEfficiencyValue = p9Compare.SpaceHeatingEfficiency;
+            var spaceHeatingEfficiency = p9Compare.SpaceHeatingEfficiency;
             // Daily energy use grows linearly with the comparison unit's space heating capacity,
             // taken per thousand. For example, a capacity of 20000 gives 2000 * 20 + 4400 = 44400.
             var dailyEnergyUse = 2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) + 4400.0M;
@@ -359,14 +359,14 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
                             do
                             {
                                 {
-                                    originalSpaceHeatingEfficiencyValue -= 0.1M;
+                                    spaceHeatingEfficiency -= 0.1M;
                                     // Each pass lowers the efficiency by 0.1 and recomputes the
                                     // thermal performance factor as daily use divided by (capacity
                                     // term / efficiency fraction + off-cycle losses). Lower
                                     // efficiency raises the divisor, so the factor falls. For
                                     // example, with capacity 20000 at 90%: 40000 / 0.90 + 6376.81
                                     // = 50821.26, and 44400 / 50821.26 ≈ 0.874.
-                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (originalSpaceHeatingEfficiencyValue / 100.0M) + offCycleLossesAdjustment);                                }
+                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (spaceHeatingEfficiency / 100.0M) + offCycleLossesAdjustment);                                }
                             }
                             while (!(p9Change.ThermalPerformanceFactor <= 0.65M));
                         }
@@ -375,19 +375,19 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
                             do
                             {
                                 {
-                                    originalSpaceHeatingEfficiencyValue += 0.1M;
+                                    spaceHeatingEfficiency += 0.1M;
                                     // Raising the efficiency shrinks the divisor, so the factor
                                     // climbs toward 0.65 from below.
-                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (originalSpaceHeatingEfficiencyValue / 100.0M) + offCycleLossesAdjustment);                                }
+                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (spaceHeatingEfficiency / 100.0M) + offCycleLossesAdjustment);                                }
                             }
                             while (!(p9Change.ThermalPerformanceFactor >= 0.65M));
                         }
                         // The one adjusted efficiency is copied to the space heating efficiency
                         // and to all three load-performance points, so they stay equal.
-                        p9Change.SpaceHeatingEfficiency = originalSpaceHeatingEfficiencyValue;
-                        p9Change.TestData.NetEfficiency.LoadPerformance100 = originalSpaceHeatingEfficiencyValue;
-                        p9Change.TestData.NetEfficiency.LoadPerformance40 = originalSpaceHeatingEfficiencyValue;
-                        p9Change.TestData.NetEfficiency.LoadPerformance15 = originalSpaceHeatingEfficiencyValue;
+                        p9Change.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                        p9Change.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                        p9Change.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                        p9Change.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
                         p9Change.WaterHeatingPerformanceFactor = 0.69M;
                         // Rounding happens only after the loop, so the comparison against 0.65
                         // uses the unrounded factor.
@@ -405,14 +405,14 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
                             do
                             {
                                 {
-                                    originalSpaceHeatingEfficiencyValue -= 0.1M;
-                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (originalSpaceHeatingEfficiencyValue / 100.0M) + offCycleLossesAdjustment);                                }
+                                    spaceHeatingEfficiency -= 0.1M;
+                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (spaceHeatingEfficiency / 100.0M) + offCycleLossesAdjustment);                                }
                             }
                             while (!(p9Change.ThermalPerformanceFactor <= 0.65M));
-                            p9Change.SpaceHeatingEfficiency = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance100 = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance40 = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance15 = originalSpaceHeatingEfficiencyValue;
+                            p9Change.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
                             p9Change.WaterHeatingPerformanceFactor = 0.69M;
                             p9Change.ThermalPerformanceFactor = Math.Round(p9Change.ThermalPerformanceFactor, 2);
                         }
@@ -421,14 +421,14 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
                             do
                             {
                                 {
-                                    originalSpaceHeatingEfficiencyValue += 0.1M;
-                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (originalSpaceHeatingEfficiencyValue / 100.0M) + offCycleLossesAdjustment);                                }
+                                    spaceHeatingEfficiency += 0.1M;
+                                    p9Change.ThermalPerformanceFactor = dailyEnergyUse / (2000.0M * (p9Compare.SpaceHeatingCapacity / 1000.0M) / (spaceHeatingEfficiency / 100.0M) + offCycleLossesAdjustment);                                }
                             }
                             while (!(p9Change.ThermalPerformanceFactor >= 0.65M));
-                            p9Change.SpaceHeatingEfficiency = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance100 = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance40 = originalSpaceHeatingEfficiencyValue;
-                            p9Change.TestData.NetEfficiency.LoadPerformance15 = originalSpaceHeatingEfficiencyValue;
+                            p9Change.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                            p9Change.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
                             p9Change.WaterHeatingPerformanceFactor = 0.69M;
                             p9Change.ThermalPerformanceFactor = Math.Round(p9Change.ThermalPerformanceFactor, 2);
                         }

@@ -385,7 +385,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         /// <summary>
         /// Finds the space-heating efficiency at which the P9 combo's thermal performance factor
         /// crosses 0.65 by stepping the proposed efficiency 0.1 points at a time. Example with a
-        /// capacity of 20000 and an efficiency of 90: eAuxTwo = 2000 × 20 + 4400 = 44400, and the
+        /// capacity of 20000 and an efficiency of 90: dailyEnergyUse = 2000 × 20 + 4400 = 44400, and the
         /// divisor is 40000 / 0.90 + 6376.81 = 50821.25, so the factor is about 0.874. The
         /// efficiency is then lowered until the factor is 0.65 or less.
         /// </summary>
@@ -394,14 +394,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             P9 houseOneP9 = houseToChange.House.HeatingCooling.Type1.P9;
             P9 houseTwoP9 = comparisonHouse.House.HeatingCooling.Type1.P9;
 
-            decimal effValueTwo = houseTwoP9.SpaceHeatingEfficiency;
-            // The capacity is divided by 1000 before it is scaled by 2000, so eAuxTwo grows by
+            decimal spaceHeatingEfficiency = houseTwoP9.SpaceHeatingEfficiency;
+            // The capacity is divided by 1000 before it is scaled by 2000, so dailyEnergyUse grows by
             // 2000 for each 1000 of capacity, on top of a fixed 4400.
-            decimal eAuxTwo = (2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)) + 4400;
+            decimal dailyEnergyUse = (2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)) + 4400;
 
             // 4400 / 0.69 ≈ 6376.81. The 0.69 matches the water heating performance factor written
             // later in this method.
-            decimal fpPowerComb = 4400m / 0.69m;
+            decimal offCycleLossesAdjustment = 4400m / 0.69m;
 
             decimal tpf = 0;
             // Marks the P9 as user-specified so the values written below are used.
@@ -425,9 +425,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         // the division to be valid.
                         do
                         {
-                            effValueTwo = effValueTwo - 0.1m;
+                            spaceHeatingEfficiency = spaceHeatingEfficiency - 0.1m;
 
-                            tpf = eAuxTwo / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000) / (effValueTwo / 100)) + fpPowerComb);
+                            tpf = dailyEnergyUse / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000) / (spaceHeatingEfficiency / 100)) + offCycleLossesAdjustment);
                             houseOneP9.ThermalPerformanceFactor = tpf;
 
 
@@ -439,10 +439,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         // loop stops at the first step where the factor reaches 0.65 or more.
                         do
                         {
-                            effValueTwo = effValueTwo + 0.1m;
+                            spaceHeatingEfficiency = spaceHeatingEfficiency + 0.1m;
 
-                            tpf = eAuxTwo / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)
-                                / (effValueTwo / 100)) + fpPowerComb);
+                            tpf = dailyEnergyUse / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)
+                                / (spaceHeatingEfficiency / 100)) + offCycleLossesAdjustment);
                             houseOneP9.ThermalPerformanceFactor = tpf;
 
 
@@ -451,10 +451,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     }
                     // The same stepped efficiency is written to the overall value and to all three
                     // part-load test points.
-                    houseOneP9.SpaceHeatingEfficiency = effValueTwo;
-                    houseOneP9.TestData.NetEfficiency.LoadPerformance100 = effValueTwo;
-                    houseOneP9.TestData.NetEfficiency.LoadPerformance40 = effValueTwo;
-                    houseOneP9.TestData.NetEfficiency.LoadPerformance15 = effValueTwo;
+                    houseOneP9.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                    houseOneP9.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                    houseOneP9.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                    houseOneP9.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
 
                     houseOneP9.WaterHeatingPerformanceFactor = 0.69m;
                     // Rounding happens after the search so the loop compares unrounded factors.
@@ -475,9 +475,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     {
                         do
                         {
-                            effValueTwo = effValueTwo - 0.1m;
+                            spaceHeatingEfficiency = spaceHeatingEfficiency - 0.1m;
 
-                            tpf = eAuxTwo / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000) / (effValueTwo / 100)) + fpPowerComb);
+                            tpf = dailyEnergyUse / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000) / (spaceHeatingEfficiency / 100)) + offCycleLossesAdjustment);
                             houseOneP9.ThermalPerformanceFactor = tpf;
 
 
@@ -485,10 +485,10 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         // In the oil case the results are written inside each branch, so a factor
                         // of exactly 0.65 leaves efficiency, water factor and rounding untouched.
                         // The 0.8 override below can still apply.
-                        houseOneP9.SpaceHeatingEfficiency = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance100 = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance40 = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance15 = effValueTwo;
+                        houseOneP9.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
 
                         houseOneP9.WaterHeatingPerformanceFactor = 0.69m;
                         houseOneP9.ThermalPerformanceFactor = Math.Round(houseOneP9.ThermalPerformanceFactor, 2);
@@ -497,19 +497,19 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     {
                         do
                         {
-                            effValueTwo = effValueTwo + 0.1m;
+                            spaceHeatingEfficiency = spaceHeatingEfficiency + 0.1m;
 
-                            tpf = eAuxTwo / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)
-                                / (effValueTwo / 100)) + fpPowerComb);
+                            tpf = dailyEnergyUse / ((2000 * (houseTwoP9.SpaceHeatingCapacity / 1000)
+                                / (spaceHeatingEfficiency / 100)) + offCycleLossesAdjustment);
                             houseOneP9.ThermalPerformanceFactor = tpf;
 
 
 
                         } while (houseOneP9.ThermalPerformanceFactor < 0.65m);
-                        houseOneP9.SpaceHeatingEfficiency = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance100 = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance40 = effValueTwo;
-                        houseOneP9.TestData.NetEfficiency.LoadPerformance15 = effValueTwo;
+                        houseOneP9.SpaceHeatingEfficiency = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance100 = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance40 = spaceHeatingEfficiency;
+                        houseOneP9.TestData.NetEfficiency.LoadPerformance15 = spaceHeatingEfficiency;
 
                         houseOneP9.WaterHeatingPerformanceFactor = 0.69m;
                         houseOneP9.ThermalPerformanceFactor = Math.Round(houseOneP9.ThermalPerformanceFactor, 2);
