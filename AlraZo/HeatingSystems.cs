@@ -657,7 +657,7 @@ namespace ca.pelleria.gc.VELVARIX.AlraZo
             acChange.EquipmentInformation.EnergyStar = false;
             acChange.Equipment.CrankcaseHeater = 60.0M;
             // A sizing factor of 1 means no oversizing.
-            acChange.Specifications.SizingFactor = (decimal)1;
+            acChange.Specifications.SizingFactor = 1M;
             // Rated capacity is marked as calculated but keeps the comparison unit's value in kW.
             acChange.Specifications.RatedCapacity.Set("2", "Calculated", "Calculated", acComp.Specifications.RatedCapacity.Value, "kW");
             acChange.Specifications.Efficiency.IsCop = false;

@@ -85,12 +85,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 			int eSource = 0; 
 			int equipmentType = 1;
 			short furnaceOrBoiler = 0;
-			// With no furnace or boiler these defaults leave condition at 100, which selects table
+			// With no furnace or boiler these defaults leave seasonalEfficiency at 100, which selects table
 			// 1 unless baseboards, a combo or a P9 override it.
 			decimal steadyAFUE = 100.0m;
             bool isSteadyState = false;
-			short table = 0;
-			decimal condition = 100.0m;
+			short table = (short)ConstantsOntario.Ontario_FileType.Electric;
+			decimal seasonalEfficiency = 100.0m;
 
 			if (comparisonHouse.House.HeatingCooling.Type1 != null)
 			{
@@ -121,7 +121,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 				// For a non-steady-state rating the stored efficiency is compared against 92 as
 				// is.
-				condition = steadyAFUE;
+				seasonalEfficiency = steadyAFUE;
 			}
 
 			decimal X3 = 0.0m;
@@ -145,25 +145,25 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 						// capped at the original value and then clamped to 0..100. Example with X2
 						// = 0.9 and X3 = 5: an input of 90 gives (90 - 5) / 0.9 ≈ 94.4, which is
 						// capped back to 90.
-						condition = (steadyAFUE - X3) / X2;
-						if (condition > steadyAFUE) { condition = steadyAFUE; }
+						seasonalEfficiency = (steadyAFUE - X3) / X2;
+						if (seasonalEfficiency > steadyAFUE) { seasonalEfficiency = steadyAFUE; }
 					}
 
-					condition = Math.Max(Math.Min(condition, 100.0m), 0.000m);
+					seasonalEfficiency = Math.Max(Math.Min(seasonalEfficiency, 100.0m), 0.000m);
 				}
 
-				if (condition < 92.0m) { table = 2; }
-				else { table = 1; }
+				if (seasonalEfficiency < 92.0m) { table = (short)ConstantsOntario.Ontario_FileType.FuelSmaller92; }
+				else { table = (short)ConstantsOntario.Ontario_FileType.FuelGreater92; }
 
 			}
 			else if (eSource >= 3)
 			{
-				table = 1;
+				table = (short)ConstantsOntario.Ontario_FileType.FuelGreater92;
 			}
 
 
 			// Baseboards take table 0 even when a furnace or boiler was found above.
-			if (comparisonHouse.House.HeatingCooling.Type1.Baseboards != null) { table = 0; }
+			if (comparisonHouse.House.HeatingCooling.Type1.Baseboards != null) { table = (short)ConstantsOntario.Ontario_FileType.Electric; }
 
 
 			// A combo or P9 system replaces any table chosen above. If both are present, P9 is
@@ -175,7 +175,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 				if (currentHouse.Type1.ComboHeatDhw != null) //Oil/Gas/Electric only
 				{
 
-					decimal tank = currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency;
+					decimal comboSeasonalEfficiency = currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency;
 
 					if (currentHouse.Type1.ComboHeatDhw.Specifications.IsSteadyState)
 					{
@@ -204,28 +204,28 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 						X3L = ConstantsOntario.SteatyState_AFUE_SecondConstant.X3[eSource2, equipmentType2, furnaceOrBoiler2];
 						if (X2L > 0)
 						{
-							tank = (currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency - X3L) / X2L;
-							if (tank > currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency) { tank = currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency; }
+							comboSeasonalEfficiency = (currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency - X3L) / X2L;
+							if (comboSeasonalEfficiency > currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency) { comboSeasonalEfficiency = currentHouse.Type1.ComboHeatDhw.Specifications.Efficiency; }
 						}
 
-						tank = Math.Max(Math.Min(tank, 100.0m), 0.000m);
+						comboSeasonalEfficiency = Math.Max(Math.Min(comboSeasonalEfficiency, 100.0m), 0.000m);
 					}
 
 					// Any one of three conditions selects table 1: an energy factor of at least
 					// 0.80, a converted efficiency of at least 90, or a condensing heater type.
-					if ((currentHouse.Type1.ComboHeatDhw.ComboTankAndPump.EnergyFactor.Value >= 0.80m) || (tank >= 90.0m) || (currentHouse.Type1.ComboHeatDhw.Equipment.EquipmentType == GasPropaneComboHeatDhwTypes.CondensingHeater))
+					if ((currentHouse.Type1.ComboHeatDhw.ComboTankAndPump.EnergyFactor.Value >= 0.80m) || (comboSeasonalEfficiency >= 90.0m) || (currentHouse.Type1.ComboHeatDhw.Equipment.EquipmentType == GasPropaneComboHeatDhwTypes.CondensingHeater))
 					{
-						table = 1;
+						table = (short)ConstantsOntario.Ontario_FileType.FuelGreater92;
 					}
-					else { table = 2; }
+					else { table = (short)ConstantsOntario.Ontario_FileType.FuelSmaller92; }
 
 				}
 
 				if (currentHouse.Type1.P9 != null)
 				{
 					// A P9 needs a thermal performance factor of at least 0.85 to get table 1.
-					if (currentHouse.Type1.P9.ThermalPerformanceFactor >= 0.85m) { table = 1; }
-					else { table = 2; }
+					if (currentHouse.Type1.P9.ThermalPerformanceFactor >= 0.85m) { table = (short)ConstantsOntario.Ontario_FileType.FuelGreater92; }
+					else { table = (short)ConstantsOntario.Ontario_FileType.FuelSmaller92; }
 				}
 			}
 			return table;
@@ -258,7 +258,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 			{
 				switch (table)
 				{
-					case 0:
+					case (short)ConstantsOntario.Ontario_FileType.Electric:
 						// Row 15 of each table is the space-heating efficiency and row 13 the
 						// water-heating energy factor. The zone's numeric value and the package
 						// are the other two indices.
@@ -269,11 +269,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 						changedHeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Code = comparisonHeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Code;
 						changedHeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Value = comparisonHeatingCooling.Type1.Furnace.Specifications.OutputCapacity.Value;
 						break;
-					case 1:
+					case (short)ConstantsOntario.Ontario_FileType.FuelGreater92:
 						changedHeatingCooling.Type1.Furnace.Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 						changedHeatingCooling.Type1.Furnace.Specifications.IsSteadyState = false;
 						break;
-					case 2:
+					case (short)ConstantsOntario.Ontario_FileType.FuelSmaller92:
 						changedHeatingCooling.Type1.Furnace.Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[15, (byte)Zone, package];
 						changedHeatingCooling.Type1.Furnace.Specifications.IsSteadyState = false;
 						break;
@@ -309,17 +309,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 			{
 				switch (table)
 				{
-					case 0:
+					case (short)ConstantsOntario.Ontario_FileType.Electric:
 						changedHeatingCooling.Type1.Boiler.Specifications.Efficiency = ConstantsOntario.Ontario_Electric_RSI.RSI[15, (byte)Zone, package];
 						changedHeatingCooling.Type1.Boiler.Specifications.IsSteadyState = true;
 						changedHeatingCooling.Type1.Boiler.Specifications.OutputCapacity.Code = comparisonHeatingCooling.Type1.Boiler.Specifications.OutputCapacity.Code;
 						changedHeatingCooling.Type1.Boiler.Specifications.OutputCapacity.Value = comparisonHeatingCooling.Type1.Boiler.Specifications.OutputCapacity.Value;
 						break;
-					case 1:
+					case (short)ConstantsOntario.Ontario_FileType.FuelGreater92:
 						changedHeatingCooling.Type1.Boiler.Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 						changedHeatingCooling.Type1.Boiler.Specifications.IsSteadyState = false;
 						break;
-					case 2:
+					case (short)ConstantsOntario.Ontario_FileType.FuelSmaller92:
 						changedHeatingCooling.Type1.Boiler.Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[15, (byte)Zone, package];
 						changedHeatingCooling.Type1.Boiler.Specifications.IsSteadyState = false;
 						break;
@@ -351,7 +351,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 				changedHeatingCooling.Type1.ComboHeatDhw.ComboTankAndPump.CirculationPump.HasEnergyEfficientMotor = false;
 				changedHeatingCooling.Type1.ComboHeatDhw.Equipment.EquipmentType = GasPropaneComboHeatDhwTypes.CondensingHeater;
 
-				if (table == 1)
+				if (table == (short)ConstantsOntario.Ontario_FileType.FuelGreater92)
 				{
 					changedHeatingCooling.Type1.ComboHeatDhw.Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 					changedHeatingCooling.Type1.ComboHeatDhw.ComboTankAndPump.EnergyFactor.Value = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[13, (byte)Zone, package];
@@ -402,7 +402,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 			}
 			else if (comparisonHeatingCooling.Type1.P9 != null)
 			{
-				if (table == 1)
+				if (table == (short)ConstantsOntario.Ontario_FileType.FuelGreater92)
 				{
 					changedHeatingCooling.Type1.P9.SpaceHeatingEfficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 					changedHeatingCooling.Type1.P9.WaterHeatingPerformanceFactor = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[13, (byte)Zone, package];
@@ -587,7 +587,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 			}
 
 			//No heat pump in the comparison house and electric baseboards: add an air source heat pump
-			if (comparisonHeatingCooling.Type2.WaterHeatPump == null && comparisonHeatingCooling.Type2.AirHeatPump == null && table == 0)
+			if (comparisonHeatingCooling.Type2.WaterHeatPump == null && comparisonHeatingCooling.Type2.AirHeatPump == null && table == (short)ConstantsOntario.Ontario_FileType.Electric)
 			{
 				if ((package == 3 && (byte)Zone == 0) || (package == 1 && (byte)Zone != 0))
 				{
@@ -695,12 +695,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 						// unchanged.
 						if (comparisonHouse.House.HeatingCooling.SupplementaryHeating[x].Equipment.Type.Code == "8")
 						{
-							if (table == 1)
+							if (table == (short)ConstantsOntario.Ontario_FileType.FuelGreater92)
 							{
 								houseToChange.House.HeatingCooling.SupplementaryHeating[x].Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 								HeatingSystems.resetFlueDimensions(houseToChange.House.HeatingCooling, x);
 							}
-							else if (table == 2)
+							else if (table == (short)ConstantsOntario.Ontario_FileType.FuelSmaller92)
 							{
 								houseToChange.House.HeatingCooling.SupplementaryHeating[x].Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[15, (byte)Zone, package];
 								HeatingSystems.resetFlueDimensions(houseToChange.House.HeatingCooling, x);
@@ -712,12 +712,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 					{
 						if (comparisonHouse.House.HeatingCooling.SupplementaryHeating[x].Equipment.Type.Code == "8")
 						{
-							if (table == 1)
+							if (table == (short)ConstantsOntario.Ontario_FileType.FuelGreater92)
 							{
 								houseToChange.House.HeatingCooling.SupplementaryHeating[x].Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[15, (byte)Zone, package];
 								HeatingSystems.resetFlueDimensions(houseToChange.House.HeatingCooling, x);
 							}
-							else if (table == 2)
+							else if (table == (short)ConstantsOntario.Ontario_FileType.FuelSmaller92)
 							{
 								houseToChange.House.HeatingCooling.SupplementaryHeating[x].Specifications.Efficiency = ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[15, (byte)Zone, package];
 								HeatingSystems.resetFlueDimensions(houseToChange.House.HeatingCooling, x);
