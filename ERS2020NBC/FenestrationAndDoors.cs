@@ -38,16 +38,15 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         {
             // Returns the house's actual outer-area ratio in both slots with no clamping. It is
             // zero only if the window list is null.
-            decimal[] result = new decimal[] { (decimal)0, (decimal)0 };
-            List<MyWindows> allWindows = new List<MyWindows>();
-            allWindows = getMyWindowList(houseToChange, false, Zone);
+            decimal[] result = new decimal[] { 0M, 0M };
+            List<MyWindows> allWindows = getMyWindowList(houseToChange, false, Zone);
             sumWinAreasByParentType_List(allWindows);
             List<MyWindows> windowsByWall = sumWinAreasByParentID_List(allWindows);
             getWinParentParamsByID(houseToChange, windowsByWall);
             List<MyWindows> doorsByWall = sumDoorAreasByParentID_List(getMyDoorList(houseToChange, false, Zone));
             getDoorParentParamsByID(houseToChange, doorsByWall);
-            decimal doorTotalArea = (decimal)0.0;
-            decimal doorAreaOuter = (decimal)0.0;
+            decimal doorTotalArea = 0M;
+            decimal doorAreaOuter = 0M;
             if (doorsByWall != null)
             {
                 for (int i = 0; i < doorsByWall.Count; i++)
@@ -69,9 +68,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
                 decimal totalWindowAndDoorArea = windowTotalArea + doorTotalArea;
                 decimal totalWindowAndDoorAreaWin = windowAreaOuter + doorAreaOuter;
-                decimal windowGlazeFraction = totalWindowAndDoorArea == 0 ? 0 : (decimal)(totalWindowAndDoorAreaWin / totalWindowAndDoorArea);
-                decimal windowFramingFraction = windowTotalArea == 0 ? 0 : (decimal)(windowAreaFrame / windowTotalArea);
-                decimal doorFraction = totalWindowAndDoorArea == 0 ? 0 : (decimal)(doorTotalArea / totalWindowAndDoorArea);
+                decimal outerAreaRatio = totalWindowAndDoorArea == 0 ? 0 : (totalWindowAndDoorAreaWin / totalWindowAndDoorArea);
+                decimal windowFramingFraction = windowTotalArea == 0 ? 0 : (windowAreaFrame / windowTotalArea);
+                decimal doorFraction = totalWindowAndDoorArea == 0 ? 0 : (doorTotalArea / totalWindowAndDoorArea);
                 decimal aboveGroundGrossWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse);
                 decimal neutralFDWR = calculateFDWR(totalWindowAndDoorAreaWin, aboveGroundGrossWallArea);
                 result[0] = (totalWindowAndDoorAreaWin / aboveGroundGrossWallArea);
@@ -84,7 +83,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         private static decimal getAboveGroundGrossWallArea(HouseFile houseToChange, HouseFile resultsHouse)
         {
             decimal aboveGroundGrossWallArea;
-            decimal totalWallAreaFromBasement = (decimal)0.0, totalWallAreaFromCrawl = (decimal)0.0;
+            decimal totalWallAreaFromBasement = 0M, totalWallAreaFromCrawl = 0M;
             // The results house supplies the main-floor gross wall and floor-header areas. Only
             // the basement and crawlspace above-grade heights come from the house being changed.
             aboveGroundGrossWallArea = resultsHouse.AllResults[0].Other.GrossArea.MainFloors.MainWalls;
@@ -120,16 +119,15 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         }
         public static decimal[] setFenestration(HouseFile houseToChange, HouseFile resultsHouse, Zones Zone, decimal areaAgPw, decimal areaBgPw)
         {
-            decimal[] result = new decimal[] { (decimal)0, (decimal)0 };
-            List<MyWindows> allWindows = new List<MyWindows>();
-            allWindows = getMyWindowList(houseToChange, true, Zone);
+            decimal[] result = new decimal[] { 0M, 0M };
+            List<MyWindows> allWindows = getMyWindowList(houseToChange, true, Zone);
             sumWinAreasByParentType_List(allWindows);
             List<MyWindows> windowsByWall = sumWinAreasByParentID_List(allWindows);
             getWinParentParamsByID(houseToChange, windowsByWall);
             List<MyWindows> doorsByWall = sumDoorAreasByParentID_List(getMyDoorList(houseToChange, true, Zone));
             getDoorParentParamsByID(houseToChange, doorsByWall);
-            decimal doorTotalArea = (decimal)0.0;
-            decimal doorAreaOuter = (decimal)0.0;
+            decimal doorTotalArea = 0M;
+            decimal doorAreaOuter = 0M;
             if (doorsByWall != null)
             {
                 for (int i = 0; i < doorsByWall.Count; i++)
@@ -160,26 +158,26 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
                 decimal totalWindowAndDoorArea = windowTotalArea + doorTotalArea;
                 decimal totalWindowAndDoorAreaWin = windowAreaOuter + doorAreaOuter;
-                result[0] = (decimal)0.22;
-                result[1] = (decimal)0.22;
+                result[0] = 0.22M;
+                result[1] = 0.22M;
                 // With no windows and no doors there is nothing to rescale. Both results default
                 // to 0.22 and the house is left unchanged.
-                if (totalWindowAndDoorArea + totalWindowAndDoorAreaWin == (decimal)0)
+                if (totalWindowAndDoorArea + totalWindowAndDoorAreaWin == 0M)
                 {
                     return result;
                 }
                 // Each ratio falls back to 1 when its denominator is zero. This keeps the
                 // divisions below defined.
-                decimal in_CHEC = totalWindowAndDoorArea > (decimal)0 ? totalWindowAndDoorAreaWin / totalWindowAndDoorArea : (decimal)1;
-                decimal out_CEHT = windowTotalArea > (decimal)0 ? windowAreaFrame / windowTotalArea : (decimal)1;
-                decimal outCDFS = totalWindowAndDoorArea > (decimal)0 ? doorTotalArea / totalWindowAndDoorArea : (decimal)1;
-                decimal neutralFDWR = (decimal)0;
-                decimal aboveGroundGrossWallArea = (decimal)0;
+                decimal outerAreaRatio = totalWindowAndDoorArea > 0M ? totalWindowAndDoorAreaWin / totalWindowAndDoorArea : 1M;
+                decimal windowFramingFraction = windowTotalArea > 0M ? windowAreaFrame / windowTotalArea : 1M;
+                decimal doorFraction = totalWindowAndDoorArea > 0M ? doorTotalArea / totalWindowAndDoorArea : 1M;
+                decimal neutralFDWR = 0M;
+                decimal aboveGroundGrossWallArea = 0M;
                 // if the house Specifications.HouseType is SingleDetached or Mobile Home max 22% to a min of 17%
                 aboveGroundGrossWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse);
                 // A zero gross wall area would make every ratio below a division by zero. The
                 // house is returned unchanged with the 0.22 defaults.
-                if (aboveGroundGrossWallArea == (decimal)0)
+                if (aboveGroundGrossWallArea == 0M)
                 {
                     return result;
                 }
@@ -190,13 +188,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     // denominator and are clamped to 17–22 %.
                     neutralFDWR = totalWindowAndDoorAreaWin / aboveGroundGrossWallArea;
                     /// This does not account for Walkouts
-                    if (neutralFDWR < (decimal)0.17)
+                    if (neutralFDWR < 0.17M)
                     {
-                        neutralFDWR = (decimal)0.17;
+                        neutralFDWR = 0.17M;
                     }
-                    else if (neutralFDWR > (decimal)0.22)
+                    else if (neutralFDWR > 0.22M)
                     {
-                        neutralFDWR = (decimal)0.22;
+                        neutralFDWR = 0.22M;
                     }
                 }
                 else if (houseToChange.House.Specifications.HouseType == HouseTypes.ApartmentNonMurb
@@ -210,13 +208,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     // before the 17–22 % clamp.
                     neutralFDWR = totalWindowAndDoorAreaWin / (aboveGroundGrossWallArea + areaAgPw + areaBgPw);
                     /// This does not account for Walkouts
-                    if (neutralFDWR < (decimal)0.17)
+                    if (neutralFDWR < 0.17M)
                     {
-                        neutralFDWR = (decimal)0.17;
+                        neutralFDWR = 0.17M;
                     }
-                    else if (neutralFDWR > (decimal)0.22)
+                    else if (neutralFDWR > 0.22M)
                     {
-                        neutralFDWR = (decimal)0.22;
+                        neutralFDWR = 0.22M;
                     }
                 }
                 else
@@ -224,17 +222,17 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     // For other house types the 22 % cap is tested against the larger denominator,
                     // but the kept value uses the above-ground area alone. Only the 17 % floor is
                     // then applied.
-                    if ((totalWindowAndDoorAreaWin / (aboveGroundGrossWallArea + areaAgPw + areaBgPw)) < (decimal)0.22)
+                    if ((totalWindowAndDoorAreaWin / (aboveGroundGrossWallArea + areaAgPw + areaBgPw)) < 0.22M)
                     {
                         neutralFDWR = totalWindowAndDoorAreaWin / aboveGroundGrossWallArea;
                     }
                     else
                     {
-                        neutralFDWR = (decimal)0.22;
+                        neutralFDWR = 0.22M;
                     }
-                    if (neutralFDWR < (decimal)0.17)
+                    if (neutralFDWR < 0.17M)
                     {
-                        neutralFDWR = (decimal)0.17;
+                        neutralFDWR = 0.17M;
                     }
                 }
                 // result[0] is always the house's actual ratio over the larger denominator,
@@ -247,30 +245,30 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 // before this point and are not affected.
                 clearAllFenestration(houseToChange);
                 clearAllWalls(houseToChange);
-                decimal WallArea = (decimal)0.0;
+                decimal WallArea = 0M;
                 // The new single wall takes the main-floor gross wall area from the results house,
                 // not the house being changed.
                 WallArea = resultsHouse.AllResults[0].Other.GrossArea.MainFloors.MainWalls;
                 uint newWallID = build1NewWall(houseToChange, Zone, WallArea);
 
                 // The clamped ratio is measured on outer (width × height) area, so the target
-                // outer area is divided by in_CHEC (outer over gross) to get the gross opening
+                // outer area is divided by outerAreaRatio (outer over gross) to get the gross opening
                 // area to rebuild. For example, 0.20 × 200 m² = 40 m² outer, and 40 / 0.8 gives 50
                 // m² gross.
-                decimal totalElevatingWindowDoorAreaHeight = neutralFDWR * aboveGroundGrossWallArea / in_CHEC;
+                decimal targetWindowAndDoorArea = neutralFDWR * aboveGroundGrossWallArea / outerAreaRatio;
                 // Doors keep the same share of the rebuilt gross area that they had in the
                 // original house. The windows get the rest.
-                decimal totalElevatingDoorArea = totalElevatingWindowDoorAreaHeight * outCDFS;
-                decimal totalElevatingWindowArea = totalElevatingWindowDoorAreaHeight - totalElevatingDoorArea;
-                decimal wallWindowArea = (decimal)0.0;
+                decimal targetDoorArea = targetWindowAndDoorArea * doorFraction;
+                decimal targetWindowArea = targetWindowAndDoorArea - targetDoorArea;
+                decimal wallWindowArea = 0M;
                 double windowArea = 0;
-                decimal wallHeight = (decimal)0;
+                decimal windowHeight = 0M;
 
                 // Keeps the share divisions below from dividing by zero when the house had no
                 // windows. Any non-zero areas are then divided by 0.01 rather than by 0.
-                if (windowTotalArea < (decimal)0.01)
+                if (windowTotalArea < 0.01M)
                 {
-                    windowTotalArea = (decimal)0.01;
+                    windowTotalArea = 0.01M;
                 }
                 for (int i = 0; i < windowsByWall.Count; i++)
                 {
@@ -281,12 +279,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     else
                     {
                         windowArea = 0;
-                        wallHeight = (decimal)0;
+                        windowHeight = 0M;
                         // This parent's share of the original window area is scaled to the target
                         // window area, then divided by 4 because each build call creates one unit
                         // per facing (S, E, N, W). For example, a share of 0.5 of a 20 m² target
                         // is 10 m², which gives 2.5 m² per facing.
-                        windowArea = (double)((windowsByWall[i].area / windowTotalArea) * totalElevatingWindowArea) / 4;
+                        windowArea = (double)((windowsByWall[i].area / windowTotalArea) * targetWindowArea) / 4;
                         int nobByWall = 1;
                         // Splits each facing's area into units of about 1.8 m². 2.5 / 1.8 rounds
                         // to 1, and 4.5 / 1.8 rounds to 2 (midpoint rounds to even). A result of 0
@@ -299,25 +297,25 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         // Each unit is square, so its side is the square root of its area. 2.5 m²
                         // gives about 1.58 m, which is passed on ×1000 as 1581 mm.
                         windowArea = (windowArea / nobByWall);
-                        wallHeight = (decimal)Math.Sqrt(windowArea);
+                        windowHeight = (decimal)Math.Sqrt(windowArea);
                         // The frame area per unit is the original house's frame fraction times the
                         // unit area. calcFrameHeight turns that into a frame width for a square of
                         // this side.
-                        int newFrameHeight_mm = calcFrameHeight(out_CEHT * (decimal)windowArea, wallHeight);
+                        int newFrameHeight_mm = calcFrameHeight(windowFramingFraction * (decimal)windowArea, windowHeight);
                         // A tilt below 60°, or a tilt of "Same as roof", makes these skylights on
                         // the same parent. Anything else becomes windows with the averaged tilt.
-                        if (windowsByWall[i].tilt < (decimal)60 || windowsByWall[i].sameAsRoof)
+                        if (windowsByWall[i].tilt < 60M || windowsByWall[i].sameAsRoof)
                         {
                             for (int j = 0; j < nobByWall; j++)
                             {
-                                build4NewSkylights(houseToChange, Zone, newFrameHeight_mm, wallHeight * (decimal)1000, windowsByWall[i]);
+                                build4NewSkylights(houseToChange, Zone, newFrameHeight_mm, windowHeight * 1000M, windowsByWall[i]);
                             }
                         }
                         else
                         {
                             for (int j = 0; j < nobByWall; j++)
                             {
-                                build4NewWindows(houseToChange, Zone, newFrameHeight_mm, wallHeight * (decimal)1000, windowsByWall[i]);
+                                build4NewWindows(houseToChange, Zone, newFrameHeight_mm, windowHeight * 1000M, windowsByWall[i]);
                             }
                         }
                     }
@@ -325,31 +323,30 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
 
                 // All window area that sat on walls is moved onto the single new wall and sized
                 // with the same 4-facing, 1.8 m²-unit rule.
-                windowArea = (double)((wallWindowArea / windowTotalArea) * totalElevatingWindowArea) / 4;
-                int nobByWallW = 1;
-                nobByWallW = (int)Math.Round(windowArea / 1.8, 0);
+                windowArea = (double)((wallWindowArea / windowTotalArea) * targetWindowArea) / 4;
+                int nobByWallW = (int)Math.Round(windowArea / 1.8, 0);
                 if (nobByWallW < 0.5)
                 {
                     nobByWallW = 1;
                 }
                 windowArea = (windowArea / nobByWallW);
-                wallHeight = (decimal)Math.Sqrt(windowArea);
-                int newFrameHeight_mmW = calcFrameHeight(out_CEHT * (decimal)windowArea, wallHeight);
+                windowHeight = (decimal)Math.Sqrt(windowArea);
+                int newFrameHeight_mmW = calcFrameHeight(windowFramingFraction * (decimal)windowArea, windowHeight);
                 // No windows are added when there was no wall-hosted glazing, which would
                 // otherwise give a side of 0.
-                if (wallHeight > (decimal)0)
+                if (windowHeight > 0M)
                 {
                     for (int j = 0; j < nobByWallW; j++)
                     {
-                        build4NewWindowsSuperWall(houseToChange, Zone, newFrameHeight_mmW, wallHeight * (decimal)1000, newWallID);
+                        build4NewWindowsSuperWall(houseToChange, Zone, newFrameHeight_mmW, windowHeight * 1000M, newWallID);
                     }
                 }
-                decimal elevatingD = (decimal)0.0;
-                decimal doorWallArea = (decimal)0.0;
+                decimal parentDoorArea = 0M;
+                decimal doorWallArea = 0M;
                 // Same guard as for windows, so the door shares below never divide by zero.
-                if (doorTotalArea < (decimal)0.01)
+                if (doorTotalArea < 0.01M)
                 {
-                    doorTotalArea = (decimal)0.01;
+                    doorTotalArea = 0.01M;
                 }
                 for (int i = 0; i < doorsByWall.Count; i++)
                 {
@@ -359,16 +356,16 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     }
                     else
                     {
-                        elevatingD = (decimal)0.0;
+                        parentDoorArea = 0M;
                         // Doors on non-wall parents, such as basements or crawlspaces, keep their
                         // parent and get a proportional slice of the target door area.
-                        elevatingD = (decimal)((doorsByWall[i].area / doorTotalArea) * totalElevatingDoorArea);
-                        build1NewDoor(houseToChange, Zone, elevatingD, doorsByWall[i]);
+                        parentDoorArea = ((doorsByWall[i].area / doorTotalArea) * targetDoorArea);
+                        build1NewDoor(houseToChange, Zone, parentDoorArea, doorsByWall[i]);
                     }
                 }
                 // All wall-hosted door area becomes one door on the new wall. build1NewDoor skips
                 // saving it when the area is not positive.
-                doorWallArea = (decimal)(doorWallArea / doorTotalArea * totalElevatingDoorArea);
+                doorWallArea = (doorWallArea / doorTotalArea * targetDoorArea);
                 build1NewDoor(houseToChange, Zone, doorWallArea, newWallID);
 
             }
@@ -376,13 +373,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         }
         private static void build1NewDoor(HouseFile houseToChange, Zones Zone, decimal doorArea, MyWindows byParent)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(byParent.parentID);
-            if (wallOfDoor != null)
+            BaseComponent parentComponent = houseToChange.GetComponentById(byParent.parentID);
+            if (parentComponent != null)
             {
                 // create new door
                 var myDoor = new Door();
                 myDoor.Id = houseToChange.NextId;
-                myDoor.Measurements.Height = (decimal)2.07;
+                myDoor.Measurements.Height = 2.07M;
                 // The door is fixed at 2.07 m high and its width absorbs the area. For example, 2
                 // m² gives a width of about 0.966 m.
                 myDoor.Measurements.Width = doorArea / myDoor.Measurements.Height;
@@ -391,12 +388,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 // window U-value layers.
                 myDoor.Construction.Type.Value = noHRV_RSI.RSI[10, (int)Zone];  //RSI adjusted according to zone 
                 myDoor.AdjacentEnclosedSpace = false;
-                houseToChange.SaveComponent(myDoor, wallOfDoor);
+                houseToChange.SaveComponent(myDoor, parentComponent);
             }
         }
         private static decimal externalSHGC()
         {
-            decimal result = (decimal)0.0;
+            decimal result = 0M;
             // Reads only the first line of the file in the working directory. A missing file or a
             // line that does not parse leaves 0, and callers then use 0.26.
             if (System.IO.File.Exists(@".\Wilbur.dat"))
@@ -425,24 +422,23 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         }
         private static void build4NewWindows(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, MyWindows byParent)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(byParent.parentID);
+            BaseComponent parentComponent = houseToChange.GetComponentById(byParent.parentID);
             // 0.001 is kept when the host wall is next to an enclosed space. Otherwise the
             // external value is used, or 0.26 if that is not positive.
-            decimal SHGC = (decimal)0.001;
-            if (wallOfDoor != null)
+            decimal SHGC = 0.001M;
+            if (parentComponent != null)
             {
                 WindowUserDefined overallPedigree;
                 if (byParent.parentAdjToEnclosed == false)
                 {
-                    decimal getExternalFinderHC = (decimal)0.0;
-                    getExternalFinderHC = externalSHGC();
-                    if (getExternalFinderHC > (decimal)0.0)
+                    decimal externalSHGCValue = externalSHGC();
+                    if (externalSHGCValue > 0M)
                     {
-                        SHGC = getExternalFinderHC;
+                        SHGC = externalSHGCValue;
                     }
                     else
                     {
-                        SHGC = (decimal)0.26; // Assume clear double low-e, 6 mm, argon
+                        SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                     }
                 }
                 string wcode = "NBC 9.36 window";
@@ -466,11 +462,11 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myWindow.Measurements.OverhangWidth = 0;
                 myWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myWindow.Measurements.Tilt.Value = byParent.tilt;
-                myWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myWindow.Measurements.HeaderHeight = 0.2M;
                 // One unit faces each of the four directions, which is why callers divide the area
                 // by 4.
                 myWindow.FacingDirection = WindowDirections.South;
-                houseToChange.SaveComponent(myWindow, wallOfDoor);
+                houseToChange.SaveComponent(myWindow, parentComponent);
 
                 Window myNewWindow = new Window();
                 myNewWindow.Id = houseToChange.NextId;
@@ -482,9 +478,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Measurements.OverhangWidth = 0;
                 myNewWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow.Measurements.HeaderHeight = 0.2M;
                 myNewWindow.FacingDirection = WindowDirections.East;
-                houseToChange.SaveComponent(myNewWindow, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow, parentComponent);
 
                 Window myNewWindow2 = new Window();
                 myNewWindow2.Id = houseToChange.NextId;
@@ -496,9 +492,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Measurements.OverhangWidth = 0;
                 myNewWindow2.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow2.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow2.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow2.Measurements.HeaderHeight = 0.2M;
                 myNewWindow2.FacingDirection = WindowDirections.North;
-                houseToChange.SaveComponent(myNewWindow2, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow2, parentComponent);
 
                 Window myNewWindow3 = new Window();
                 myNewWindow3.Id = houseToChange.NextId;
@@ -510,20 +506,20 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Measurements.OverhangWidth = 0;
                 myNewWindow3.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow3.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow3.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow3.Measurements.HeaderHeight = 0.2M;
                 myNewWindow3.FacingDirection = WindowDirections.West;
-                houseToChange.SaveComponent(myNewWindow3, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow3, parentComponent);
             }
         }
         private static void build4NewTypicalWindows(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, MyWindows byParent)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(byParent.parentID);
-            decimal SHGC = (decimal)0.001;
-            if (wallOfDoor != null)
+            BaseComponent parentComponent = houseToChange.GetComponentById(byParent.parentID);
+            decimal SHGC = 0.001M;
+            if (parentComponent != null)
             {
                 if (byParent.parentAdjToEnclosed == false)
                 {
-                    SHGC = (decimal)0.26; // Assume clear double low-e, 6 mm, argon
+                    SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
                 string wcode = "NBC 9.36 window";
                 WindowUserDefined overallPedigree;
@@ -545,9 +541,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myWindow.Measurements.OverhangWidth = 0;
                 myWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myWindow.Measurements.Tilt.Value = byParent.tilt;
-                myWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myWindow.Measurements.HeaderHeight = 0.2M;
                 myWindow.FacingDirection = WindowDirections.South;
-                houseToChange.SaveComponent(myWindow, wallOfDoor);
+                houseToChange.SaveComponent(myWindow, parentComponent);
 
                 Window myNewWindow = new Window();
                 myNewWindow.Id = houseToChange.NextId;
@@ -559,9 +555,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Measurements.OverhangWidth = 0;
                 myNewWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow.Measurements.HeaderHeight = 0.2M;
                 myNewWindow.FacingDirection = WindowDirections.East;
-                houseToChange.SaveComponent(myNewWindow, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow, parentComponent);
 
                 Window myNewWindow2 = new Window();
                 myNewWindow2.Id = houseToChange.NextId;
@@ -573,9 +569,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Measurements.OverhangWidth = 0;
                 myNewWindow2.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow2.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow2.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow2.Measurements.HeaderHeight = 0.2M;
                 myNewWindow2.FacingDirection = WindowDirections.North;
-                houseToChange.SaveComponent(myNewWindow2, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow2, parentComponent);
 
                 Window myNewWindow3 = new Window();
                 myNewWindow3.Id = houseToChange.NextId;
@@ -587,9 +583,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Measurements.OverhangWidth = 0;
                 myNewWindow3.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow3.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow3.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow3.Measurements.HeaderHeight = 0.2M;
                 myNewWindow3.FacingDirection = WindowDirections.West;
-                houseToChange.SaveComponent(myNewWindow3, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow3, parentComponent);
             }
         }
 
@@ -605,7 +601,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 // 1,000,000 to give m².
                 row.area = allWindows[i].Measurements.Area * allWindows[i].Number / 1000000;
                 // Outer area is width × height, which can differ from Measurements.Area. Its ratio
-                // to that area later becomes in_CHEC.
+                // to that area later becomes outerAreaRatio.
                 row.areaOuter = allWindows[i].Measurements.Width * allWindows[i].Measurements.Height * allWindows[i].Number / 1000000;
                 row.sameAsRoof = allWindows[i].Measurements.Tilt.ToCodeAndText().EnglishText == "Same as roof";
                 // Frame area is the window's frame fraction applied to its total area in m².
@@ -763,8 +759,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             List<Door> allDoors = houseToChange.GetComponentsByType<Door>();
             for (int i = 0; i < allDoors.Count; i++)
             {
-                decimal allChildrenArea;
-                allChildrenArea = (decimal)0;
+                decimal allChildrenArea = 0M;
                 foreach (var mychild in allDoors[i].Components)
                 {
                     // Windows inside a door are subtracted so the door row counts only opaque door
@@ -777,7 +772,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 // Unlike the window rows, this area is used as is, with no mm² conversion.
                 row.area = (allDoors[i].Measurements.Area) - allChildrenArea;
                 row.areaOuter = (allDoors[i].Measurements.Width * allDoors[i].Measurements.Height) - allChildrenArea;
-                row.areaFrame = (decimal)0;
+                row.areaFrame = 0M;
                 row.parentType = (allDoors[i].Parent).GetType();
                 row.parentID = allDoors[i].Parent.Id;
                 result.Add(row);
@@ -889,8 +884,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             // height is in whole millimetres.
             newFramingArea = newFramingArea * 1000 * 1000;
             height = height * 1000;
-            decimal areaCount;
-            areaCount = 0;
+            decimal areaCount = 0;
             // Returns one more than the first frame width, in mm, whose band area 2·i·h + 2·i·(h −
             // i) reaches the target, because i is incremented before the loop test. For h = 1000
             // mm and a target of 0.1 m² (100000 mm²), i = 25 gives 98750 and i = 26 gives 102648,
@@ -908,19 +902,18 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         }
         private static void build4NewWindowsSuperWall(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, uint wallID)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(wallID);
-            decimal SHGC = (decimal)0.001;
-            if (wallOfDoor != null)
+            BaseComponent parentComponent = houseToChange.GetComponentById(wallID);
+            decimal SHGC = 0.001M;
+            if (parentComponent != null)
             {
-                decimal getExternalFinderHC = (decimal)0.0;
-                getExternalFinderHC = externalSHGC();
-                if (getExternalFinderHC > (decimal)0.0)
+                decimal externalSHGCValue = externalSHGC();
+                if (externalSHGCValue > 0M)
                 {
-                    SHGC = getExternalFinderHC;
+                    SHGC = externalSHGCValue;
                 }
                 else
                 {
-                    SHGC = (decimal)0.26; // Assume clear double low-e, 6 mm, argon
+                    SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
                 string wcode = "NBC 9.36 window";
                 WindowUserDefined overallPedigree;
@@ -942,9 +935,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 // was.
                 myWindow.Measurements.Tilt = WindowTilts.Vertical;
                 myWindow.Measurements.Tilt.Value = 90;
-                myWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myWindow.Measurements.HeaderHeight = 0.2M;
                 myWindow.FacingDirection = WindowDirections.South;
-                houseToChange.SaveComponent(myWindow, wallOfDoor);
+                houseToChange.SaveComponent(myWindow, parentComponent);
 
                 Window myNewWindow = new Window();
                 myNewWindow.Id = houseToChange.NextId;
@@ -956,9 +949,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Measurements.OverhangWidth = 0;
                 myNewWindow.Measurements.Tilt = WindowTilts.Vertical;
                 myNewWindow.Measurements.Tilt.Value = 90;
-                myNewWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow.Measurements.HeaderHeight = 0.2M;
                 myNewWindow.FacingDirection = WindowDirections.East;
-                houseToChange.SaveComponent(myNewWindow, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow, parentComponent);
 
                 Window myNewWindow2 = new Window();
                 myNewWindow2.Id = houseToChange.NextId;
@@ -970,9 +963,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Measurements.OverhangWidth = 0;
                 myNewWindow2.Measurements.Tilt = WindowTilts.Vertical;
                 myNewWindow2.Measurements.Tilt.Value = 90;
-                myNewWindow2.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow2.Measurements.HeaderHeight = 0.2M;
                 myNewWindow2.FacingDirection = WindowDirections.North;
-                houseToChange.SaveComponent(myNewWindow2, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow2, parentComponent);
 
                 Window myNewWindow3 = new Window();
                 myNewWindow3.Id = houseToChange.NextId;
@@ -984,14 +977,14 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Measurements.OverhangWidth = 0;
                 myNewWindow3.Measurements.Tilt = WindowTilts.Vertical;
                 myNewWindow3.Measurements.Tilt.Value = 90;
-                myNewWindow3.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow3.Measurements.HeaderHeight = 0.2M;
                 myNewWindow3.FacingDirection = WindowDirections.West;
-                houseToChange.SaveComponent(myNewWindow3, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow3, parentComponent);
             }
         }
         private static void build4NewWindowsUsingLibraryCode(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, MyWindows byParent)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(byParent.parentID);
+            BaseComponent parentComponent = houseToChange.GetComponentById(byParent.parentID);
             string wtext = null;
             string wcode = null;
             // Zones that are not listed leave both codes null.
@@ -1015,7 +1008,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 default:
                     break;
             }
-            if (wallOfDoor != null)
+            if (parentComponent != null)
             {
                 Window myWindow = new Window();
                 myWindow.Id = houseToChange.NextId;
@@ -1027,9 +1020,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myWindow.Measurements.OverhangWidth = 0;
                 myWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myWindow.Measurements.Tilt.Value = byParent.tilt;
-                myWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myWindow.Measurements.HeaderHeight = 0.2M;
                 myWindow.FacingDirection = WindowDirections.South;
-                houseToChange.SaveComponent(myWindow, wallOfDoor);
+                houseToChange.SaveComponent(myWindow, parentComponent);
 
                 Window myNewWindow = new Window();
                 myNewWindow.Id = houseToChange.NextId;
@@ -1041,9 +1034,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Measurements.OverhangWidth = 0;
                 myNewWindow.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow.Measurements.HeaderHeight = 0.2M;
                 myNewWindow.FacingDirection = WindowDirections.East;
-                houseToChange.SaveComponent(myNewWindow, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow, parentComponent);
 
                 Window myNewWindow2 = new Window();
                 myNewWindow2.Id = houseToChange.NextId;
@@ -1054,9 +1047,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Measurements.OverhangWidth = 0;
                 myNewWindow2.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow2.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow2.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow2.Measurements.HeaderHeight = 0.2M;
                 myNewWindow2.FacingDirection = WindowDirections.North;
-                houseToChange.SaveComponent(myNewWindow2, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow2, parentComponent);
 
                 Window myNewWindow3 = new Window();
                 myNewWindow3.Id = houseToChange.NextId;
@@ -1067,9 +1060,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Measurements.OverhangWidth = 0;
                 myNewWindow3.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewWindow3.Measurements.Tilt.Value = byParent.tilt;
-                myNewWindow3.Measurements.HeaderHeight = (decimal)0.2;
+                myNewWindow3.Measurements.HeaderHeight = 0.2M;
                 myNewWindow3.FacingDirection = WindowDirections.West;
-                houseToChange.SaveComponent(myNewWindow3, wallOfDoor);
+                houseToChange.SaveComponent(myNewWindow3, parentComponent);
             }
         }
         private static void fillWindowCharacteristics(WindowUserDefined overallPedigree, string glazingType, string windowStyle, string fillGas, string lowECoating)
@@ -1082,19 +1075,18 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         }
         private static void build4NewSkylights(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, MyWindows byParent)
         {
-            BaseComponent wallOfSkylight = houseToChange.GetComponentById(byParent.parentID);
-            if (wallOfSkylight != null)
+            BaseComponent parentComponent = houseToChange.GetComponentById(byParent.parentID);
+            if (parentComponent != null)
             {
-                decimal SHGC = (decimal)0.001;
-                decimal getExternalFinderHC = (decimal)0.0;
-                getExternalFinderHC = externalSHGC();
-                if (getExternalFinderHC > (decimal)0.0)
+                decimal SHGC = 0.001M;
+                decimal externalSHGCValue = externalSHGC();
+                if (externalSHGCValue > 0M)
                 {
-                    SHGC = getExternalFinderHC;
+                    SHGC = externalSHGCValue;
                 }
                 else
                 {
-                    SHGC = (decimal)0.26; // Assume clear double low-e, 6 mm, argon
+                    SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
                 WindowUserDefined overallPedigree;
                 // Skylights use row 11 of the zone table, unlike windows, which use row 10.
@@ -1116,9 +1108,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 mySkylight.Measurements.OverhangWidth = 0;
                 mySkylight.Measurements.Tilt = WindowTilts.UserSpecified;
                 mySkylight.Measurements.Tilt.Value = byParent.tilt;
-                mySkylight.Measurements.HeaderHeight = (decimal)0.2;
+                mySkylight.Measurements.HeaderHeight = 0.2M;
                 mySkylight.FacingDirection = WindowDirections.South;
-                houseToChange.SaveComponent(mySkylight, wallOfSkylight);
+                houseToChange.SaveComponent(mySkylight, parentComponent);
 
                 Window myNewSkylight = new Window();
                 myNewSkylight.Id = houseToChange.NextId;
@@ -1130,9 +1122,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight.Measurements.OverhangWidth = 0;
                 myNewSkylight.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewSkylight.Measurements.Tilt.Value = byParent.tilt;
-                myNewSkylight.Measurements.HeaderHeight = (decimal)0.2;
+                myNewSkylight.Measurements.HeaderHeight = 0.2M;
                 myNewSkylight.FacingDirection = WindowDirections.East;
-                houseToChange.SaveComponent(myNewSkylight, wallOfSkylight);
+                houseToChange.SaveComponent(myNewSkylight, parentComponent);
 
                 Window myNewSkylight2 = new Window();
                 myNewSkylight2.Id = houseToChange.NextId;
@@ -1144,9 +1136,9 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight2.Measurements.OverhangWidth = 0;
                 myNewSkylight2.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewSkylight2.Measurements.Tilt.Value = byParent.tilt;
-                myNewSkylight2.Measurements.HeaderHeight = (decimal)0.2;
+                myNewSkylight2.Measurements.HeaderHeight = 0.2M;
                 myNewSkylight2.FacingDirection = WindowDirections.North;
-                houseToChange.SaveComponent(myNewSkylight2, wallOfSkylight);
+                houseToChange.SaveComponent(myNewSkylight2, parentComponent);
 
                 Window myNewSkylight3 = new Window();
                 myNewSkylight3.Id = houseToChange.NextId;
@@ -1158,28 +1150,28 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight3.Measurements.OverhangWidth = 0;
                 myNewSkylight3.Measurements.Tilt = WindowTilts.UserSpecified;
                 myNewSkylight3.Measurements.Tilt.Value = byParent.tilt;
-                myNewSkylight3.Measurements.HeaderHeight = (decimal)0.2;
+                myNewSkylight3.Measurements.HeaderHeight = 0.2M;
                 myNewSkylight3.FacingDirection = WindowDirections.West;
-                houseToChange.SaveComponent(myNewSkylight3, wallOfSkylight);
+                houseToChange.SaveComponent(myNewSkylight3, parentComponent);
             }
         }
         private static void build1NewDoor(HouseFile houseToChange, Zones Zone, decimal doorArea, uint wallID)
         {
-            BaseComponent wallOfDoor = houseToChange.GetComponentById(wallID);
-            if (wallOfDoor != null)
+            BaseComponent parentComponent = houseToChange.GetComponentById(wallID);
+            if (parentComponent != null)
             {
                 Door myNewDoor = new Door();
                 myNewDoor.Id = houseToChange.NextId;
-                myNewDoor.Measurements.Height = (decimal)2.07;
+                myNewDoor.Measurements.Height = 2.07M;
                 myNewDoor.Measurements.Width = doorArea / myNewDoor.Measurements.Height;
                 myNewDoor.Construction.Type = DoorTypes.UserSpecified;
                 myNewDoor.Construction.Type.Value = noHRV_RSI.RSI[10, (int)Zone];  //RSI adjusted according to zone 
                 myNewDoor.AdjacentEnclosedSpace = false;
                 // A door with no positive area is never saved, so the new wall carries no empty
                 // door.
-                if (doorArea > (decimal)0.0)
+                if (doorArea > 0M)
                 {
-                    houseToChange.SaveComponent(myNewDoor, wallOfDoor);
+                    houseToChange.SaveComponent(myNewDoor, parentComponent);
                 }
 
             }
@@ -1193,28 +1185,28 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             // A fixed 2.77 m height, with the perimeter derived from the area. For example, 200 m²
             // / 2.77 ≈ 72.2 m. A non-positive area gives a wall with zero height and zero
             // perimeter.
-            if (wallArea > (decimal)0)
+            if (wallArea > 0M)
             {
-                (newWall as Wall).Measurements.Height = (decimal)2.77;
+                newWall.Measurements.Height = 2.77M;
             }
             else
             {
-                (newWall as Wall).Measurements.Height = (decimal)0.0;
+                newWall.Measurements.Height = 0M;
             }
-            if ((newWall as Wall).Measurements.Height > (decimal)0)
+            if (newWall.Measurements.Height > 0M)
             {
-                (newWall as Wall).Measurements.Perimeter = wallArea / (newWall as Wall).Measurements.Height;
+                newWall.Measurements.Perimeter = wallArea / newWall.Measurements.Height;
             }
             else
             {
-                (newWall as Wall).Measurements.Perimeter = (decimal)0.0;
+                newWall.Measurements.Perimeter = 0M;
             }
-            (newWall as Wall).Construction.Corners = (decimal)4;
-            (newWall as Wall).Construction.Type.Code = "1";
-            (newWall as Wall).Construction.Type.Text = "User specified";
-            (newWall as Wall).Construction.Type.RValue = noHRV_RSI.RSI[2, (int)Zone];  //RSI adjusted according to zone 
-            (newWall as Wall).FacingDirection = WallDirections.NotApplicable;
-            (newWall as Wall).AdjacentEnclosedSpace = false;
+            newWall.Construction.Corners = 4M;
+            newWall.Construction.Type.Code = "1";
+            newWall.Construction.Type.Text = "User specified";
+            newWall.Construction.Type.RValue = noHRV_RSI.RSI[2, (int)Zone];  //RSI adjusted according to zone 
+            newWall.FacingDirection = WallDirections.NotApplicable;
+            newWall.AdjacentEnclosedSpace = false;
             houseToChange.SaveComponent(newWall, wallTo);
             return newWall.Id;
         }
@@ -1225,13 +1217,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
         private static decimal calculateFDWR(decimal totalWindowAndDoorAreaWin, decimal aboveGroundWallArea)
         {
             decimal result = totalWindowAndDoorAreaWin / aboveGroundWallArea;
-            if (result < (decimal)0.17)
+            if (result < 0.17M)
             {
-                result = (decimal)0.17;
+                result = 0.17M;
             }
-            else if (result > (decimal)0.22)
+            else if (result > 0.22M)
             {
-                result = (decimal)0.22;
+                result = 0.22M;
             }
             return result;
         }

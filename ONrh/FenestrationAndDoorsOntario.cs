@@ -75,11 +75,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             decimal totalWindowArea = 0;
             decimal totalDoorArea = 0;
-            decimal totalWindowAreaWin = 0;
-            decimal totalFenestrationAreaWin = 0;
-            decimal totalWindowFrameAreaWin = 0;
-            decimal avfDensityWin = 0;
-            decimal wwrBuilt = 0;
+            decimal doorAreaOuter = 0;
+            decimal windowAreaOuter = 0;
+            decimal windowAreaFrame = 0;
+            decimal windowFramingFraction = 0;
+            decimal doorFraction = 0;
             decimal outerAreaRatio = 0;
             decimal totalWindowAndDoorArea = 0;
             decimal totalWindowAndDoorAreaWin = 0;
@@ -96,7 +96,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 for (Int16 doorIndex = 0; doorIndex < consolidatedDoorListByParent.Count; doorIndex++)
                 {
                     totalDoorArea = totalDoorArea + consolidatedDoorListByParent[doorIndex].area;
-                    totalWindowAreaWin = totalWindowAreaWin + consolidatedDoorListByParent[doorIndex].areaOuter;
+                    doorAreaOuter = doorAreaOuter + consolidatedDoorListByParent[doorIndex].areaOuter;
                 }
             }
             if (consolidatedWindowListByParent != null)
@@ -104,16 +104,16 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 for (Int16 windowIndex = 0; windowIndex < consolidatedWindowListByParent.Count; windowIndex++)
                 {
                     totalWindowArea = totalWindowArea + consolidatedWindowListByParent[windowIndex].area;
-                    totalFenestrationAreaWin = totalFenestrationAreaWin + consolidatedWindowListByParent[windowIndex].areaOuter;
-                    totalWindowFrameAreaWin = totalWindowFrameAreaWin + consolidatedWindowListByParent[windowIndex].areaFrame;
+                    windowAreaOuter = windowAreaOuter + consolidatedWindowListByParent[windowIndex].areaOuter;
+                    windowAreaFrame = windowAreaFrame + consolidatedWindowListByParent[windowIndex].areaFrame;
                 }
                 totalWindowAndDoorArea = totalWindowArea + totalDoorArea;
-                totalWindowAndDoorAreaWin = totalFenestrationAreaWin + totalWindowAreaWin;
+                totalWindowAndDoorAreaWin = windowAreaOuter + doorAreaOuter;
                 // Each ratio falls back to 1 when its denominator is zero, so no division by zero
                 // happens in this step.
                 outerAreaRatio = totalWindowAndDoorArea > 0 ? (totalWindowAndDoorAreaWin / totalWindowAndDoorArea) : 1;
-                avfDensityWin = totalWindowArea > 0 ? (totalWindowFrameAreaWin / totalWindowArea) : 1;
-                wwrBuilt = totalWindowAndDoorArea > 0 ? (totalDoorArea / totalWindowAndDoorArea) : 1;
+                windowFramingFraction = totalWindowArea > 0 ? (windowAreaFrame / totalWindowArea) : 1;
+                doorFraction = totalWindowAndDoorArea > 0 ? (totalDoorArea / totalWindowAndDoorArea) : 1;
                 decimal aboveGroundGrossWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse);
                 decimal fdwrBuilt = calculateFDWR(totalWindowAndDoorAreaWin, aboveGroundGrossWallArea);
                 WWRs[0] = totalWindowAndDoorAreaWin / aboveGroundGrossWallArea;
@@ -190,20 +190,20 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             List<MyWindows> consolidatedDoorListByParent = sumDoorAreasByParentID_List(myDoorList);
             getDoorParentParamsByID(houseToChange, consolidatedDoorListByParent);
             decimal totalDoorArea = 0;
-            decimal totalWindowAreaWin = 0;
+            decimal doorAreaOuter = 0;
             if (consolidatedDoorListByParent != null)
             {
                 for (Int16 i = 0; i < consolidatedDoorListByParent.Count; i++)
                 {
                     totalDoorArea = totalDoorArea + consolidatedDoorListByParent[i].area;
-                    totalWindowAreaWin = totalWindowAreaWin + consolidatedDoorListByParent[i].areaOuter;
+                    doorAreaOuter = doorAreaOuter + consolidatedDoorListByParent[i].areaOuter;
                 }
             }
             decimal totalWindowArea = 0;
-            decimal totalFenestrationAreaWin = 0;
-            decimal totalWindowFrameAreaWin = 0;
-            decimal avfDensityWin = 0;
-            decimal wwrBuilt = 0;
+            decimal windowAreaOuter = 0;
+            decimal windowAreaFrame = 0;
+            decimal windowFramingFraction = 0;
+            decimal doorFraction = 0;
             decimal outerAreaRatio = 0;
             decimal totalWindowAndDoorArea = 0;
             decimal totalWindowAndDoorAreaWin = 0;
@@ -212,13 +212,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 for (Int16 i = 0; i < consolidatedWindowListByParent.Count; i++)
                 {
                     totalWindowArea = totalWindowArea + consolidatedWindowListByParent[i].area;
-                    totalFenestrationAreaWin = totalFenestrationAreaWin + consolidatedWindowListByParent[i].areaOuter;
-                    totalWindowFrameAreaWin = totalWindowFrameAreaWin + consolidatedWindowListByParent[i].areaFrame;
+                    windowAreaOuter = windowAreaOuter + consolidatedWindowListByParent[i].areaOuter;
+                    windowAreaFrame = windowAreaFrame + consolidatedWindowListByParent[i].areaFrame;
                 }
 
 
                 totalWindowAndDoorArea = totalWindowArea + totalDoorArea;
-                totalWindowAndDoorAreaWin = totalFenestrationAreaWin + totalWindowAreaWin;
+                totalWindowAndDoorAreaWin = windowAreaOuter + doorAreaOuter;
                 returnedValues[0] = 0.22M;
                 returnedValues[1] = 0.22M;
                 // No opening area at all keeps the 0.22 defaults and leaves the house as it was.
@@ -227,8 +227,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     return returnedValues;
                 }
                 outerAreaRatio = totalWindowAndDoorArea > 0 ? (totalWindowAndDoorAreaWin / totalWindowAndDoorArea) : 1;
-                avfDensityWin = totalWindowArea > 0 ? (totalWindowFrameAreaWin / totalWindowArea) : 1;
-                wwrBuilt = totalWindowAndDoorArea > 0 ? (totalDoorArea / totalWindowAndDoorArea) : 1;
+                windowFramingFraction = totalWindowArea > 0 ? (windowAreaFrame / totalWindowArea) : 1;
+                doorFraction = totalWindowAndDoorArea > 0 ? (totalDoorArea / totalWindowAndDoorArea) : 1;
                 decimal aboveGroundGrossWallArea = getAboveGroundGrossWallArea(houseToChange, resultsHouse);
                 // A zero wall area would divide by zero below, so the defaults are returned and
                 // the house is left as it was.
@@ -245,7 +245,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 {
                     // The subtraction leaves only the summed outer door area, because the window
                     // outer area is taken back out of the combined total.
-                    fdwrBuilt = (totalWindowAndDoorAreaWin - totalFenestrationAreaWin) / aboveGroundGrossWallArea;
+                    fdwrBuilt = (totalWindowAndDoorAreaWin - windowAreaOuter) / aboveGroundGrossWallArea;
                     if (fdwrBuilt > 0.22M) fdwrBuilt = 0.22M;
                 }
                 else if (houseToChange.House.Specifications.HouseType == HouseTypes.ApartmentNonMurb ||
@@ -255,14 +255,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     houseToChange.House.Specifications.HouseType == HouseTypes.RowHouseMiddleUnit ||
                     houseToChange.House.Specifications.HouseType == HouseTypes.TriplexNonMurb)
                 {
-                    fdwrBuilt = (totalWindowAndDoorAreaWin - totalFenestrationAreaWin) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw);
+                    fdwrBuilt = (totalWindowAndDoorAreaWin - windowAreaOuter) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw);
                     if (fdwrBuilt > 0.22M) fdwrBuilt = 0.22M;
                 }
                 else
                 {
-                    if (((totalWindowAndDoorAreaWin - totalFenestrationAreaWin) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw)) < 0.22M)
+                    if (((totalWindowAndDoorAreaWin - windowAreaOuter) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw)) < 0.22M)
                     {
-                        fdwrBuilt = (totalWindowAndDoorAreaWin - totalFenestrationAreaWin) / aboveGroundGrossWallArea;
+                        fdwrBuilt = (totalWindowAndDoorAreaWin - windowAreaOuter) / aboveGroundGrossWallArea;
                     }
                     else
                     {
@@ -271,7 +271,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
                 // Element 0 always includes the party walls and is never capped. The builders
                 // below compare it against 0.17 to choose the table row.
-                returnedValues[0] = (totalWindowAndDoorAreaWin - totalFenestrationAreaWin) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw);
+                returnedValues[0] = (totalWindowAndDoorAreaWin - windowAreaOuter) / (aboveGroundGrossWallArea + areaAgPw + areaBgPw);
                 returnedValues[1] = fdwrBuilt;
                 returnedValues[2] = fdwrBuilt;
 
@@ -307,11 +307,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                 // The target opening area when the ratio is over the cap: 22% of the above-ground
                 // gross wall area. Example: 200 m² of wall gives 44 m².
-                decimal towalWindowAndDoorAreaWin_Adjusted = 0.22M*aboveGroundGrossWallArea;
+                decimal totalWindowAndDoorAreaWin_Adjusted = 0.22M*aboveGroundGrossWallArea;
 
 
-                decimal RedixtFactor = ((fdwrBuilt * aboveGroundGrossWallArea / outerAreaRatio) + totalWindowAreaWin) * wwrBuilt;
-                decimal fragmentation = 0.0M;
+                decimal targetDoorArea = ((fdwrBuilt * aboveGroundGrossWallArea / outerAreaRatio) + doorAreaOuter) * doorFraction;
+                decimal oldWindowArea = 0.0M;
                 decimal newWindowArea = 0.0M;
                 // The floor of 0.01 keeps later divisions by total window area from hitting zero.
                 if (totalWindowArea < 0.01M) totalWindowArea = 0.01M;
@@ -332,14 +332,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // Outer area in m² of this window entry, with 25 mm added to width and
                         // height and the window count included. Example: 1000 × 1500 mm, one unit,
                         // gives 1025 × 1525 / 1e6 = 1.563 m².
-                        fragmentation = (myWindowList[winIndex].width + 25.0M) * (myWindowList[winIndex].height + 25.0M) * myWindowList[winIndex].number / 1000000;
-                        newWindowArea = towalWindowAndDoorAreaWin_Adjusted * fragmentation / totalFenestrationAreaWin;
+                        oldWindowArea = (myWindowList[winIndex].width + 25.0M) * (myWindowList[winIndex].height + 25.0M) * myWindowList[winIndex].number / 1000000;
+                        newWindowArea = totalWindowAndDoorAreaWin_Adjusted * oldWindowArea / windowAreaOuter;
                         // Scaling both sides by sqrt(new/old) scales the area by new/old while
                         // keeping the aspect ratio. Example: a 44 m² target, 50 m² total and 1.563
                         // m² for this window give a new area of 1.376 m². The factor is sqrt(0.88)
                         // ≈ 0.938, so the width becomes 1025 × 0.938 - 25 ≈ 937 mm.
-                        myWindowList[winIndex].width = (myWindowList[winIndex].width + 25.0M) * ((decimal)Math.Sqrt((double)(newWindowArea / fragmentation))) - 25.0M;
-                        myWindowList[winIndex].height = (myWindowList[winIndex].height + 25.0M) * ((decimal)Math.Sqrt((double)(newWindowArea / fragmentation))) - 25.0M;
+                        myWindowList[winIndex].width = (myWindowList[winIndex].width + 25.0M) * ((decimal)Math.Sqrt((double)(newWindowArea / oldWindowArea))) - 25.0M;
+                        myWindowList[winIndex].height = (myWindowList[winIndex].height + 25.0M) * ((decimal)Math.Sqrt((double)(newWindowArea / oldWindowArea))) - 25.0M;
 
                     }
                     else
@@ -353,7 +353,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 
                     }
-                    if (avfDensityWin * newWindowArea / newWindowArea > 0.85M)
+                    if (windowFramingFraction * newWindowArea / newWindowArea > 0.85M)
                     {
                         frameHeight = 0;
                     }
@@ -562,7 +562,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         static void build1NewTypicalWindow(decimal frameHeight, decimal windowHeight_mm, decimal windowWidth_mm, HouseFile houseToChange, Zones Zone, FenestrationAndDoorsOntario.MyWindows currentWindow, Int16 whichTable, decimal windowRatio, Int16 package)
         {
             BaseComponent parentComponent = houseToChange.GetComponentById(currentWindow.parentID);
-            decimal layerThermRes = 0.26M;
+            decimal SHGC = 0.26M;
             if (parentComponent != null)
             {
 
@@ -570,19 +570,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 String constrName = "Ontario window";
                 // The default when whichTable is outside 0–2: the row-9 value from the
                 // Fuel_Greater_92 table.
-                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                 if (windowRatio > 0.17M)
                 {
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -591,13 +591,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                       overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                       overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -1002,8 +1002,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             List<MyWindows> myWindowList = new List<MyWindows>();
             for (Int16 i = 0; i < myDoors.Count; i++)
             {
-                decimal totalWindArea;
-                totalWindArea = 0;
+                decimal totalWindArea = 0;
                 MyWindows mywindow = new MyWindows();
 
                 foreach (BaseComponent subDoorComp in myDoors[i].Components)
@@ -1168,10 +1167,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             newFramingArea = newFramingArea * 1000 * 1000;
             height = height * 1000;
-            decimal temp;
-            temp = 0;
+            decimal temp = 0;
             int i = 0;
-            i = 0;
             while (temp < newFramingArea)
             {
                 temp = 2 * (i * height) + 2 * i * (height - i);
@@ -1191,26 +1188,26 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         static void attachWindowSuperWall(decimal frameHeight, decimal windowHeight_mm, decimal windowWidth_mm, FenestrationAndDoorsOntario.MyWindows currentWindow, HouseFile houseToChange, Zones Zone, UInt32 wallID, Int16 whichTable, decimal windowRatio, Int16 package)
         {
             BaseComponent parentComponent = houseToChange.GetComponentById(wallID);
-            decimal layerThermRes = 0.001M;
+            decimal SHGC = 0.001M;
             if (parentComponent != null)
             {
                 // The layer resistance becomes 0.26 whenever the wall exists, the same as for
                 // other windows.
-                layerThermRes = 0.26M;
+                SHGC = 0.26M;
 
-                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                 if (windowRatio > 0.17M)
                 {
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -1219,13 +1216,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, layerThermRes, false);
+                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -1564,9 +1561,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         static decimal calculateFDWR(decimal totalWindowAndDoorAreaWin, decimal aboveGroundWallArea) //Window to wall (which also considers 
         {                                                                                            //the front and rear door area)
-            decimal fdwr;
-
-            fdwr = totalWindowAndDoorAreaWin / (aboveGroundWallArea);
+            decimal fdwr = totalWindowAndDoorAreaWin / (aboveGroundWallArea);
             if (fdwr < 0.17M)
             {
                 fdwr = 0.17M;
