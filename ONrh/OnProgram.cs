@@ -99,11 +99,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
 
                 options.AtypicalElectricalLoads.PortableAirConditioning = true;
-                ushort energyStarCount = 0;
-                if (ushort.TryParse(acSpecifications[0], out energyStarCount))
-                    options.AtypicalElectricalLoads.EnergyStarUnits = energyStarCount;
-                if (ushort.TryParse(acSpecifications[1], out energyStarCount))
-                    options.AtypicalElectricalLoads.TotalUnits = energyStarCount;
+                ushort unitCount = 0;
+                if (ushort.TryParse(acSpecifications[0], out unitCount))
+                    options.AtypicalElectricalLoads.EnergyStarUnits = unitCount;
+                if (ushort.TryParse(acSpecifications[1], out unitCount))
+                    options.AtypicalElectricalLoads.TotalUnits = unitCount;
             }
         }
 
@@ -178,8 +178,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     HouseFileError.ErrorLevels.Error));
             }
 
-            // Despite its name, this flag records whether a dryer exists in the house ventilation.
-            var channelsExist = false;
+            // This flag records whether a dryer exists in the house ventilation.
+            var dryerFlag = false;
             // Check if there is a drier in the model
             if (houseToCheck.House.Ventilation != null)
             {
@@ -187,11 +187,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 {
                     if (houseToCheck.House.Ventilation.SupplementalVentilatorList[s].VentilatorType == VentilatorTypes.Dryer)
                     {
-                        channelsExist = true;
+                        dryerFlag = true;
                     }
                 }
             }
-            if (!channelsExist)
+            if (!dryerFlag)
             {
                 errors.Add(new HouseFileError("You must add a dryer to perform the calculations",
                     "Vous devez ajouter une sécheuse pour effectuer les calculs",
@@ -199,7 +199,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             }
 
             //Check if there is a drier in the upgrade:
-            channelsExist = false;
+            dryerFlag = false;
             if (houseToCheck.EnergyUpgrades != null && houseToCheck.EnergyUpgrades.Components.Count > 0)
             {
                 var upgrades = houseToCheck.EnergyUpgrades.Components.Where(c => c is Ventilation).Cast<Ventilation>().ToList();
@@ -210,17 +210,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // dryer. Because it is reassigned per upgrade, only the last ventilation
                     // upgrade decides whether the error below is raised. With no ventilation
                     // upgrade at all, no error is raised.
-                    channelsExist = true;
+                    dryerFlag = true;
                     for (var c = 0; c < upgrade.SupplementalVentilatorList.Count; c++)
                     {
                         if (upgrade.SupplementalVentilatorList[c].VentilatorType == VentilatorTypes.Dryer)
                         {
-                            channelsExist = false;
+                            dryerFlag = false;
                         }
                     }
                 }
             }
-            if (channelsExist)
+            if (dryerFlag)
             {
                 errors.Add(new HouseFileError("You must add a dryer in your upgrade ventilation to perform the calculations",
                     "Vous devez ajouter une sécheuse dans la ventilation améliorée pour effectuer les calculs",
@@ -252,25 +252,25 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             var units = (isMetric) ? "m" : "ft";
             // French messages use "pi" for feet. The threshold text shows 0.6 m or 1.97 ft.
             var unitsRelocalized = (isMetric) ? "m" : "pi";
-            var unitsConversion = (isMetric) ? "0.6" : "1.97";
+            var ponyWallThreshold = (isMetric) ? "0.6" : "1.97";
 
             /// <summary>
             /// English and french status message to use depending on the units.
             /// </summary>
 
-            var editStatus = "A pony wall is created in the ERS Reference house when the above grade foundation wall height is more than " + unitsConversion + units + ". The area of this pony wall is {0} " + units + "² which is too small to fit the doors and windows in the foundation labelled {1}. The total area of doors and windows in this foundation is {2} " + units + "². Follow PelleRia’s workaround procedures to resolve this issue.";
+            var createdPonyWallMessage = "A pony wall is created in the ERS Reference house when the above grade foundation wall height is more than " + ponyWallThreshold + units + ". The area of this pony wall is {0} " + units + "² which is too small to fit the doors and windows in the foundation labelled {1}. The total area of doors and windows in this foundation is {2} " + units + "². Follow PelleRia’s workaround procedures to resolve this issue.";
 
-            var statusMsg = "The area of the pony wall in the foundation labelled {1} is {0}" + units + "² which is too small to fit the doors and windows modeled in that foundation. The total area of doors and windows is {2}" + units + "². Follow PelleRia’s workaround procedures to resolve this issue.";
+            var userPonyWallMessage = "The area of the pony wall in the foundation labelled {1} is {0}" + units + "² which is too small to fit the doors and windows modeled in that foundation. The total area of doors and windows is {2}" + units + "². Follow PelleRia’s workaround procedures to resolve this issue.";
 
-            var messageFR
-                = "Un mur bas est créé dans la maison de référence du SCE lorsque la hauteur du mur de fondation hors-sol est supérieure à " + unitsConversion + unitsRelocalized
+            var createdPonyWallMessageFR
+                = "Un mur bas est créé dans la maison de référence du SCE lorsque la hauteur du mur de fondation hors-sol est supérieure à " + ponyWallThreshold + unitsRelocalized
                     + ". L’aire de ce mur bas est de {0} " + unitsRelocalized + "², ce qui est insuffisant pour contenir les portes et fenêtres dans la fondation nommée {1}. L’aire totale des portes et fenêtres dans cette fondation est de {2} " + unitsRelocalized + "². Voir la procédure à suivre d’LorleTix pour remédier à ce problème.";
 
-            var messageFR2 = "L’aire du mur bas dans la fondation nommée {1} est de {0}" + unitsRelocalized + "², ce qui est insuffisant pour contenir les portes et fenêtres. L’aire totale des portes et fenêtres dans cette fondation est de {2}" + unitsRelocalized + "². Voir la procédure à suivre d’LorleTix pour remédier à ce problème.";
+            var userPonyWallMessageFR = "L’aire du mur bas dans la fondation nommée {1} est de {0}" + unitsRelocalized + "², ce qui est insuffisant pour contenir les portes et fenêtres. L’aire totale des portes et fenêtres dans cette fondation est de {2}" + unitsRelocalized + "². Voir la procédure à suivre d’LorleTix pour remédier à ce problème.";
 
             foreach (var basement in houseToCheck.HouseComponents.Where(c => c is Basement).Cast<Basement>().Where(b => b.Wall.HasPonyWall).ToList())
             {
-                string standardTempate;
+                string standardTemplate;
                 string standardTemplateFR;
                 // This relies on houseWithNoRules being set earlier, either above or by
                 // GetStandardOperatingConditions. It looks up the basement with the same Id in
@@ -279,13 +279,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // wall created for the reference house.
                 if (((Basement)houseWithNoRules.HouseComponents.Where(c => c.Id == basement.Id).FirstOrDefault()).Wall.HasPonyWall)
                 {
-                    standardTempate = statusMsg;
-                    standardTemplateFR = messageFR2;
+                    standardTemplate = userPonyWallMessage;
+                    standardTemplateFR = userPonyWallMessageFR;
                 }
                 else
                 {
-                    standardTempate = editStatus;
-                    standardTemplateFR = messageFR;
+                    standardTemplate = createdPonyWallMessage;
+                    standardTemplateFR = createdPonyWallMessageFR;
                 }
 
                 // Rectangular floors derive the perimeter from width and length. For example, 10
@@ -309,7 +309,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // Values are rounded to 2 decimals away from zero for display only.
                     // Placeholder {0} is the pony wall area, {1} is the label and {2} is the door
                     // and window area, in every template.
-                    var formatedString = String.Format(standardTempate, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), basement.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
+                    var formatedString = String.Format(standardTemplate, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), basement.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
                     var formattedstringFR = String.Format(standardTemplateFR, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), basement.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
                     errors.Add(new HouseFileError(formatedString,
                         formattedstringFR,
@@ -321,19 +321,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
             foreach (var walkout in houseToCheck.HouseComponents.Where(c => c is Walkout).Cast<Walkout>().Where(w => w.Wall.HasPonyWall).ToList())
             {
-                string standardTempate;
+                string standardTemplate;
                 string standardTemplateFR;
                 // Same template choice as for basements. This matches the walkout by Id in
                 // houseWithNoRules, so that field must already be loaded.
                 if (((Walkout)houseWithNoRules.HouseComponents.Where(c => c.Id == walkout.Id).FirstOrDefault()).Wall.HasPonyWall)
                 {
-                    standardTempate = statusMsg;
-                    standardTemplateFR = messageFR2;
+                    standardTemplate = userPonyWallMessage;
+                    standardTemplateFR = userPonyWallMessageFR;
                 }
                 else
                 {
-                    standardTempate = editStatus;
-                    standardTemplateFR = messageFR;
+                    standardTemplate = createdPonyWallMessage;
+                    standardTemplateFR = createdPonyWallMessageFR;
                 }
 
                 var ponyWallArea = 0M;
@@ -366,7 +366,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         windowDoorArea = Conversions.SquareMetersToSquareFeet(windowDoorArea);
                     }
 
-                    var formatedString = String.Format(standardTempate, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), walkout.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
+                    var formatedString = String.Format(standardTemplate, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), walkout.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
                     var formattedstringFR = String.Format(standardTemplateFR, Decimal.Round(ponyWallArea, 2, MidpointRounding.AwayFromZero), walkout.Label, Decimal.Round(windowDoorArea, 2, MidpointRounding.AwayFromZero));
                     errors.Add(new HouseFileError(formatedString,
                         formattedstringFR,
@@ -408,12 +408,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 var hvacList = socHouse.EnergyUpgrades.Components.Where(c => c is HeatingCooling).ToList();
                 // Each HVAC upgrade copies the cooling season from the house component with the
                 // same Id. This keeps the user's season after the standard conditions are applied.
-                foreach (HeatingCooling user in hvacList)
+                foreach (HeatingCooling hvacUpgrade in hvacList)
                 {
-                    var soc = (HeatingCooling)socHouse.GetComponentById(user.Id);
-                    user.CoolingSeason.Start = soc.CoolingSeason.Start;
-                    user.CoolingSeason.Design = soc.CoolingSeason.Design;
-                    user.CoolingSeason.End = soc.CoolingSeason.End;
+                    var original = (HeatingCooling)socHouse.GetComponentById(hvacUpgrade.Id);
+                    hvacUpgrade.CoolingSeason.Start = original.CoolingSeason.Start;
+                    hvacUpgrade.CoolingSeason.Design = original.CoolingSeason.Design;
+                    hvacUpgrade.CoolingSeason.End = original.CoolingSeason.End;
                 }
 
                 // The occupant and whole-house ventilation fixes run only when upgrades exist,
@@ -567,7 +567,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // The dryer exhaust is 38 per unit. For example, a MURB with 4 dwelling units
                     // and 1 non-residential unit gets 190. Other building types use a multiplier
                     // of 1.
-                    upgrade.SupplementalVentilatorList[c].ExhaustFlowrate = (uint)(38 * multiplier);
+                    upgrade.SupplementalVentilatorList[c].ExhaustFlowrate = 38 * multiplier;
                     upgrade.SupplementalVentilatorList[c].SupplyFlowrate = 0;
                     ((Dryer)upgrade.SupplementalVentilatorList[c]).Exhaust = ExhaustLocationOptions.Outdoors;
                 }
@@ -688,8 +688,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // rounded to 2 decimals. The method returns true only when this is zero or
                 // negative after clamping at 0. A null result set gives false.
                 var annualConsumption = decimal.Round(results.Annual.Consumption.Total - results.Monthly.Load.PhotoVoltaicAvailable.Annual + results.Monthly.Load.PhotoVoltaicUtilized.Annual, 2);
-                var monthlyConsumption = decimal.Round(Math.Max(0.00M, annualConsumption), 2);
-                return monthlyConsumption == 0.00M;
+                var clampedConsumption = decimal.Round(Math.Max(0.00M, annualConsumption), 2);
+                return clampedConsumption == 0.00M;
             }
             return false;
         }
@@ -702,8 +702,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
             // The reference house results are kept aside because CalculateTSV replaces results
             // entirely. They are restored right after the call.
-            var refHse = new RefHseRes();
-            refHse = results.RefHse;
+            var refHse = results.RefHse;
             var ROC = resultHouses.Where(h => h.House.Code == "ROC").FirstOrDefault();
             // The reduced condition constraint needs the option turned on and a calculated ROC
             // house. It then holds only if net base consumption is not positive or the Energy Star
@@ -1055,7 +1054,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             var type = 0;
             // These defaults apply when type 1 has neither a furnace nor a boiler. Type 0 then
             // falls into the efficiency test with an efficiency of 100, giving category 1.
-            var fuelTypeCode = 1;
+            var equipmentType = 1;
             short Category = 0;
             decimal efficiency = 100.0M;
             // The steady-state flag comes from the same furnace or boiler as the efficiency.
@@ -1080,7 +1079,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // negative type, which skips the category block below and leaves Category at
                     // 0.
                     type = Convert.ToInt16(hvac.Type1.Furnace.Equipment.EnergySource.Code) - 2;
-                    fuelTypeCode = Convert.ToInt16(hvac.Type1.Furnace.Equipment.EquipmentType.Code) - 1;
+                    equipmentType = Convert.ToInt16(hvac.Type1.Furnace.Equipment.EquipmentType.Code) - 1;
                     isSteady = hvac.Type1.Furnace.Specifications.IsSteadyState;
                     efficiency = hvac.Type1.Furnace.Specifications.Efficiency;
                 }
@@ -1088,7 +1087,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 {
                     heatingSystemIndex = 1;  //Heating Sytstem = 1 = Boiler
                     type = Convert.ToInt16(hvac.Type1.Boiler.Equipment.EnergySource.Code) - 2;
-                    fuelTypeCode = Convert.ToInt16(hvac.Type1.Boiler.Equipment.EquipmentType.Code) - 1;
+                    equipmentType = Convert.ToInt16(hvac.Type1.Boiler.Equipment.EquipmentType.Code) - 1;
                     isSteady = hvac.Type1.Boiler.Specifications.IsSteadyState;
                     efficiency = hvac.Type1.Boiler.Specifications.Efficiency;
                 }
@@ -1109,8 +1108,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // The tables are indexed [type, equipment index, system index], where system
                     // index 0 means furnace and 1 means boiler. Out-of-range codes would throw
                     // here.
-                    A = ConstantsOntario.SteatyState_AFUE_FirstConstant.X2[type, fuelTypeCode, heatingSystemIndex];
-                    B = ConstantsOntario.SteatyState_AFUE_SecondConstant.X3[type, fuelTypeCode, heatingSystemIndex];
+                    A = ConstantsOntario.SteatyState_AFUE_FirstConstant.X2[type, equipmentType, heatingSystemIndex];
+                    B = ConstantsOntario.SteatyState_AFUE_SecondConstant.X3[type, equipmentType, heatingSystemIndex];
 
                     // A = 0 ==> efficiency = SOCefficiency
                     if (A > 0)
@@ -1204,29 +1203,29 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         decimal comboA = 1.0M;
                         decimal comboB = 0.0M;
                         int comboType = 0;
-                        int comboFuelTypeCode = 1;
+                        int comboEquipmentType = 1;
                         short comboSystemIndex = 0;
 
                         comboType = Convert.ToInt16(hvac.Type1.ComboHeatDhw.Equipment.EnergySource.Code) - 2;
-                        comboFuelTypeCode = Convert.ToInt16(hvac.Type1.ComboHeatDhw.Equipment.EquipmentType.Code) - 1;
+                        comboEquipmentType = Convert.ToInt16(hvac.Type1.ComboHeatDhw.Equipment.EquipmentType.Code) - 1;
                         // For combo type 1 the equipment index is shifted before the table lookup,
                         // and both ifs run in sequence. 0 becomes 1, 1 becomes 2, and 2 becomes 3
                         // and then 5. An input of 3 becomes 5 directly.
                         if (comboType == 1)
                         {
-                            if (comboFuelTypeCode < 3)
+                            if (comboEquipmentType < 3)
                             {
-                                comboFuelTypeCode++;
+                                comboEquipmentType++;
                             }
-                            if (comboFuelTypeCode == 3)
+                            if (comboEquipmentType == 3)
                             {
-                                comboFuelTypeCode += 2;
+                                comboEquipmentType += 2;
                             }
                         }
 
                         // The combo system index is always 0, the furnace column.
-                        comboA = ConstantsOntario.SteatyState_AFUE_FirstConstant.X2[comboType, comboFuelTypeCode, comboSystemIndex];
-                        comboB = ConstantsOntario.SteatyState_AFUE_SecondConstant.X3[comboType, comboFuelTypeCode, comboSystemIndex];
+                        comboA = ConstantsOntario.SteatyState_AFUE_FirstConstant.X2[comboType, comboEquipmentType, comboSystemIndex];
+                        comboB = ConstantsOntario.SteatyState_AFUE_SecondConstant.X3[comboType, comboEquipmentType, comboSystemIndex];
 
                         if (comboA > 0)
                         {
