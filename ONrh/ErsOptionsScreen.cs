@@ -376,8 +376,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // once.
             if (Helper.Flag && Helper.Source == "ES" && selectedLight == 0)
             {
-                string[] cmbdef = Resources.Labels.cbxLighting.Split(';');
-                cbxLighting.DataSource = cmbdef;
+                cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 /* Greener Home
                  * Selected item set to defined value as in the case
                 when value of ENERGY STAR New House is set, first time Labels label is set and combo box with all three options appear (last one as selected))*/
@@ -386,8 +385,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             }
             else if (Helper.Flag && Helper.Source == "ES" && selectedLight == 1)
             {
-                string[] cmbdef = Resources.Labels.cbxLighting.Split(';');
-                cbxLighting.DataSource = cmbdef;
+                cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 /* Greener Home
                  * Selected item set to defined value as in the case
                 when value of ENERGY STAR New House is set, first time Labels label is set and combo box with all three options appear (last one as selected))*/
@@ -400,8 +398,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // lighting list; a code that does not parse gives index 0.
                 int selectedInd = 0;
                 Int32.TryParse(ers.ErsOptions.ReducedOperatingConditions.Lighting.Code, out selectedInd);
-                string[] cmbdef = Resources.Labels.cbxLighting.Split(';');
-                cbxLighting.DataSource = cmbdef;
+                cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 cbxLighting.SelectedIndex = selectedInd;
             }
 
@@ -859,21 +856,21 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             if (chkHouse.Checked)
             {
-                OnProgram on2k = (OnProgram)programInstance;
+                OnProgram program = (OnProgram)programInstance;
                 String programName;
                 if (Thread.CurrentThread.CurrentUICulture == LanguageOptions.French.CultureInfo)
                 {
-                    programName = on2k.FrenchName;
+                    programName = program.FrenchName;
                 }
                 else
                 {
-                    programName = on2k.EnglishName;
+                    programName = program.EnglishName;
                 }
                 if (MessageBox.Show(ErrorMessages.ResetReferenceHouse, programName, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     // The new object is not bound to the controls on tabHouse; they are rebound to
                     // the current options when the tab is added back through ControlAdded.
-                    on2k.ErsOptions.ReferenceHouse = new ReferenceHouse();
+                    program.ErsOptions.ReferenceHouse = new ReferenceHouse();
                     chkHouse.Checked = false;
                 }
             }
@@ -898,7 +895,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
         }
 
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void groupHeatPump_Enter(object sender, EventArgs e)
         {
 
         }
@@ -907,12 +904,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// These two handlers keep one of the heat pump options checked: when one is cleared the
         /// other is checked.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void radioHPHeatLoadToType1_CheckedChanged(object sender, EventArgs e)
         {
             if (!radioHPStandPerfLevel.Checked) radioHPHeatLoadToType1.Checked = true;
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void radioHPStandPerfLevel_CheckedChanged(object sender, EventArgs e)
         {
             if (!radioHPHeatLoadToType1.Checked) radioHPStandPerfLevel.Checked = true;
         }
@@ -922,7 +919,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
         }
 
-        private void groupBox1_Enter_1(object sender, EventArgs e)
+        private void groupBoxToilets_Enter(object sender, EventArgs e)
         {
 
         }
@@ -963,27 +960,27 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
         private void tabsERS_ControlAdded(object sender, ControlEventArgs e)
         {
-            OnProgram on2k = (OnProgram)programInstance;
+            OnProgram program = (OnProgram)programInstance;
             ResetBindings(e.Control);
             if (e.Control == tabROC)
             {
-                ROCDataBinding(on2k);
+                ROCDataBinding(program);
             }
             else if (e.Control == tabHOC)
             {
-                HOCDataBinding(on2k);
+                HOCDataBinding(program);
             }
             else if (e.Control == tabElectrical)
             {
-                ATypicalDataBinding(on2k);
+                ATypicalDataBinding(program);
             }
             else if (e.Control == tabWater)
             {
-                WaterConservationDataBinding(on2k);
+                WaterConservationDataBinding(program);
             }
             else if (e.Control == tabHouse)
             {
-                ReferenceHouseDataBinding(on2k);
+                ReferenceHouseDataBinding(program);
             }
             tabsERS.Refresh();
         }
@@ -1035,14 +1032,13 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             lblAreaUnitAg.Text = labelArea;
             lblAreaUnitBg.Text = labelArea;
             /* Shows the Atypical data for MURB buildings only */
-            SingleOrMulti type = BuildingType;
-            bool check = type == SingleOrMulti.MultipleDwelling;
+            bool isMultipleDwelling = BuildingType == SingleOrMulti.MultipleDwelling;
 
-            chkCommonSpace.Visible = check;
-            chkElevator.Visible = check;
-            chkFitnessRoom.Visible = check;
-            chkSnowmeltSystem.Visible = check;
-            chkUnheatedGarage.Visible = check;
+            chkCommonSpace.Visible = isMultipleDwelling;
+            chkElevator.Visible = isMultipleDwelling;
+            chkFitnessRoom.Visible = isMultipleDwelling;
+            chkSnowmeltSystem.Visible = isMultipleDwelling;
+            chkUnheatedGarage.Visible = isMultipleDwelling;
 
             // The hot water group is shown only for houses built before 2017; its checkboxes stay
             // bound either way.
@@ -1106,11 +1102,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 txtRange.Enabled = false;
                 txtRange.Text = "565";
 
-                string label = Resources.Labels.cbxLightingEnergyStar;
-                string labelValue = Resources.Labels.cbxLightingValueEnergyStar;
-                string[] cmbdef = label.Split(';');
-                string[] cmbdefsval = labelValue.Split(';');
-                cbxLighting.DataSource = cmbdef;
+                string[] lightingChoices = Resources.Labels.cbxLightingEnergyStar.Split(';');
+                string[] lightingValues = Resources.Labels.cbxLightingValueEnergyStar.Split(';');
+                cbxLighting.DataSource = lightingChoices;
                 // In the ENERGY STAR list code 2 maps to index 1; code 1 maps to index 0 or 1
                 // depending on which list last set it.
                 if (selectedLight == 2)
@@ -1131,11 +1125,10 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     // into the lighting directly, since no selection event fires for this change.
                     cbxLighting.SelectedIndex = 0;
 
-                    CodeTextAndValue lit;
-                    lit = ((OnProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
+                    CodeTextAndValue lit = ((OnProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting;
                     lit.FrenchText = "25 % -75 % LFC ou DEL";
                     lit.EnglishText = "25% - 75% CFL or LED";
-                        Decimal.TryParse(cmbdefsval[cbxLighting.SelectedIndex], out lit.Value);
+                        Decimal.TryParse(lightingValues[cbxLighting.SelectedIndex], out lit.Value);
                 }
             }
             else
@@ -1144,10 +1137,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
 
                 Int32.TryParse(((OnProgram)programInstance).ErsOptions.ReducedOperatingConditions.Lighting.Code, out selectedLight);
-                string label = Resources.Labels.cbxLighting;
-                string[] cmbdef = label.Split(';');
                 
-                cbxLighting.DataSource = cmbdef;
+                cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 // Reverse of the mapping above: code 0 maps to index 1, code 1 to index 1 or 2 by
                 // source, and code 2 stays at 2.
                 if (selectedLight == 0)
@@ -2390,7 +2381,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             this.groupBoxToilets.TabIndex = 2;
             this.groupBoxToilets.TabStop = false;
             this.groupBoxToilets.Text = "Number of low flush toilets";
-            this.groupBoxToilets.Enter += new System.EventHandler(this.groupBox1_Enter_1);
+            this.groupBoxToilets.Enter += new System.EventHandler(this.groupBoxToilets_Enter);
             // 
             // lblUpgradeToilets
             // 
@@ -2591,7 +2582,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             this.groupHeatPump.TabIndex = 3;
             this.groupHeatPump.TabStop = false;
             this.groupHeatPump.Text = "Space Conditioning Heat Pump";
-            this.groupHeatPump.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.groupHeatPump.Enter += new System.EventHandler(this.groupHeatPump_Enter);
             // 
             // radioHPStandPerfLevel
             // 
@@ -2603,7 +2594,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             this.radioHPStandPerfLevel.TabIndex = 2;
             this.radioHPStandPerfLevel.Text = "Set to standard performance level";
             this.radioHPStandPerfLevel.UseVisualStyleBackColor = true;
-            this.radioHPStandPerfLevel.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.radioHPStandPerfLevel.CheckedChanged += new System.EventHandler(this.radioHPStandPerfLevel_CheckedChanged);
             // 
             // radioHPHeatLoadToType1
             // 
@@ -2617,7 +2608,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             this.radioHPHeatLoadToType1.TabStop = true;
             this.radioHPHeatLoadToType1.Text = "Transfer all heat load to Type 1";
             this.radioHPHeatLoadToType1.UseVisualStyleBackColor = true;
-            this.radioHPHeatLoadToType1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioHPHeatLoadToType1.CheckedChanged += new System.EventHandler(this.radioHPHeatLoadToType1_CheckedChanged);
             // 
             // chkGeneration
             // 
