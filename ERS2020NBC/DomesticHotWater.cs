@@ -389,7 +389,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                         houseToChange_DHW.TankVolume.Value = 454;
                         houseToChange_DHW.EnergyFactor.Code = "3";
                         houseToChange_DHW.EnergyFactor.StandbyHeatLossMode = 0;
-                        // sqrt_TankVolume actually holds √454 ≈ 21.31, which is the square root of
+                        // sqrt_TankVolume holds √454 ≈ 21.31, which is the square root of
                         // the tank volume.
                         double sqrt_TankVolume = Math.Sqrt(Convert.ToDouble(houseToChange_DHW.TankVolume.Value));
                         houseToChange_DHW.EnergyFactor.ThermalEfficiency = 90;

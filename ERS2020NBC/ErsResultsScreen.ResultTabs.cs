@@ -494,7 +494,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
             }
 
-            Helper.Flag = true;
+            Helper.ResultsShown = true;
         }
         #endregion
     }

@@ -363,7 +363,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         }
         /// <summary>
         /// Lighting is set by hand rather than bound, and its selected index is chosen here from
-        /// the stored code and from Helper.Flag and Helper.Source.
+        /// the stored code and from Helper.ResultsShown and Helper.Source.
         /// </summary>
         private void ROCDataBinding(OnProgram ers)
         {
@@ -371,26 +371,26 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
               corresponding value of combobox selected/calculated, instead of 
               using funtionalty provided by automatic binding.*/
             Int32.TryParse(ers.ErsOptions.ReducedOperatingConditions.Lighting.Code, out selectedLight);
-            // Only after an ENERGY STAR choice has set Helper.Flag does a stored code of 0 or 1
+            // Only after an ENERGY STAR choice has set Helper.ResultsShown does a stored code of 0 or 1
             // select the next item up in the standard list; the flag is cleared so this happens
             // once.
-            if (Helper.Flag && Helper.Source == "ES" && selectedLight == 0)
+            if (Helper.ResultsShown && Helper.Source == "ES" && selectedLight == 0)
             {
                 cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 /* Greener Home
                  * Selected item set to defined value as in the case
                 when value of ENERGY STAR New House is set, first time Labels label is set and combo box with all three options appear (last one as selected))*/
                 cbxLighting.SelectedIndex = 1;
-                Helper.Flag = false;
+                Helper.ResultsShown = false;
             }
-            else if (Helper.Flag && Helper.Source == "ES" && selectedLight == 1)
+            else if (Helper.ResultsShown && Helper.Source == "ES" && selectedLight == 1)
             {
                 cbxLighting.DataSource = Resources.Labels.cbxLighting.Split(';');
                 /* Greener Home
                  * Selected item set to defined value as in the case
                 when value of ENERGY STAR New House is set, first time Labels label is set and combo box with all three options appear (last one as selected))*/
                 cbxLighting.SelectedIndex = 2;
-                Helper.Flag = false;
+                Helper.ResultsShown = false;
             }
             else
             {
