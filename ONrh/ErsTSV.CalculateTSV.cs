@@ -267,7 +267,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             ErsRes.Tsv.NumWinU122.Value = NUMWIN122();
             ErsRes.Tsv.NumER34to39.Value = NumER34to39();
             ErsRes.Tsv.NumER40plus.Value = NumER40plus();
-            ErsRes.Tsv.UGRNumWinU105.Value = UGRNUMWIN108();
+            ErsRes.Tsv.UGRNumWinU105.Value = UGRNUMWIN105();
             ErsRes.Tsv.UGRNumWinU122.Value = UGRNUMWIN122();
             ErsRes.Tsv.UGRNumER34to39.Value = UGRNumER34to39();
             ErsRes.Tsv.UGRNumER40plus.Value = UGRNumER40plus();
@@ -408,15 +408,15 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             ErsRes.Tsv.Guarded.Value = NaturalAirInfiltrationBaseList[0].Specifications.BlowerTest.Guarded;
             ErsRes.Tsv.CommonHeatedFloorArea.Value = socHouse.House.Specifications.HeatedFloorArea.CommonSpace;
 
-            decimal EnergyHOC = 0.0M;
-            decimal EnergyROC = 0.0M;
+            decimal EnergyHouse = 0.0M;
+            decimal EnergyTarget = 0.0M;
             decimal HeatLossTarget = 0.0M;
-            decimal EnergyHLHOC = 0.0M;
-            decimal PeakLoadRoc = 0.0M;
-            decimal PeakLoadHoc = 0.0M;
+            decimal HeatLossHouse = 0.0M;
+            decimal PeakLoadReference = 0.0M;
+            decimal PeakLoadHouse = 0.0M;
             GreenHouseGas greenHouseGas = new GreenHouseGas();
             var provinceTerritory = ProvinceOrTerritory.GetByName(socHouse.ProgramInformation.Client.StreetAddress.ProvinceOrTerritory);//capture province or territory Code
-            string getProvinceOrTerritoryCode = provinceTerritory.Code;// capture province or territory Code
+            string provinceOrTerritoryCode = provinceTerritory.Code;// capture province or territory Code
             // Decimal division throws when HeatedFloorArea is zero, so a heated floor area must be
             // set before this point. Example: 30 of common area over 200 heated gives 0.15.
             var CommonHeatedFloorPercentage = ErsRes.Tsv.CommonHeatedFloorArea.Value / ErsRes.Tsv.HeatedFloorArea.Value;//capture common heated floor percentage
@@ -444,17 +444,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // 0.2778 / 200 gives 50.00.
                         ErsRes.Tsv.TEDI.Value = (Math.Round((socResultBase.Annual.Load.AuxiliaryEnergy) * Convert.ToDecimal(0.2778) / ErsRes.Tsv.HeatedFloorArea.Value, 2));
                         ErsRes.Tsv.NBCAnnualEnegyConsumption.Value = (Math.Round(((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)), 2));
-                        // EnergyHOC adds the annual solar hot-water contribution on top of the
+                        // EnergyHouse adds the annual solar hot-water contribution on top of the
                         // four end uses. This makes it larger than the NBC consumption written
-                        // just above, and it is EnergyHOC that feeds OverallImprovement.
-                        EnergyHOC = ((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)) + (socResultBase.Monthly.SolarHotWaterEnergyContribution.Annual);
-                        EnergyHLHOC = socResultBase.Annual.HeatLoss.Total;
-                        PeakLoadHoc = socResultBase.Other.DesignCoolLossRate;
+                        // just above, and it is EnergyHouse that feeds OverallImprovement.
+                        EnergyHouse = ((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)) + (socResultBase.Monthly.SolarHotWaterEnergyContribution.Annual);
+                        HeatLossHouse = socResultBase.Annual.HeatLoss.Total;
+                        PeakLoadHouse = socResultBase.Other.DesignCoolLossRate;
 
 
                         //GHGI Calculator
-                        decimal GHGIEnergyElectricity= Conversions.GigaJoulesToKiloWattHours(socResultBase.Annual.Consumption.Electrical.SpaceHeating + socResultBase.Annual.Consumption.Electrical.SpaceCooling + socResultBase.Annual.Consumption.Electrical.Ventilation + socResultBase.Annual.Consumption.Electrical.HotWater.Dhw) * greenHouseGas.GetGHGFactorElectricity(getProvinceOrTerritoryCode);
-                        decimal GHGIEnergyNaturalGas = (decimal)Conversions.GigaJoulesToCubicMetersOfNaturalGas((double)socResultBase.Annual.Consumption.NaturalGas.TotalInGigaJoules) * greenHouseGas.GetGHGFactorNaturalGas(getProvinceOrTerritoryCode);
+                        decimal GHGIEnergyElectricity= Conversions.GigaJoulesToKiloWattHours(socResultBase.Annual.Consumption.Electrical.SpaceHeating + socResultBase.Annual.Consumption.Electrical.SpaceCooling + socResultBase.Annual.Consumption.Electrical.Ventilation + socResultBase.Annual.Consumption.Electrical.HotWater.Dhw) * greenHouseGas.GetGHGFactorElectricity(provinceOrTerritoryCode);
+                        decimal GHGIEnergyNaturalGas = (decimal)Conversions.GigaJoulesToCubicMetersOfNaturalGas((double)socResultBase.Annual.Consumption.NaturalGas.TotalInGigaJoules) * greenHouseGas.GetGHGFactorNaturalGas(provinceOrTerritoryCode);
                         decimal GHGIEnergyPropane = (decimal)Conversions.GigaJoulesToLitresOfPropane((double)socResultBase.Annual.Consumption.Propane.TotalInGigaJoules) * greenHouseGas.GetGHGFactorOilPropaneWood("propane");
                         decimal GHGIEnergyOil = (decimal)Conversions.GigaJoulesToLitresOfOil((double)socResultBase.Annual.Consumption.Oil.TotalInGigaJoules) * greenHouseGas.GetGHGFactorOilPropaneWood("oil");
                         decimal GHGIEnergyi = GHGIEnergyElectricity + GHGIEnergyNaturalGas + GHGIEnergyPropane + GHGIEnergyOil;
@@ -472,18 +472,18 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // The NBC energy target is the reference house's total consumption minus
                         // its electrical baseload.
                         ErsRes.Tsv.NBCHouseEnergyTarget.Value = (Math.Round(hse.AllResults[0].Annual.Consumption.Total - hse.AllResults[0].Annual.Consumption.Electrical.Baseload, 2));
-                        EnergyROC = hse.AllResults[0].Annual.Consumption.Total - hse.AllResults[0].Annual.Consumption.Electrical.Baseload;
+                        EnergyTarget = hse.AllResults[0].Annual.Consumption.Total - hse.AllResults[0].Annual.Consumption.Electrical.Baseload;
                         HeatLossTarget = hse.AllResults[0].Annual.HeatLoss.Total;
-                        PeakLoadRoc = hse.AllResults[0].Other.DesignCoolLossRate;
+                        PeakLoadReference = hse.AllResults[0].Other.DesignCoolLossRate;
                     }
                 }
 
                 //Overall and Envelope Improvement
-                ErsRes.Tsv.OverallImprovement.Value = Math.Round((EnergyROC - EnergyHOC) * 100 / EnergyROC, 2);
-                ErsRes.Tsv.EnvelopeImprovement.Value = Math.Round((HeatLossTarget - EnergyHLHOC) * 100 / HeatLossTarget, 2);
+                ErsRes.Tsv.OverallImprovement.Value = Math.Round((EnergyTarget - EnergyHouse) * 100 / EnergyTarget, 2);
+                ErsRes.Tsv.EnvelopeImprovement.Value = Math.Round((HeatLossTarget - HeatLossHouse) * 100 / HeatLossTarget, 2);
 
                 // A house peak cooling load equal to the reference load passes.
-                if (PeakLoadHoc <= PeakLoadRoc)
+                if (PeakLoadHouse <= PeakLoadReference)
                 {
                     ErsRes.Tsv.PeakCoolingValidation.Value = "True";
                 }

@@ -50,7 +50,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <summary>
         /// Windows with an energy rating of 40 or more.
         /// </summary>
-        private int GetERForty(List<Window> WindowLST)
+        private int GetER40plus(List<Window> WindowLST)
         {
             return WindowLST.Where(w => GetWindowEnergyRating(w) >= 40).Sum(w => w.Number);
         }
@@ -58,7 +58,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <summary>
         /// Windows with an energy rating of 34 to 39.
         /// </summary>
-        private int GetERLessForty(List<Window> WindowLST)
+        private int GetER34to39(List<Window> WindowLST)
         {
             return WindowLST.Where(w => GetWindowEnergyRating(w) >= 34 && GetWindowEnergyRating(w) < 40).Sum(w => w.Number);
         }

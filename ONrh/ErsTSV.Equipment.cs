@@ -526,8 +526,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             {
                 // OrderByDescending is a stable sort, so when counts or areas tie, the type met
                 // first in the list wins.
-                List<WindowObject> orderedindows = aWindows.OrderByDescending(x => x.Count).ToList();
-                WindowObject MostUsedCount = orderedindows.First();
+                List<WindowObject> orderedCount = aWindows.OrderByDescending(x => x.Count).ToList();
+                WindowObject MostUsedCount = orderedCount.First();
 
                 List<WindowObject> orderedArea = aWindows.OrderByDescending(x => x.TotalArea).ToList();
                 WindowObject MostUsedArea = orderedArea.First();
@@ -1132,10 +1132,10 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             return GetNUMWIN122(WindowBaseList);
         }
         /// <summary>
-        /// Formulas - UGRNUMWIN108
+        /// Formulas - UGRNUMWIN105
         /// </summary>
         /// <returns></returns>
-        private int UGRNUMWIN108()
+        private int UGRNUMWIN105()
         {
             // Counts upgrade windows with the same rule as NUMWIN105. Unlike UGRNUMWINESTAR, there
             // is no fallback to the base windows.
@@ -1155,7 +1155,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <returns></returns>
         private int NumER40plus()
         {
-            return GetERForty(WindowBaseList);
+            return GetER40plus(WindowBaseList);
         }
         /// <summary>
         /// Formulas - NumER34to39
@@ -1163,7 +1163,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <returns></returns>
         private int NumER34to39()
         {
-            return GetERLessForty(WindowBaseList);
+            return GetER34to39(WindowBaseList);
         }
         /// <summary>
         /// Formulas - UGRNumER40plus
@@ -1172,8 +1172,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         private int UGRNumER40plus()
         {
             // Reads only the upgrade windows, with no fallback to the base house, so an upgrade
-            // without windows depends on how GetERForty handles an empty list.
-            return GetERForty(WindowUpgradeList);
+            // without windows depends on how GetER40plus handles an empty list.
+            return GetER40plus(WindowUpgradeList);
         }
         /// <summary>
         /// Formulas - UGRNumER34to39
@@ -1181,7 +1181,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <returns></returns>
         private int UGRNumER34to39()
         {
-            return GetERLessForty(WindowUpgradeList);
+            return GetER34to39(WindowUpgradeList);
         }
         /// <summary>
         /// Formulas - UGRNUMWINESTAR

@@ -444,44 +444,44 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // The codes here differ from the space heating codes from "6" up. For example, "6" is
             // Solar here but Hardwood in GetSpaceHeatingFuel, so the two functions cannot be
             // swapped.
-            string DnwFuel = "";
+            string DhwFuel = "";
                         
             switch(Code)
             {
                 case "1":
-                    DnwFuel = "Electricity";
+                    DhwFuel = "Electricity";
                 break;
                 case "2":
-                    DnwFuel = "Natural Gas";
+                    DhwFuel = "Natural Gas";
                 break;
                 case "3":
-                    DnwFuel = "Oil";
+                    DhwFuel = "Oil";
                 break;
                 case "4":
-                    DnwFuel = "Propane";
+                    DhwFuel = "Propane";
                 break;
                 case "5":
-                    DnwFuel = "Mixed Wood";
+                    DhwFuel = "Mixed Wood";
                 break;
                 case "6":
-                    DnwFuel = "Solar";
+                    DhwFuel = "Solar";
                 break;
                 case "7":
-                    DnwFuel = "Not Applicable";
+                    DhwFuel = "Not Applicable";
                 break;
                 case "8":
-                    DnwFuel = "Hardwood";
+                    DhwFuel = "Hardwood";
                 break;
                 case "9":
-                    DnwFuel = "Softwood";
+                    DhwFuel = "Softwood";
                 break;
                 case "10":
-                    DnwFuel = "Wood Pellets";
+                    DhwFuel = "Wood Pellets";
                 break;
                 default:
                 break;
             }
-            return DnwFuel;
+            return DhwFuel;
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         private decimal CeilIns()
         {
             // The base rating reads R-values from CeilingBaseList only.
-            return GetCeilinglnsulation(CeilingBaseList, false);
+            return GetCeilingInsulation(CeilingBaseList, false);
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             // Both calls pass the base list. Upgrade mode swaps in the R-value of a matching
             // upgraded ceiling, found by Id, and keeps the base areas.
-            return GetCeilinglnsulation(CeilingBaseList, true);
+            return GetCeilingInsulation(CeilingBaseList, true);
         }
 
         /// Calculation methodology          Used by
@@ -539,11 +539,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         ///minus:
         ///d1) the area of all rough skylight openings in the opaque ceiling
         ///              
-        private decimal GetCeilinglnsulation(List<Ceiling> CeilingLST, bool modeUpgrade)
+        private decimal GetCeilingInsulation(List<Ceiling> CeilingLST, bool modeUpgrade)
         {
             // TotArea adds up the net opaque area, and UsAreaSum adds up area divided by R. The
             // result is their ratio, which is an R-value weighted by area through the U-values.
-            decimal TotArea = 0, TotAreaSum = 0, UsAreaSum = 0, UsArea = 0, WndArea = 0, rval = 0;
+            decimal TotArea = 0, UsAreaOverR = 0, UsAreaSum = 0, UsArea = 0, WndArea = 0, rval = 0;
             int j = -1;
             if (CeilingLST.Count > 0)
             {
@@ -586,9 +586,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     if (rval != 0)
                     {
-                       // TotAreaSum holds only this ceiling's term, U times area, and is not a
+                       // UsAreaOverR holds only this ceiling's term, U times area, and is not a
                        // running total. For example, R 5 over 40 m² gives 8.
-                       TotAreaSum = (1 / rval) * UsArea;
+                       UsAreaOverR = (1 / rval) * UsArea;
                     
                     }
                     else
@@ -598,7 +598,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         HouseFile.Errors.Add(new HouseFileError(ErrorMessages.InvalidRValue, ErrorMessages.InvalidRValue));
                         return (0);
                     }
-                    UsAreaSum = UsAreaSum + TotAreaSum; //sum of ((Area)i/Ri)
+                    UsAreaSum = UsAreaSum + UsAreaOverR; //sum of ((Area)i/Ri)
                 }
                 // Worked example: 40 m² at R 5 and 20 m² at R 10 give 60 / (8 + 2) = 6.00. If
                 // every net area is zero, the divisor is 0 and decimal division throws.

@@ -294,8 +294,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         public static void GetAirQuality(decimal houseVol, decimal HeatingDegreeDay, Results resultClient, out AirQuality AQ)
         {
             AQ = new AirQuality();
-            MonthlyData placeholder;
-            placeholder = resultClient.Monthly.AirChangeRate.Total;
+            MonthlyData totalAirChange;
+            totalAirChange = resultClient.Monthly.AirChangeRate.Total;
             int firstchk;
             firstchk = ((HeatingDegreeDay < new decimal(3500)) ? 10 : 9);
             int criticalNumOfMonth;
@@ -312,9 +312,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             {
                 int num;
                 num = ((firstchk + r) % 12);
-                if (placeholder[num] < min)
+                if (totalAirChange[num] < min)
                 {
-                    min = placeholder[num];
+                    min = totalAirChange[num];
                     index = num;
                 }
                 r++;
@@ -322,9 +322,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // Only the total rate is clamped to 0..99. The natural rate taken at the same month
             // index is reported unclamped.
             min = Math.Max(0, Math.Min(min, 99));
-            MonthlyData placeholder2;
-            placeholder2 = resultClient.Monthly.AirChangeRate.Natural;
-            AQ.criticalMonthNatural = placeholder2[index];
+            MonthlyData naturalAirChange;
+            naturalAirChange = resultClient.Monthly.AirChangeRate.Natural;
+            AQ.criticalMonthNatural = naturalAirChange[index];
             AQ.criticalMonthTotal = min;
             // Converts a per-hour rate times house volume into a per-second flow scaled by 1000.
             // For example, 0.3 * 500 * 1000 / 3600 is about 41.67.
@@ -365,49 +365,49 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             return HeatingEff;
         }
         
-        private decimal GetAirCondCopEERValue(bool IsCop, decimal HeatingEfficiency)
+        private decimal GetAirCondCopEERValue(bool IsCop, decimal CoolingEfficiency)
         {
-            decimal HeatingEff;
-            HeatingEff = new decimal(0);
+            decimal CoolingEff;
+            CoolingEff = new decimal(0);
             if (IsCop)
             {
-                HeatingEff = HeatingEfficiency;
+                CoolingEff = CoolingEfficiency;
             }
             else
             {
-                HeatingEff = Conversions.EnergyEfficiencyRatio2CoefficentOfPerformance(HeatingEfficiency);
+                CoolingEff = Conversions.EnergyEfficiencyRatio2CoefficentOfPerformance(CoolingEfficiency);
             }
-            return HeatingEff;
+            return CoolingEff;
         }
         
-        private decimal GetAirCondCopValue(bool IsCop, decimal HeatingEfficiency)
+        private decimal GetAirCondCopValue(bool IsCop, decimal CoolingEfficiency)
         {
-            decimal HeatingEff;
-            HeatingEff = new decimal(0);
+            decimal CoolingEff;
+            CoolingEff = new decimal(0);
             if (IsCop)
             {
-                HeatingEff = HeatingEfficiency;
+                CoolingEff = CoolingEfficiency;
             }
             else
             {
-                HeatingEff = Conversions.SeasonalEnergyEfficiencyRatio2CoefficentOfPerformance(HeatingEfficiency);
+                CoolingEff = Conversions.SeasonalEnergyEfficiencyRatio2CoefficentOfPerformance(CoolingEfficiency);
             }
-            return HeatingEff;
+            return CoolingEff;
         }
         
-        private decimal GetAirCondCopValueWithUnit(bool IsCop, int Unit, decimal HeatingEfficiency)
+        private decimal GetAirCondCopValueWithUnit(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
-            decimal HeatingEff;
-            HeatingEff = new decimal(0);
+            decimal CoolingEff;
+            CoolingEff = new decimal(0);
             if (IsCop)
             {
-                HeatingEff = HeatingEfficiency;
+                CoolingEff = CoolingEfficiency;
             }
             else
             {
-              HeatingEff = Conversions.SeasonalEnergyEfficiencyRatio2CoefficentOfPerformanceWithUnit(Unit, HeatingEfficiency); 
+              CoolingEff = Conversions.SeasonalEnergyEfficiencyRatio2CoefficentOfPerformanceWithUnit(Unit, CoolingEfficiency); 
             }
-            return HeatingEff;
+            return CoolingEff;
         }
         
         /// <summary>
@@ -415,26 +415,26 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// SEER2, HSPF and HSPF2 variants below follow the same rule with their own unit code (2, 1
         /// and 2), so at most one of each pair is nonzero.
         /// </summary>
-        private decimal GetAirCondUnitSEERValue(bool IsCop, int Unit, decimal HeatingEfficiency)
+        private decimal GetAirCondUnitSEERValue(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
             decimal SEERValue;
             SEERValue = new decimal(0);
             if ((IsCop == false)
                         && (Unit == 1))
             {
-                SEERValue = HeatingEfficiency;
+                SEERValue = CoolingEfficiency;
             }
             return SEERValue;
         }
         
-        private decimal GetAirCondUnitSEER2Value(bool IsCop, int Unit, decimal HeatingEfficiency)
+        private decimal GetAirCondUnitSEER2Value(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
             decimal SEER2Value;
             SEER2Value = new decimal(0);
             if ((IsCop == false)
                         && (Unit == 2))
             {
-                SEER2Value = HeatingEfficiency;
+                SEER2Value = CoolingEfficiency;
             }
             return SEER2Value;
         }
@@ -453,14 +453,14 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetHeatEffUnitHSPF2Value(bool IsCop, int Unit, decimal HeatingEfficiency)
         {
-            decimal hsp2Value;
-            hsp2Value = new decimal(0);
+            decimal hspf2Value;
+            hspf2Value = new decimal(0);
             if ((IsCop == false)
                         && (Unit == 2))
             {
-                hsp2Value = HeatingEfficiency;
+                hspf2Value = HeatingEfficiency;
             }
-            return hsp2Value;
+            return hspf2Value;
         }
         
         /// <summary>

@@ -29,8 +29,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             decimal totalExteriorAreaAboveGrade = 0;
             decimal totalExteriorAreaBelowGrade = 0;
 
-            decimal totalWallAreaIncludingWindowsAndDoors = 0;
-            decimal totalWindowsAndDoorsArea = 0;
+            decimal totalNetAreaAboveGrade = 0;
+            decimal totalArea = 0;
             decimal foundationEffectiveRsiValue = 0;
             decimal foundationRsiValue = 0;
             decimal foundationEffectiveRsiValue_weighted_above_grade = 0;
@@ -41,8 +41,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             decimal pony_rsi = 0;
             decimal pony_area = 0;
            
-            decimal totalGroupedArea = 0;
-            decimal totalGroupedAreaRSIExterior = 0;
+            decimal totalConductance = 0;
+            decimal totalAreaBelowGrade = 0;
 
             // This index is shared by every upgrade lookup below and is overwritten by each
             // FindIndex, so it is only valid right after its own lookup.
@@ -113,7 +113,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // while the net area (minus windows and doors) becomes the area that counts toward
                 // the total.
                 totalExteriorAreaAboveGrade = totalExteriorAreaAboveGrade - GetWindowsArea(windowLst) - GetDoorsArea(doorLst);
-                totalWallAreaIncludingWindowsAndDoors += totalExteriorAreaAboveGrade;
+                totalNetAreaAboveGrade += totalExteriorAreaAboveGrade;
 
                 foundationEffectiveRsiValue = 0;
                 if (foundationRsiAboveGrade != 0)
@@ -186,7 +186,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                    
                 WallAreaIncludingWindowsAndDoors = totalExteriorAreaAboveGrade;
                 totalExteriorAreaAboveGrade = totalExteriorAreaAboveGrade - GetWindowsArea(windowLst) - GetDoorsArea(doorLst);
-                totalWallAreaIncludingWindowsAndDoors += totalExteriorAreaAboveGrade;
+                totalNetAreaAboveGrade += totalExteriorAreaAboveGrade;
 
                 foundationEffectiveRsiValue = 0;
                 if (foundationRsiAboveGrade != 0)
@@ -242,7 +242,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
                 // As above grade, a zero RSI adds no conductance.
                 foundationEffectiveRsiValue_weighted_below_grade += foundationEffectiveRsiValue;
-                totalGroupedAreaRSIExterior += totalExteriorAreaBelowGrade;
+                totalAreaBelowGrade += totalExteriorAreaBelowGrade;
             }
 
             foreach (Walkout walkout in WalkoutFoundationLst)
@@ -277,7 +277,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     foundationEffectiveRsiValue = totalExteriorAreaBelowGrade / foundationRsiBelowGrade;
                 }
                 foundationEffectiveRsiValue_weighted_below_grade += foundationEffectiveRsiValue;
-                totalGroupedAreaRSIExterior += totalExteriorAreaBelowGrade;
+                totalAreaBelowGrade += totalExteriorAreaBelowGrade;
             }
 
             foreach (Crawlspace crawlspace in CrawlSpaceFoundationLst)
@@ -331,11 +331,11 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // add neither area nor conductance.
                 if (Ventilation == 1)
                 {
-                    totalWindowsAndDoorsArea = totalWindowsAndDoorsArea + totalExteriorAreaAboveGrade;
+                    totalArea = totalArea + totalExteriorAreaAboveGrade;
                     // As for basements, a zero wall RSI adds no conductance.
                     if (foundationRsiAboveGrade != 0)
                     {
-                        totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationRsiAboveGrade);
+                        totalConductance = totalConductance + (totalExteriorAreaAboveGrade / foundationRsiAboveGrade);
                     }
                 }
             }
@@ -363,27 +363,27 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 }
 
                 totalExteriorAreaAboveGrade = fh.Measurements.Area;
-                totalWindowsAndDoorsArea = totalWindowsAndDoorsArea + totalExteriorAreaAboveGrade;
+                totalArea = totalArea + totalExteriorAreaAboveGrade;
                 // A floor header with a zero RValue adds no conductance.
                 if (foundationEffectiveRsiValue != 0)
                 {
-                    totalGroupedArea = totalGroupedArea + (totalExteriorAreaAboveGrade / foundationEffectiveRsiValue);
+                    totalConductance = totalConductance + (totalExteriorAreaAboveGrade / foundationEffectiveRsiValue);
                 }
             }
 
-            // Despite its name, totalWindowsAndDoorsArea holds the total area: ventilated
+            // totalArea holds the total area: ventilated
             // crawlspace walls, floor headers, above-grade net wall area and below-grade area.
-            totalWindowsAndDoorsArea = totalWindowsAndDoorsArea + totalWallAreaIncludingWindowsAndDoors + totalGroupedAreaRSIExterior;
+            totalArea = totalArea + totalNetAreaAboveGrade + totalAreaBelowGrade;
             // Adds the above-grade and below-grade conductance sums so that the numerator and
             // denominator cover the same surfaces.
-            totalGroupedArea = totalGroupedArea + foundationEffectiveRsiValue_weighted_above_grade + foundationEffectiveRsiValue_weighted_below_grade;
+            totalConductance = totalConductance + foundationEffectiveRsiValue_weighted_above_grade + foundationEffectiveRsiValue_weighted_below_grade;
 
-            if (totalGroupedArea != 0)
+            if (totalConductance != 0)
             {
                 // Final result is total area divided by total conductance, giving an area-weighted
                 // RSI. Example: 10 m² at RSI 2 and 10 m² at RSI 4 gives 20 / (5 + 2.5) = 2.67. If
                 // no conductance was collected, it returns 0.
-                foundationRsiValue = totalWindowsAndDoorsArea / totalGroupedArea;
+                foundationRsiValue = totalArea / totalConductance;
             }
 
             return foundationRsiValue;
@@ -420,12 +420,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             decimal totalAverageRSI = 0;
             decimal totalWeightedRSI = 0;
 
-            decimal RSIvalue = 0;
+            decimal uValue = 0;
             decimal RSIvalueWeighted = 0;
 
             decimal totalWeightedArea = 0;            
 
-            decimal foundationRsiAboveGrade;
+            decimal rsi;
 
             int itemNum = -1;
             int itemNum_FH = -1;
@@ -440,16 +440,16 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         if ((itemNum = WallUpgradeList.FindIndex(x => x.Id == WallLST[i].Id)) >= 0)
                         {
-                            foundationRsiAboveGrade = WallUpgradeList[itemNum].Construction.Type.RValue;
+                            rsi = WallUpgradeList[itemNum].Construction.Type.RValue;
                         }
                         else
                         {
-                            foundationRsiAboveGrade = WallLST[i].Construction.Type.RValue;
+                            rsi = WallLST[i].Construction.Type.RValue;
                         }
                     }
                     else
                     {
-                        foundationRsiAboveGrade = WallLST[i].Construction.Type.RValue;
+                        rsi = WallLST[i].Construction.Type.RValue;
                     }
 
                     MSWFH.AddRange(GetComponentList<FloorHeader>(WallLST[i].Components));
@@ -465,9 +465,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     RSIvalueWeighted = WallLST[i].Measurements.Area - totalWindowsAndDoorsArea_until_now;  //#265
                     
                     totalExteriorAreaWeighted += RSIvalueWeighted;
-                    if (foundationRsiAboveGrade != 0)
+                    if (rsi != 0)
                     {
-                        RSIvalue = decimal.One / foundationRsiAboveGrade;
+                        uValue = decimal.One / rsi;
                     }
                     else
                     {
@@ -479,7 +479,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     // Adds area times U (1/R). The result is later inverted as total area over
                     // total U·A.
-                    totalAverageRSI += RSIvalue * RSIvalueWeighted;
+                    totalAverageRSI += uValue * RSIvalueWeighted;
                 }
            
                 // Floor headers on main walls are averaged together with the walls; in upgrade
@@ -492,21 +492,21 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     {
                         if ((itemNum_FH = MSFH_upg.FindIndex(fhScan => fhScan.Id == fh.Id)) >= 0)
                         {
-                            foundationRsiAboveGrade = MSFH_upg[itemNum_FH].Construction.Type.RValue;
+                            rsi = MSFH_upg[itemNum_FH].Construction.Type.RValue;
                         }
                         else
                         {
-                            foundationRsiAboveGrade = fh.Construction.Type.RValue;
+                            rsi = fh.Construction.Type.RValue;
                         }
                     }
                     else
                     {
-                        foundationRsiAboveGrade = fh.Construction.Type.RValue;
+                        rsi = fh.Construction.Type.RValue;
                     }
 
-                    if (foundationRsiAboveGrade != 0)
+                    if (rsi != 0)
                     {
-                        RSIvalue = decimal.One / foundationRsiAboveGrade;
+                        uValue = decimal.One / rsi;
                     }
                     else
                     {
@@ -516,7 +516,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
                     RSIvalueWeighted = fh.Measurements.Area;
                     totalWeightedArea += RSIvalueWeighted;
-                    RSIvalueWeighted = RSIvalueWeighted * RSIvalue;
+                    RSIvalueWeighted = RSIvalueWeighted * uValue;
                     totalWeightedRSI += RSIvalueWeighted;
                 }
 

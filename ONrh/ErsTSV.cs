@@ -296,9 +296,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             ErsRes.Tsv.NumWinU122.Value = Convert.ToDecimal(NUMWIN122());
             ErsRes.Tsv.NumER34to39.Value = Convert.ToDecimal(NumER34to39());
             ErsRes.Tsv.NumER40plus.Value = Convert.ToDecimal(NumER40plus());
-            // The U-1.05 upgrade column is filled from UGRNUMWIN108, a helper whose name differs
-            // from its base counterpart NUMWIN105.
-            ErsRes.Tsv.UGRNumWinU105.Value = Convert.ToDecimal(UGRNUMWIN108());
+            // The U-1.05 upgrade column is filled from UGRNUMWIN105.
+            ErsRes.Tsv.UGRNumWinU105.Value = Convert.ToDecimal(UGRNUMWIN105());
             ErsRes.Tsv.UGRNumWinU122.Value = Convert.ToDecimal(UGRNUMWIN122());
             ErsRes.Tsv.UGRNumER34to39.Value = Convert.ToDecimal(UGRNumER34to39());
             ErsRes.Tsv.UGRNumER40plus.Value = Convert.ToDecimal(UGRNumER40plus());
