@@ -426,7 +426,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // The NBC fields (MEUI, TEDI, improvements, peak cooling and tier) are only filled
             // when common space is at most 20% of the heated area and there is no non-residential
             // area. Otherwise they keep their earlier values, and InScopeOfNBC is not set here.
-            if (CommonHeatedFloorPercentage <= Convert.ToDecimal(0.2) && NonResHeatedFloorArea == Convert.ToDecimal(0) )
+            if (CommonHeatedFloorPercentage <= 0.2M && NonResHeatedFloorArea == 0 )
             {
                 ErsRes.Tsv.InScopeOfNBC.Value = "True";
 
@@ -439,10 +439,10 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                         // MEUI covers space heating, hot water, cooling and ventilation only, and
                         // the factor 277.778 turns GJ into kWh. Example: 50 GJ × 277.778 / 200
                         // gives 69.44.
-                        ErsRes.Tsv.MEUI.Value = (Math.Round(((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)) * Convert.ToDecimal(277.778) / ErsRes.Tsv.HeatedFloorArea.Value, 2));
+                        ErsRes.Tsv.MEUI.Value = (Math.Round(((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)) * 277.778M / ErsRes.Tsv.HeatedFloorArea.Value, 2));
                         // TEDI uses auxiliary energy with a factor of 0.2778. Example: 36000 ×
                         // 0.2778 / 200 gives 50.00.
-                        ErsRes.Tsv.TEDI.Value = (Math.Round((socResultBase.Annual.Load.AuxiliaryEnergy) * Convert.ToDecimal(0.2778) / ErsRes.Tsv.HeatedFloorArea.Value, 2));
+                        ErsRes.Tsv.TEDI.Value = (Math.Round((socResultBase.Annual.Load.AuxiliaryEnergy) * 0.2778M / ErsRes.Tsv.HeatedFloorArea.Value, 2));
                         ErsRes.Tsv.NBCAnnualEnegyConsumption.Value = (Math.Round(((socResultBase.Annual.Consumption.SpaceHeating.Total) + (socResultBase.Annual.Consumption.HotWater.Total) + (socResultBase.Annual.Consumption.Electrical.SpaceCooling) + (socResultBase.Annual.Consumption.Electrical.Ventilation)), 2));
                         // EnergyHouse adds the annual solar hot-water contribution on top of the
                         // four end uses. This makes it larger than the NBC consumption written

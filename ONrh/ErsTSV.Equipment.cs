@@ -26,8 +26,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             // Sums the floor areas of every crawlspace foundation in the base house. An empty list
             // gives 0, so a house with no crawlspace reports zero rather than failing.
-            decimal value;
-            value = 0;
+            decimal value = 0;
             if (CrawlspaceBaseList.Count > 0)
             {
                 for (int i = 0; i < CrawlspaceBaseList.Count; i++)
@@ -49,8 +48,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         {
             // Sums the floor areas of every slab foundation in the base house. An empty list gives
             // 0.
-            decimal value;
-            value = 0;
+            decimal value = 0;
             if (SlabBaseList.Count > 0)
             {
                 for (int i = 0; i < SlabBaseList.Count; i++)

@@ -21,20 +21,18 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         private decimal Qwarn()
         {
-            decimal Qmin;
-            Qmin = new decimal(16);
+            decimal Qmin = 16M;
             if (socHouse.House.Specifications.BuildingType == ca.pelleria.gc.VELVARIX.HouseFileLibrary.building_types.detached_house)
             {
-                decimal totalArea;
-                totalArea = (socHouse.House.Specifications.HeatedFloorArea.AboveGrade + socHouse.House.Specifications.HeatedFloorArea.BelowGrade);
+                decimal totalArea = (socHouse.House.Specifications.HeatedFloorArea.AboveGrade + socHouse.House.Specifications.HeatedFloorArea.BelowGrade);
                 // For example, a total area of 200 gives 14.589 * ln(200) - 52.720 = 14.589 *
                 // 5.298 - 52.720, or about 24.58. Small areas make this negative, and the floor
                 // check below lifts it back to 16. A total area of zero or less makes Math.Log
                 // return -Infinity or NaN, and the cast to decimal then throws.
-                Qmin = (new decimal(14589, 0, 0, false, 3) * (decimal)Math.Log((double)totalArea)) - new decimal(52720, 0, 0, false, 3);
-                if ((Qmin > new decimal(40)))
+                Qmin = (14.589M * (decimal)Math.Log((double)totalArea)) - 52.720M;
+                if ((Qmin > 40))
                 {
-                    Qmin = new decimal(40);
+                    Qmin = 40M;
                 }
             }
             else if ((socHouse.House.Specifications.BuildingType
@@ -46,9 +44,9 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             }
             // This floor runs after both branches. It also covers a multi-unit building with zero
             // units counted.
-            if ((Qmin < new decimal(16)))
+            if ((Qmin < 16))
             {
-                Qmin = new decimal(16);
+                Qmin = 16M;
             }
             return Math.Round(Qmin, 2);
         }
@@ -85,8 +83,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         private string getRatingByCategory(Results categoryResults, decimal conversionFactor)
         {
-            decimal photovoltaic;
-            photovoltaic = 0.0m;
+            decimal photovoltaic = 0.0m;
             if ((categoryResults.HouseCode != null))
             {
                 photovoltaic = (categoryResults.Monthly.Load.PhotoVoltaicAvailable.Annual
@@ -294,24 +291,17 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         public static void GetAirQuality(decimal houseVol, decimal HeatingDegreeDay, Results resultClient, out AirQuality AQ)
         {
             AQ = new AirQuality();
-            MonthlyData totalAirChange;
-            totalAirChange = resultClient.Monthly.AirChangeRate.Total;
-            int firstchk;
-            firstchk = ((HeatingDegreeDay < new decimal(3500)) ? 10 : 9);
-            int criticalNumOfMonth;
-            criticalNumOfMonth = ((HeatingDegreeDay < new decimal(3500)) ? 5 : 7);
-            int index;
+            MonthlyData totalAirChange = resultClient.Monthly.AirChangeRate.Total;
+            int firstchk = ((HeatingDegreeDay < 3500) ? 10 : 9);
+            int criticalNumOfMonth = ((HeatingDegreeDay < 3500) ? 5 : 7);
             // If no month is below the 999 start value, index stays on the first checked month,
             // and min stays 999 until it is clamped to 99 below.
-            index = firstchk;
-            decimal min;
-            min = new decimal(999);
-            int r;
-            r = 0;
+            int index = firstchk;
+            decimal min = 999M;
+            int r = 0;
             while ((r < criticalNumOfMonth))
             {
-                int num;
-                num = ((firstchk + r) % 12);
+                int num = ((firstchk + r) % 12);
                 if (totalAirChange[num] < min)
                 {
                     min = totalAirChange[num];
@@ -322,8 +312,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             // Only the total rate is clamped to 0..99. The natural rate taken at the same month
             // index is reported unclamped.
             min = Math.Max(0, Math.Min(min, 99));
-            MonthlyData naturalAirChange;
-            naturalAirChange = resultClient.Monthly.AirChangeRate.Natural;
+            MonthlyData naturalAirChange = resultClient.Monthly.AirChangeRate.Natural;
             AQ.criticalMonthNatural = naturalAirChange[index];
             AQ.criticalMonthTotal = min;
             // Converts a per-hour rate times house volume into a per-second flow scaled by 1000.
@@ -337,8 +326,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         private decimal GetCOPValue(bool IsCop, decimal HeatingEfficiency)
         {
-            decimal HeatingEff;
-            HeatingEff = new decimal(0);
+            decimal HeatingEff = 0M;
             if (IsCop)
             {
                 HeatingEff = HeatingEfficiency;
@@ -352,8 +340,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetCOPValueWithUnit(bool IsCop, int Unit, decimal HeatingEfficiency)
         {
-            decimal HeatingEff;
-            HeatingEff = new decimal(0);
+            decimal HeatingEff = 0M;
             if (IsCop)
             {
                 HeatingEff = HeatingEfficiency;
@@ -367,8 +354,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetAirCondCopEERValue(bool IsCop, decimal CoolingEfficiency)
         {
-            decimal CoolingEff;
-            CoolingEff = new decimal(0);
+            decimal CoolingEff = 0M;
             if (IsCop)
             {
                 CoolingEff = CoolingEfficiency;
@@ -382,8 +368,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetAirCondCopValue(bool IsCop, decimal CoolingEfficiency)
         {
-            decimal CoolingEff;
-            CoolingEff = new decimal(0);
+            decimal CoolingEff = 0M;
             if (IsCop)
             {
                 CoolingEff = CoolingEfficiency;
@@ -397,8 +382,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetAirCondCopValueWithUnit(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
-            decimal CoolingEff;
-            CoolingEff = new decimal(0);
+            decimal CoolingEff = 0M;
             if (IsCop)
             {
                 CoolingEff = CoolingEfficiency;
@@ -417,8 +401,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         private decimal GetAirCondUnitSEERValue(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
-            decimal SEERValue;
-            SEERValue = new decimal(0);
+            decimal SEERValue = 0M;
             if ((IsCop == false)
                         && (Unit == 1))
             {
@@ -429,8 +412,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetAirCondUnitSEER2Value(bool IsCop, int Unit, decimal CoolingEfficiency)
         {
-            decimal SEER2Value;
-            SEER2Value = new decimal(0);
+            decimal SEER2Value = 0M;
             if ((IsCop == false)
                         && (Unit == 2))
             {
@@ -441,8 +423,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetHeatEffUnitHSPFValue(bool IsCop, int Unit, decimal HeatingEfficiency)
         {
-            decimal heatEffValue;
-            heatEffValue = new decimal(0);
+            decimal heatEffValue = 0M;
             if ((IsCop == false)
                         && (Unit == 1))
             {
@@ -453,8 +434,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         
         private decimal GetHeatEffUnitHSPF2Value(bool IsCop, int Unit, decimal HeatingEfficiency)
         {
-            decimal hspf2Value;
-            hspf2Value = new decimal(0);
+            decimal hspf2Value = 0M;
             if ((IsCop == false)
                         && (Unit == 2))
             {
@@ -1189,8 +1169,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// </summary>
         private int CoolingSeasonMonths()
         {
-            Type2SystemValues type2Val;
-            type2Val = new Type2SystemValues();
+            Type2SystemValues type2Val = new Type2SystemValues();
             GetType2SysValues(HeatingCoolingBaseList[0], type2Val);
             if (((HeatingCoolingBaseList[0].Type2 != null) 
                         && (HeatingCoolingBaseList[0].Type2.AirConditioning != null)))

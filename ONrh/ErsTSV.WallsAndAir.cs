@@ -456,8 +456,7 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     List<Window> windowLst = GetComponentList<Window>(WallLST[i].Components);
                     List<Door> doorLst = GetComponentList<Door>(WallLST[i].Components);
 
-                    decimal totalWindowsAndDoorsArea_until_now = default; // Used in the line below to avoid circular write to the same variable //#265
-                    totalWindowsAndDoorsArea_until_now = GetWindowsArea(windowLst); //#265
+                    decimal totalWindowsAndDoorsArea_until_now = GetWindowsArea(windowLst); // Used in the line below to avoid circular write to the same variable //#265
 
                     totalWindowsAndDoorsArea_until_now += GetDoorsArea(doorLst); //#265
                     // Net opaque wall area: gross wall area minus the windows and doors on that
@@ -579,9 +578,8 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
         /// <returns></returns>
         private string ProgramName()
         {
-            String InfoVersion = socHouse.Application.Name + " "
+            return socHouse.Application.Name + " "
                 + socHouse.Application.Version.Major.ToString() + "." + socHouse.Application.Version.Minor.ToString();
-            return InfoVersion;
         }
 
         private decimal AirChangeRate(List<NaturalAirInfiltration> NaturalAirInfiltrationLST)
