@@ -428,7 +428,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
             decimal SHGC = 0.001M;
             if (parentComponent != null)
             {
-                WindowUserDefined overallPedigree;
+                WindowUserDefined windowLayer;
                 if (byParent.parentAdjToEnclosed == false)
                 {
                     decimal externalSHGCValue = externalSHGC();
@@ -443,19 +443,19 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 }
                 string wcode = "NBC 9.36 window";
                 // One shared layer object is added to all four windows built in this call.
-                overallPedigree = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
-                                                        frameHeight, SHGC,
-                                                        false);
-                overallPedigree.GlazingType.Code = "2"; // Double
-                overallPedigree.WindowStyle.Code = "3"; // Casement
-                overallPedigree.FillGas.Code = "2";     // Argon
-                overallPedigree.LowECoating.Code = "2"; // Low-E 
+                windowLayer = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
+                                                    frameHeight, SHGC,
+                                                    false);
+                windowLayer.GlazingType.Code = "2"; // Double
+                windowLayer.WindowStyle.Code = "3"; // Casement
+                windowLayer.FillGas.Code = "2";     // Argon
+                windowLayer.LowECoating.Code = "2"; // Low-E 
 
                 Window myWindow = new Window();
                 myWindow.Id = houseToChange.NextId;
                 myWindow.Construction.Type.Text = wcode;
                 myWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myWindow.Measurements.Height = windowHeight_mm;
                 // Windows are square, with the width copied from the height in mm.
                 myWindow.Measurements.Width = myWindow.Measurements.Height;
@@ -472,7 +472,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Id = houseToChange.NextId;
                 myNewWindow.Construction.Type.Text = wcode;
                 myNewWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow.Measurements.Height = windowHeight_mm;
                 myNewWindow.Measurements.Width = myNewWindow.Measurements.Height;
                 myNewWindow.Measurements.OverhangWidth = 0;
@@ -486,7 +486,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Id = houseToChange.NextId;
                 myNewWindow2.Construction.Type.Text = wcode;
                 myNewWindow2.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow2.Measurements.Height = windowHeight_mm;
                 myNewWindow2.Measurements.Width = myNewWindow2.Measurements.Height;
                 myNewWindow2.Measurements.OverhangWidth = 0;
@@ -500,7 +500,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Id = houseToChange.NextId;
                 myNewWindow3.Construction.Type.Text = wcode;
                 myNewWindow3.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow3.Measurements.Height = windowHeight_mm;
                 myNewWindow3.Measurements.Width = myNewWindow3.Measurements.Height;
                 myNewWindow3.Measurements.OverhangWidth = 0;
@@ -522,20 +522,20 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
                 string wcode = "NBC 9.36 window";
-                WindowUserDefined overallPedigree;
-                overallPedigree = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
-                                                        frameHeight, SHGC,
-                                                        false);
-                overallPedigree.GlazingType.Code = "2"; // Double
-                overallPedigree.WindowStyle.Code = "3"; // Casement
-                overallPedigree.FillGas.Code = "2";     // Argon
-                overallPedigree.LowECoating.Code = "2"; // Low-E 
+                WindowUserDefined windowLayer;
+                windowLayer = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
+                                                    frameHeight, SHGC,
+                                                    false);
+                windowLayer.GlazingType.Code = "2"; // Double
+                windowLayer.WindowStyle.Code = "3"; // Casement
+                windowLayer.FillGas.Code = "2";     // Argon
+                windowLayer.LowECoating.Code = "2"; // Low-E 
 
                 Window myWindow = new Window();
                 myWindow.Id = houseToChange.NextId;
                 myWindow.Construction.Type.Text = wcode;
                 myWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myWindow.Measurements.Height = windowHeight_mm;
                 myWindow.Measurements.Width = myWindow.Measurements.Height;
                 myWindow.Measurements.OverhangWidth = 0;
@@ -549,7 +549,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Id = houseToChange.NextId;
                 myNewWindow.Construction.Type.Text = wcode;
                 myNewWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow.Measurements.Height = windowHeight_mm;
                 myNewWindow.Measurements.Width = myNewWindow.Measurements.Height;
                 myNewWindow.Measurements.OverhangWidth = 0;
@@ -563,7 +563,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Id = houseToChange.NextId;
                 myNewWindow2.Construction.Type.Text = wcode;
                 myNewWindow2.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow2.Measurements.Height = windowHeight_mm;
                 myNewWindow2.Measurements.Width = myNewWindow2.Measurements.Height;
                 myNewWindow2.Measurements.OverhangWidth = 0;
@@ -577,7 +577,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Id = houseToChange.NextId;
                 myNewWindow3.Construction.Type.Text = wcode;
                 myNewWindow3.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow3.Measurements.Height = windowHeight_mm;
                 myNewWindow3.Measurements.Width = myNewWindow3.Measurements.Height;
                 myNewWindow3.Measurements.OverhangWidth = 0;
@@ -916,18 +916,18 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                     SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
                 string wcode = "NBC 9.36 window";
-                WindowUserDefined overallPedigree;
-                overallPedigree = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
-                                                        frameHeight, SHGC,
-                                                        false);
+                WindowUserDefined windowLayer;
+                windowLayer = new WindowUserDefined(1, noHRV_RSI.RSI[10, (int)Zone],
+                                                    frameHeight, SHGC,
+                                                    false);
                 // The codes match the ones set inline in build4NewWindows.
-                fillWindowCharacteristics(overallPedigree, "2", "3", "2", "2");
+                fillWindowCharacteristics(windowLayer, "2", "3", "2", "2");
 
                 Window myWindow = new Window();
                 myWindow.Id = houseToChange.NextId;
                 myWindow.Construction.Type.Text = wcode;
                 myWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myWindow.Measurements.Height = windowHeight_mm;
                 myWindow.Measurements.Width = myWindow.Measurements.Height;
                 myWindow.Measurements.OverhangWidth = 0;
@@ -943,7 +943,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow.Id = houseToChange.NextId;
                 myNewWindow.Construction.Type.Text = wcode;
                 myNewWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow.Measurements.Height = windowHeight_mm;
                 myNewWindow.Measurements.Width = myNewWindow.Measurements.Height;
                 myNewWindow.Measurements.OverhangWidth = 0;
@@ -957,7 +957,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow2.Id = houseToChange.NextId;
                 myNewWindow2.Construction.Type.Text = wcode;
                 myNewWindow2.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow2.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow2.Measurements.Height = windowHeight_mm;
                 myNewWindow2.Measurements.Width = myNewWindow2.Measurements.Height;
                 myNewWindow2.Measurements.OverhangWidth = 0;
@@ -971,7 +971,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewWindow3.Id = houseToChange.NextId;
                 myNewWindow3.Construction.Type.Text = wcode;
                 myNewWindow3.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewWindow3.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewWindow3.Measurements.Height = windowHeight_mm;
                 myNewWindow3.Measurements.Width = myNewWindow3.Measurements.Height;
                 myNewWindow3.Measurements.OverhangWidth = 0;
@@ -1065,12 +1065,12 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 houseToChange.SaveComponent(myNewWindow3, parentComponent);
             }
         }
-        private static void fillWindowCharacteristics(WindowUserDefined overallPedigree, string glazingType, string windowStyle, string fillGas, string lowECoating)
+        private static void fillWindowCharacteristics(WindowUserDefined windowLayer, string glazingType, string windowStyle, string fillGas, string lowECoating)
         {
-            overallPedigree.GlazingType.Code = glazingType;
-            overallPedigree.WindowStyle.Code = windowStyle;
-            overallPedigree.FillGas.Code = fillGas;
-            overallPedigree.LowECoating.Code = lowECoating;
+            windowLayer.GlazingType.Code = glazingType;
+            windowLayer.WindowStyle.Code = windowStyle;
+            windowLayer.FillGas.Code = fillGas;
+            windowLayer.LowECoating.Code = lowECoating;
             return;
         }
         private static void build4NewSkylights(HouseFile houseToChange, Zones Zone, int frameHeight, decimal windowHeight_mm, MyWindows byParent)
@@ -1088,13 +1088,13 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 {
                     SHGC = 0.26M; // Assume clear double low-e, 6 mm, argon
                 }
-                WindowUserDefined overallPedigree;
+                WindowUserDefined windowLayer;
                 // Skylights use row 11 of the zone table, unlike windows, which use row 10.
-                overallPedigree = new WindowUserDefined(1, noHRV_RSI.RSI[11, (int)Zone],
-                                                        frameHeight, SHGC,
-                                                        false);
+                windowLayer = new WindowUserDefined(1, noHRV_RSI.RSI[11, (int)Zone],
+                                                    frameHeight, SHGC,
+                                                    false);
                 // Skylights use different glazing and low-E codes from the windows.
-                fillWindowCharacteristics(overallPedigree, "3", "3", "2", "3");
+                fillWindowCharacteristics(windowLayer, "3", "3", "2", "3");
 
                 string wcode = "NBC 9.36 skylight";
 
@@ -1102,7 +1102,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 mySkylight.Id = houseToChange.NextId;
                 mySkylight.Construction.Type.Text = wcode;
                 mySkylight.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                mySkylight.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                mySkylight.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 mySkylight.Measurements.Height = windowHeight_mm;
                 mySkylight.Measurements.Width = mySkylight.Measurements.Height;
                 mySkylight.Measurements.OverhangWidth = 0;
@@ -1116,7 +1116,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight.Id = houseToChange.NextId;
                 myNewSkylight.Construction.Type.Text = wcode;
                 myNewSkylight.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewSkylight.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewSkylight.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewSkylight.Measurements.Height = windowHeight_mm;
                 myNewSkylight.Measurements.Width = myNewSkylight.Measurements.Height;
                 myNewSkylight.Measurements.OverhangWidth = 0;
@@ -1130,7 +1130,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight2.Id = houseToChange.NextId;
                 myNewSkylight2.Construction.Type.Text = wcode;
                 myNewSkylight2.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewSkylight2.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewSkylight2.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewSkylight2.Measurements.Height = windowHeight_mm;
                 myNewSkylight2.Measurements.Width = myNewSkylight2.Measurements.Height;
                 myNewSkylight2.Measurements.OverhangWidth = 0;
@@ -1144,7 +1144,7 @@ namespace ca.pelleria.gc.VELVARIX.ERS2020NBC
                 myNewSkylight3.Id = houseToChange.NextId;
                 myNewSkylight3.Construction.Type.Text = wcode;
                 myNewSkylight3.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>();
-                myNewSkylight3.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                myNewSkylight3.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 myNewSkylight3.Measurements.Height = windowHeight_mm;
                 myNewSkylight3.Measurements.Width = myNewSkylight3.Measurements.Height;
                 myNewSkylight3.Measurements.OverhangWidth = 0;

@@ -570,19 +570,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 String constrName = "Ontario window";
                 // The default when whichTable is outside 0–2: the row-9 value from the
                 // Fuel_Greater_92 table.
-                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                WindowUserDefined windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                 if (windowRatio > 0.17M)
                 {
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -591,38 +591,38 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                       overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                       windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
                 // The glazing code depends on whether the table RSI is above 0.85. The style, gas
                 // and coating codes are the same in both branches.
-                if (overallPedigree.OverallThermalResistance.Value > 0.85M)
+                if (windowLayer.OverallThermalResistance.Value > 0.85M)
                 {
-                    overallPedigree.GlazingType.Code = "3";
-                    overallPedigree.WindowStyle.Code = "3";
-                    overallPedigree.FillGas.Code = "2";
-                    overallPedigree.LowECoating.Code = "2";
+                    windowLayer.GlazingType.Code = "3";
+                    windowLayer.WindowStyle.Code = "3";
+                    windowLayer.FillGas.Code = "2";
+                    windowLayer.LowECoating.Code = "2";
                 }
                 else
                 {
-                    overallPedigree.GlazingType.Code = "2";
-                    overallPedigree.WindowStyle.Code = "3";
-                    overallPedigree.FillGas.Code = "2";
-                    overallPedigree.LowECoating.Code = "2";
+                    windowLayer.GlazingType.Code = "2";
+                    windowLayer.WindowStyle.Code = "3";
+                    windowLayer.FillGas.Code = "2";
+                    windowLayer.LowECoating.Code = "2";
                 }          
  
                 Window newWindow = new Window();
                 newWindow.Id = houseToChange.NextId;
                 newWindow.Construction.Type.Text = constrName; 
                 newWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>(); 
-                newWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                newWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 newWindow.Measurements.Height = windowHeight_mm;
                 newWindow.Measurements.Width = windowWidth_mm;
                 newWindow.Measurements.OverhangWidth = 0;
@@ -1195,19 +1195,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                 // other windows.
                 SHGC = 0.26M;
 
-                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                WindowUserDefined windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                 if (windowRatio > 0.17M)
                 {
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[10, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
@@ -1216,30 +1216,30 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[9, (byte)Zone, package], frameHeight, SHGC, false);
                         break;
                     }
                 }
-                if (overallPedigree.OverallThermalResistance.Value > 0.85M)
+                if (windowLayer.OverallThermalResistance.Value > 0.85M)
                 {
-                    fillWindowCharacteristics(overallPedigree, "3", "3", "2", "2");
+                    fillWindowCharacteristics(windowLayer, "3", "3", "2", "2");
                 }
                 else
                 {
-                    fillWindowCharacteristics(overallPedigree, "2", "3", "2", "2");
+                    fillWindowCharacteristics(windowLayer, "2", "3", "2", "2");
                 }    
                 String constrName = "Ontario window";
                 Window newWindow = new Window();
                 newWindow.Id = houseToChange.NextId;
                 newWindow.Construction.Type.Text = constrName;
                 newWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>(); 
-                newWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);                
+                newWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);                
                 newWindow.Measurements.Height = windowHeight_mm;
                 newWindow.Measurements.Width = windowWidth_mm;
                 newWindow.Measurements.OverhangWidth = 0;
@@ -1365,12 +1365,12 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
 
         }
 
-        private static void fillWindowCharacteristics(WindowUserDefined overallPedigree, string glazingType, string windowStyle, string fillGas, string lowECoating)
+        private static void fillWindowCharacteristics(WindowUserDefined windowLayer, string glazingType, string windowStyle, string fillGas, string lowECoating)
         {
-            overallPedigree.GlazingType.Code = glazingType;
-            overallPedigree.WindowStyle.Code = windowStyle;
-            overallPedigree.FillGas.Code = fillGas;
-            overallPedigree.LowECoating.Code = lowECoating;
+            windowLayer.GlazingType.Code = glazingType;
+            windowLayer.WindowStyle.Code = windowStyle;
+            windowLayer.FillGas.Code = fillGas;
+            windowLayer.LowECoating.Code = lowECoating;
 
         }
 
@@ -1384,19 +1384,19 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
             if (parentComponent != null)
             {
 
-                WindowUserDefined overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
+                WindowUserDefined windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
                 if (windowRatio > 0.17M)
                 {
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[12, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                     }
                 }
@@ -1405,23 +1405,23 @@ namespace ca.pelleria.gc.VELVARIX.ONrh
                     switch (whichTable)
                     {
                         case 0:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Electric_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                         case 1:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Greater_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                         case 2:
-                        overallPedigree = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
+                        windowLayer = new WindowUserDefined(1, ConstantsOntario.Ontario_Fuel_Smaller_92_RSI.RSI[11, (byte)Zone, package], frameHeight, 0.26M, false);
                         break;
                     }
                 }
-                fillWindowCharacteristics(overallPedigree, "3", "3", "2", "3");
+                fillWindowCharacteristics(windowLayer, "3", "3", "2", "3");
                 String constrName = "Ontario skylight";
                 Window newWindow = new Window();
                 newWindow.Id = houseToChange.NextId;
                 newWindow.Construction.Type.Text = constrName;
                 newWindow.Construction.Type.UserDefinedCodeLayers = new List<UserDefinedLayer>(); 
-                newWindow.Construction.Type.UserDefinedCodeLayers.Add(overallPedigree);
+                newWindow.Construction.Type.UserDefinedCodeLayers.Add(windowLayer);
                 newWindow.Measurements.Height = windowHeight_mm;
                 newWindow.Measurements.Width = windowWidth_mm;
                 newWindow.Measurements.OverhangWidth = 0;
